@@ -1,0 +1,69 @@
+using System;
+using Autodesk.Revit.DB;
+
+
+
+using Autodesk.Revit.DB.Electrical;
+
+using Newtonsoft.Json;
+using Newtonsoft.Json.Serialization;
+
+namespace Quavevia.Revit.DB
+{
+    public static class JsExtensions
+    {
+        #region JSON
+
+        /// <summary>
+        /// Accepts every type, so when registered globally it handles every value the serializer
+        /// reads.
+        /// </summary>
+        public class IgnoreUnexpectedArraysConverter<T> : IgnoreUnexpectedArraysConverterBase
+        {
+            public override bool CanConvert(Type objectType) => true;
+        }
+
+        public class IgnoreUnexpectedArraysConverter : IgnoreUnexpectedArraysConverterBase
+        {
+            /// <summary>
+            /// Kept for the lifetime of the converter; the base class declares no use of it.
+            /// </summary>
+            readonly IContractResolver resolver;
+
+            public IgnoreUnexpectedArraysConverter(IContractResolver resolver)
+                : base() => this.resolver = resolver;
+
+            public override bool CanConvert(Type objectType)
+            {
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// Shared base; subclasses decide only which types they accept, while reading and writing
+        /// stay in one place.
+        /// </summary>
+        public abstract class IgnoreUnexpectedArraysConverterBase : JsonConverter
+        {
+            public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
+            {
+                return null;
+            }
+
+            /// <summary>
+            /// Reporting true makes the serializer route writes through WriteJson instead of its
+            /// default writer.
+            /// </summary>
+            public override bool CanWrite => true;
+
+            /// <summary>
+            /// Writes nothing, so any value handled by this converter produces no output token of
+            /// its own.
+            /// </summary>
+            public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer) { }
+        }
+
+        #endregion //JSON
+
+    }
+}

@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+namespace Quavevia.Revit.DB
+{
+    /// <summary>
+    /// A table row made of cells in column order, each cell knowing its own index.
+    /// </summary>
+    public class McRow
+    {
+        public double Height { get; set; }
+        public List<McCell> Cells { get; set; }
+        public string Separator { get; set; }
+        /// <summary>
+        /// Each string becomes a cell whose index is its position, so "a","b" turn into cells 0 and
+        /// 1.
+        /// </summary>
+        public McRow(List<string> lst_string)
+        {
+            List<McCell> cells = new List<McCell>();
+            for (int i = 0; i < lst_string.Count; i++)
+            {
+                var new_cell = CreateCell(lst_string[i], i);
+                cells.Add(new_cell);
+            }
+            this.Cells = cells;
+        }
+        /// <summary>
+        /// Takes the list as given, without copying it or renumbering the cells.
+        /// </summary>
+        public McRow(List<McCell> lst_string)
+        {
+            this.Cells = lst_string;
+        }
+        private McCell CreateCell(string text, int index)
+        {
+            var new_cell = new McCell(text, index);
+            return new_cell;
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Autodesk.Revit.UI;
+using Autodesk.Revit.DB;
+
+namespace TeldeNo.Availability.Utils
+{
+    public class IsSelectedRevitFilter : IExternalCommandAvailability
+    {
+        /// <summary>
+        /// Always enables the command; no document state is checked.
+        /// </summary>
+        public bool IsCommandAvailable(UIApplication app, CategorySet b)
+        {
+            return true;
+        }
+    }
+}

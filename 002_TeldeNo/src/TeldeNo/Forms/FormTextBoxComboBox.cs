@@ -1,0 +1,84 @@
+namespace TeldeNo.Forms
+{
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Runtime.CompilerServices;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Name entry paired with a link chosen from a combo box; results are in _text and _text_Combo.
+    /// </summary>
+    public class FormTextBoxComboBox : Form
+    {
+        public string _text = string.Empty;
+        public string _text_Combo = string.Empty;
+        private IContainer components;
+        private TextBox textBox1;
+        private Button button1;
+        private Label label1;
+        private ComboBox comboBox1;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FormTextBoxComboBox(string FrmTextBox, string str, string label, List<string> lst_links, string strlink)
+        {
+            this.InitializeComponent();
+            base.Icon = Resource.MainIcon;
+            base.Text = FrmTextBox;
+            this.textBox1.Text = str;
+            this.textBox1.Select(str.Length, 1);
+            this.textBox1.Focus();
+            this.comboBox1.Items.AddRange(lst_links.ToArray());
+            // An empty entry is added so the combo always has an item at index 0 and SelectedItem
+            // is never null on OK.
+            if (this.comboBox1.Items.Count == 0)
+            {
+                this.comboBox1.Items.Add(string.Empty);
+            }
+            // Keeps the current link if it is in the list, otherwise falls back to the first item.
+            if (this.comboBox1.FindStringExact(strlink) >= 0)
+            {
+                this.comboBox1.SelectedItem = strlink;
+            }
+            else
+            {
+                this.comboBox1.SelectedIndex = 0;
+            }
+            this.label1.Text = label;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FormTextBoxComboBox(string str)
+        {
+            this.InitializeComponent();
+            base.Icon = Resource.MainIcon;
+            this.textBox1.Text = str;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void button1_Click(object a, EventArgs b)
+        {
+            this._text = this.textBox1.Text;
+            // Relies on the constructor having given the combo a selection; the one-argument
+            // constructor does not.
+            this._text_Combo = this.comboBox1.SelectedItem.ToString();
+            base.Close();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void textBox1_TextChanged(object a, EventArgs b)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void Dispose(bool disposing)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InitializeComponent()
+        {
+        }
+    }
+}

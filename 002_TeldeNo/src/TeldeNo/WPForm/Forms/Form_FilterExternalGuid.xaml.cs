@@ -1,0 +1,23 @@
+using System.Windows;
+using TeldeNo.WPForm.Library;
+using Autodesk.Revit.DB;
+
+
+namespace TeldeNo.WPForm.Forms
+{
+    public partial class Form_FilterExternalGuid
+    {
+        private StorageManager.Filter filter;
+
+        public Form_FilterExternalGuid()
+        {
+            InitializeComponent();
+        }
+
+        private void Button_2_Click(object sender, RoutedEventArgs e)
+        {
+            // Closes without setting DialogResult, so ShowDialog returns false for this window.
+            this.Close();
+        }
+    }
+}
