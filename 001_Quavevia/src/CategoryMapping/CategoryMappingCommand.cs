@@ -3,8 +3,6 @@ using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using TeldeNo;
-using TeldeNo.Core;
-using TeldeNo.Sch;
 // ReSharper disable once CheckNamespace
 // ReSharper disable once InconsistentNaming
 

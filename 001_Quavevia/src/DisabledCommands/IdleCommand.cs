@@ -2,8 +2,6 @@ using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using TeldeNo;
-using TeldeNo.Core;
-using TeldeNo.Sch;
 // ReSharper disable once CheckNamespace
 
 namespace DisabledCommands

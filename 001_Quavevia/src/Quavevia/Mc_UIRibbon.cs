@@ -11,6 +11,7 @@ namespace Quavevia
 		/// </summary>
 		public Result OnStartup(UIControlledApplication app)
 		{
+			UIRibbon.AddRibbonProgramm(app);
 			return Result.Succeeded;
 		}
 

@@ -33,14 +33,55 @@ namespace Quavevia
 		/// <summary>
 		/// Computed once; reassigning DIR_Assembly later does not update this path.
 		/// </summary>
-		public static string Mc_Assembly_Path = Path.Combine(DIR_Assembly, "ASSEMBLY_FILE_NAME");
+		public static string Mc_Assembly_Path = Path.Combine(DIR_Assembly, "Quavevia.dll");
+
+		internal const string TabName = "QuaveVia";
+
+		internal const string PanelName = "Quavevia";
+
+		/// <summary>
+		/// One push button per command: button name, text, command class, availability class.
+		/// </summary>
+		internal static readonly string[][] Buttons =
+		{
+			new[] { "CategoryMapping", "Category Mapping", "CategoryMapping.CategoryMappingCommand", null },
+			new[] { "IdleCommand", "Idle", "DisabledCommands.IdleCommand", null },
+			new[] { "PassThroughCommand", "Pass Through", "EmptyCommands.PassThroughCommand", null },
+			new[] { "NoOpCommand", "No Op", "NoOpCommands.NoOpCommand", null },
+			new[] { "BlankCommand", "Blank", "StubCommands.BlankCommand", null },
+		};
 
 		public static void AddRibbonProgramm(UIControlledApplication app)
 		{
+			if (IsRibbonLoaded)
+			{
+				return;
+			}
+			app.CreateRibbonTab(TabName);
+			MainRibbonPanel = app.CreateRibbonPanel(TabName, PanelName);
+			foreach (string[] b in Buttons)
+			{
+				string image = Path.Combine(DIR_Assembly, "Resources", b[0] + ".png");
+				MainRibbonPanel.AddItem(Mc_Util.App.AddPushButtonData(b[0], b[1], b[2], image, b[1], b[3], Mc_Assembly_Path));
+			}
+			IsRibbonLoaded = true;
 		}
 
 		public static Autodesk.Windows.RibbonItem GetRibbonItem(RibbonItem item)
 		{
+			foreach (Autodesk.Windows.RibbonTab tab in Autodesk.Windows.ComponentManager.Ribbon.Tabs)
+			{
+				foreach (Autodesk.Windows.RibbonPanel panel in tab.Panels)
+				{
+					foreach (Autodesk.Windows.RibbonItem windowsItem in panel.Source.Items)
+					{
+						if (windowsItem.Id != null && windowsItem.Id.EndsWith(item.Name))
+						{
+							return windowsItem;
+						}
+					}
+				}
+			}
 			return null;
 		}
 	}

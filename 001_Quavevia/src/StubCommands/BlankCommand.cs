@@ -1,8 +1,6 @@
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using TeldeNo.Core;
-using TeldeNo.Sch;
 // ReSharper disable CheckNamespace
 
 namespace StubCommands

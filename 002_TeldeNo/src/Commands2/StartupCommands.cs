@@ -3,11 +3,9 @@ using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using TeldeNo;
-using TeldeNo.Properties;
 using Newtonsoft.Json;
 using System.Windows;
 using System.Windows.Controls;
-using Res = TeldeNo.Properties.Resources;
 using View = Autodesk.Revit.DB.View;
 using Button = System.Windows.Controls.Button;
 

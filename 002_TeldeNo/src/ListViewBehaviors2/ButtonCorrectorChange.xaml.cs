@@ -9,7 +9,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Collections.Generic;
 using System.Resources;
-using TeldeNo.Properties;
 
 #endregion
 

@@ -2,10 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using mDevControl;
-using mDevFunction;
-using mDevRevit;
-using mDevWpfControl;
 
 namespace McProcessor
 {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.IO;
 using System.Windows.Media;
@@ -159,7 +160,7 @@ namespace Mc_Util
 
         internal static bool IsValidObject(object value)
         {
-            return true;
+            return value != null;
         }
 
         /// <summary>
@@ -168,7 +169,27 @@ namespace Mc_Util
         /// </summary>
         internal static PushButtonData CreateButtonFromObjects(object pulldown, object text, object className, object image, object toolTip, object availabilityClassName)
         {
-            return null;
+            // The command's assembly is the loaded one that defines the class.
+            var assembly = System.AppDomain.CurrentDomain.GetAssemblies()
+                .FirstOrDefault(a => !a.IsDynamic && a.GetType((string)className) != null) ?? typeof(App).Assembly;
+            var data = new PushButtonData((string)pulldown, (string)text, assembly.Location, (string)className)
+            {
+                ToolTip = toolTip as string,
+                AvailabilityClassName = availabilityClassName as string
+            };
+            if (image is string path && File.Exists(path))
+            {
+                SetImage(data, path);
+            }
+            return data;
+        }
+
+        /// <summary>
+        /// Kept apart so that a button without an image file needs no WPF.
+        /// </summary>
+        private static void SetImage(PushButtonData data, string path)
+        {
+            data.LargeImage = new System.Windows.Media.Imaging.BitmapImage(new System.Uri(path));
         }
 
         internal static PushButtonData CreateButtonWithIcons(object pulldown, object text, object className, object image, object toolTip, object availabilityClassName)

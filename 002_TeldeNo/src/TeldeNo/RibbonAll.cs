@@ -38,6 +38,7 @@ namespace TeldeNo
         /// </summary>
         public Result OnStartup(UIControlledApplication application)
         {
+            CreateRibbon(application);
             return Result.Succeeded;
         }
 
@@ -49,9 +50,43 @@ namespace TeldeNo
             return Result.Succeeded;
         }
 
+        /// <summary>
+        /// The add-in's tab; McShow/McHide spare every tab whose title contains "QuaveVia".
+        /// </summary>
+        internal const string TabName = "QuaveVia TeldeNo";
+
+        /// <summary>
+        /// One push button per command: panel, button name, text, command class, availability class.
+        /// </summary>
+        internal static readonly string[][] Buttons =
+        {
+            new[] { "Commands", "StubCommandOne", "Command 1", "RevitCommandSetOne.StubCommandOne", null },
+            new[] { "Commands", "StubCommandTwo", "Command 2", "RevitCommandSetTwo.StubCommandTwo", null },
+            new[] { "Commands", "StubCommandThree", "Command 3", "RevitCommandSetThree.StubCommandThree", null },
+            new[] { "Commands", "StubCommandFour", "Command 4", "RevitCommandSetFour.StubCommandFour", null },
+            new[] { "Commands", "StubCommandFive", "Command 5", "RevitCommandSetFive.StubCommandFive", null },
+            new[] { "Commands", "StubCommandSix", "Command 6", "RevitCommandSetSix.StubCommandSix", null },
+            new[] { "Commands", "StubCommandSeven", "Command 7", "RevitCommandSetSeven.StubCommandSeven", null },
+            new[] { "Commands", "StubCommandEight", "Command 8", "RevitCommandSetEight.StubCommandEight", null },
+            new[] { "Commands", "StubCommandNine", "Command 9", "RevitCommandSetNine.StubCommandNine", null },
+            new[] { "Commands", "StubExternalCommand", "External Command", "RevitCommands.StubExternalCommand", null },
+            new[] { "Commands", "ExternalCommandEntry", "Startup Entry", "Commands2.StartupCommands+ExternalCommandEntry", null },
+            new[] { "Commands", "McUApp", "User Applications", "TeldeNo.McUApp.Application", null },
+        };
+
         private void CreateRibbon(UIControlledApplication application)
         {
-
+            application.CreateRibbonTab(TabName);
+            var panels = new System.Collections.Generic.Dictionary<string, RibbonPanel>();
+            foreach (var b in Buttons)
+            {
+                if (!panels.TryGetValue(b[0], out var panel))
+                {
+                    panels[b[0]] = panel = application.CreateRibbonPanel(TabName, b[0]);
+                }
+                string image = Path.Combine(add_in_dir2, "Resources", b[1] + ".png");
+                panel.AddItem(Mc_Util.App.AddPushButtonData(b[1], b[2], b[3], image, b[2], b[4], add_in_path2));
+            }
         }
 
         public void DocumentCreated(object sender, DocumentCreatedEventArgs e)

@@ -1,5 +1,4 @@
 using Autodesk.Revit.DB;
-using HtmlAgilityPack;
 using Newtonsoft.Json;
 
 namespace TeldeNo

@@ -15,7 +15,6 @@ using Autodesk.Revit.Attributes;
 using System.Windows.Forms;
 
 using System.ServiceModel;
-using SMBLibrary.Client;
 using TeldeNo.McUApp;
 
 namespace TeldeNo.McUApp

@@ -1,7 +1,5 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.Exceptions;
-using Quavevia.Exchange;
-using Quavevia.Revit.Mapping;
 
 namespace Quavevia.Revit.DB {
     /// <summary>

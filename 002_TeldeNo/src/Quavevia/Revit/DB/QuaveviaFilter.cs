@@ -1,9 +1,7 @@
-using Quavevia.Standard.Extensions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
-using Quavevia.Standard.Parameters;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Windows.Media;

@@ -1,8 +1,6 @@
 using System.Net.NetworkInformation;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using TeldeNo.Core;
-using TeldeNo.Pages;
 
 namespace TeldeNo.Availability.IsFound
 {

@@ -1,0 +1,38 @@
+// Stand-in for the host's API: the built-in parameters the add-ins name. Values only need to be distinct.
+namespace Autodesk.Revit.DB
+{
+    public enum BuiltInParameter
+    {
+        INVALID = -1,
+        ALL_MODEL_INSTANCE_COMMENTS = -1001000,
+        ALL_MODEL_MARK = -1001001,
+        ALL_MODEL_NAME = -1001002,
+        ALL_MODEL_TYPE_COMMENTS = -1001003,
+        ELEM_CATEGORY_PARAM = -1001004,
+        ELEM_FAMILY_AND_TYPE_PARAM = -1001005,
+        ELEM_FAMILY_PARAM = -1001006,
+        ELEM_TYPE_PARAM = -1001007,
+        FAMILY_LEVEL_PARAM = -1001008,
+        FAMILY_NAME_PARAM = -1001009,
+        HOST_AREA_COMPUTED = -1001010,
+        HOST_GUID = -1001011,
+        IDEN_PARAMETER_TABLE_TITLE = -1001012,
+        INSTANCE_SILL_HEIGHT_PARAM = -1001013,
+        LEVEL_ELEV = -1001014,
+        ROOM_NAME = -1001015,
+        ROOM_NUMBER = -1001016,
+        SHEET_GUID = -1001017,
+        SHEET_NAME = -1001018,
+        SHEET_NUMBER = -1001019,
+        SYMBOL_NAME_PARAM = -1001020,
+        VIEW_NAME = -1001021,
+        WALL_ATTR_WIDTH_PARAM = -1001022,
+        WALL_BASE_CONSTRAINT = -1001023,
+        WALL_BASE_OFFSET = -1001024,
+        WALL_HEIGHT_PARAM = -1001025,
+        WALL_HEIGHT_TYPE = -1001026,
+        WALL_KEY_REF_PARAM = -1001027,
+        WALL_TOP_OFFSET = -1001028,
+        WALL_USER_HEIGHT_PARAM = -1001029,
+    }
+}

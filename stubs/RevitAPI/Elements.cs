@@ -1,0 +1,439 @@
+// Stand-in for the host's API: the element classes the add-ins use, with their creation calls
+// adding to the document's table.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Autodesk.Revit.DB
+{
+    public class Level : Element
+    {
+        public double Elevation
+        {
+            get => LookupParameter("Elevation")?.AsDouble() ?? 0;
+            set => (LookupParameter("Elevation") ?? AddParameter("Elevation", StorageType.Double, 0.0)).Set(value);
+        }
+        public double ProjectElevation => Elevation;
+        public static Level Create(Document doc, double elevation)
+        {
+            doc.EnsureModifiable();
+            var l = new Level { Category = Category.GetCategory(doc, BuiltInCategory.OST_Levels) };
+            l.AddParameter("Elevation", StorageType.Double, elevation);
+            doc.AddElement(l);
+            l.Name = "Level " + l.Id;
+            return l;
+        }
+    }
+
+    public enum WallKind { Unknown = -1, Basic = 0, Curtain = 1, Stacked = 2 }
+
+    public class WallType : HostObjAttributes
+    {
+        public WallKind Kind { get; set; } = WallKind.Basic;
+        public double Width
+        {
+            get => LookupParameter("Width")?.AsDouble() ?? 0;
+            set => (LookupParameter("Width") ?? AddParameter("Width", StorageType.Double, 0.0)).Set(value);
+        }
+    }
+
+    public class HostObjAttributes : ElementType
+    {
+        public CompoundStructure GetCompoundStructure() => null;
+    }
+
+    public class CompoundStructure { public double GetWidth() => 0; }
+
+    public class HostObject : Element
+    {
+        public IList<ElementId> FindInserts(bool addRectOpenings, bool includeShadows, bool includeEmbeddedWalls, bool includeSharedEmbeddedInserts) =>
+            Document.AllElements.Where(e => e.HostId == Id).Select(e => e.Id).ToList();
+    }
+
+    public enum WallLocationLine { WallCenterline = 0, CoreCenterline = 1, FinishFaceExterior = 2, FinishFaceInterior = 3, CoreExterior = 4, CoreInterior = 5 }
+
+    public class Wall : HostObject
+    {
+        public WallType WallType => Document?.GetElement(GetTypeId()) as WallType;
+        public double Width => WallType?.Width ?? 0;
+        public bool Flipped { get; private set; }
+        public void Flip() { Document.EnsureModifiable(); Flipped = !Flipped; }
+        public bool StructuralUsage { get; set; }
+        public XYZ Orientation
+        {
+            get
+            {
+                var c = (Location as LocationCurve)?.Curve;
+                if (c == null) return XYZ.BasisY;
+                var d = (c.GetEndPoint(1) - c.GetEndPoint(0)).Normalize();
+                var o = new XYZ(-d.Y, d.X, 0);
+                return Flipped ? -o : o;
+            }
+        }
+        public CurtainGrid CurtainGrid => null;
+
+        public static Wall Create(Document doc, Curve curve, ElementId levelId, bool structural)
+        {
+            var type = new FilteredElementCollector(doc).OfClass(typeof(WallType)).FirstElementId();
+            return Create(doc, curve, type, levelId, 10, 0, false, structural);
+        }
+
+        public static Wall Create(Document doc, Curve curve, ElementId wallTypeId, ElementId levelId, double height, double offset, bool flip, bool structural)
+        {
+            doc.EnsureModifiable();
+            if (!(doc.GetElement(levelId) is Level)) throw new Autodesk.Revit.Exceptions.ArgumentException("The level does not exist in the document.");
+            var w = new Wall { Category = Category.GetCategory(doc, BuiltInCategory.OST_Walls), LevelId = levelId, Location = new LocationCurve(curve), StructuralUsage = structural, Flipped = flip };
+            w.SetTypeIdDirect(wallTypeId);
+            w.AddParameter("Base Constraint", StorageType.ElementId, levelId);
+            w.AddParameter("Base Offset", StorageType.Double, offset);
+            w.AddParameter("Top Constraint", StorageType.ElementId, ElementId.InvalidElementId);
+            w.AddParameter("Unconnected Height", StorageType.Double, height);
+            w.AddParameter("Comments", StorageType.String, "");
+            doc.AddElement(w);
+            w.Name = (doc.GetElement(wallTypeId))?.Name ?? "Wall";
+            return w;
+        }
+    }
+
+    public class CurtainGrid : APIObject { }
+
+    public class Family : Element
+    {
+        public ISet<ElementId> GetFamilySymbolIds() =>
+            new HashSet<ElementId>(Document.AllElements.OfType<FamilySymbol>().Where(s => s.FamilyId == Id).Select(s => s.Id));
+        public Category FamilyCategory => Category;
+        public bool IsEditable => true;
+        public bool IsInPlace => false;
+    }
+
+    public class FamilySymbol : ElementType
+    {
+        public ElementId FamilyId { get; set; } = ElementId.InvalidElementId;
+        public Family Family => Document?.GetElement(FamilyId) as Family;
+        public bool IsActive { get; private set; } = true;
+        public void Activate() { Document.EnsureModifiable(); IsActive = true; }
+    }
+
+    public class FamilyInstance : Instance
+    {
+        public FamilySymbol Symbol => Document?.GetElement(GetTypeId()) as FamilySymbol;
+        public Element Host => Document?.GetElement(HostId);
+        public bool HandFlipped { get; set; }
+        public bool FacingFlipped { get; set; }
+        public bool Mirrored => false;
+        public XYZ FacingOrientation { get; set; } = XYZ.BasisY;
+        public XYZ HandOrientation { get; set; } = XYZ.BasisX;
+        public Element SuperComponent => null;
+        public Autodesk.Revit.DB.Structure.StructuralType StructuralType { get; set; }
+        public ICollection<ElementId> GetSubComponentIds() => new List<ElementId>();
+        public bool flipHand() { HandFlipped = !HandFlipped; return true; }
+        public bool flipFacing() { FacingFlipped = !FacingFlipped; return true; }
+    }
+
+    public class Instance : Element
+    {
+        public Transform GetTransform() => Location is LocationPoint lp ? Transform.CreateTranslation(lp.Point) : Transform.Identity;
+        public Transform GetTotalTransform() => GetTransform();
+    }
+
+    public class ImportInstance : Instance
+    {
+        public bool IsLinked { get; set; } = true;
+    }
+
+    public class CADLinkType : ElementType { }
+
+    public class RevitLinkType : ElementType
+    {
+        public bool IsNestedLink => false;
+        public static bool IsLoaded(Document doc, ElementId typeId) => doc.GetElement(typeId) is RevitLinkType;
+    }
+
+    public class RevitLinkInstance : Instance
+    {
+        public Document GetLinkDocument() => null;
+    }
+
+    public enum ViewType
+    {
+        Undefined = 0, FloorPlan = 1, CeilingPlan = 2, Elevation = 3, ThreeD = 4, Schedule = 5, DrawingSheet = 6,
+        ProjectBrowser = 7, Report = 8, DraftingView = 10, Legend = 11, SystemBrowser = 12, EngineeringPlan = 115,
+        AreaPlan = 116, Section = 117, Detail = 118, CostReport = 119, LoadsReport = 120, PresureLossReport = 121,
+        ColumnSchedule = 122, PanelSchedule = 123, Walkthrough = 124, Rendering = 125, Internal = 214
+    }
+
+    public class View : Element
+    {
+        internal HashSet<ElementId> HiddenElementIds { get; } = new HashSet<ElementId>();
+        private readonly HashSet<ElementId> hiddenCategories = new HashSet<ElementId>();
+        private readonly List<ElementId> filters = new List<ElementId>();
+        public ViewType ViewType { get; set; } = ViewType.FloorPlan;
+        public bool IsTemplate { get; set; }
+        public int Scale { get; set; } = 100;
+        public SketchPlane SketchPlane { get; set; }
+        public Level GenLevel => Document?.GetElement(LevelId) as Level;
+        public ElementId ViewTemplateId { get; set; } = ElementId.InvalidElementId;
+        public XYZ ViewDirection { get; set; } = new XYZ(0, 0, -1);
+        public XYZ UpDirection { get; set; } = XYZ.BasisY;
+        public XYZ RightDirection { get; set; } = XYZ.BasisX;
+        public XYZ Origin { get; set; } = XYZ.Zero;
+        public bool CanBePrinted => !IsTemplate;
+        public BoundingBoxXYZ CropBox { get; set; } = new BoundingBoxXYZ();
+        public bool CropBoxActive { get; set; }
+        public void HideElements(ICollection<ElementId> ids) { Document.EnsureModifiable(); foreach (var i in ids) HiddenElementIds.Add(i); }
+        public void UnhideElements(ICollection<ElementId> ids) { Document.EnsureModifiable(); foreach (var i in ids) HiddenElementIds.Remove(i); }
+        public bool GetCategoryHidden(ElementId categoryId) => hiddenCategories.Contains(categoryId);
+        public void SetCategoryHidden(ElementId categoryId, bool hide)
+        {
+            Document.EnsureModifiable();
+            if (hide) hiddenCategories.Add(categoryId); else hiddenCategories.Remove(categoryId);
+        }
+        public ICollection<ElementId> GetFilters() => filters.ToList();
+        public void AddFilter(ElementId id) { Document.EnsureModifiable(); if (!filters.Contains(id)) filters.Add(id); }
+        public void RemoveFilter(ElementId id) { Document.EnsureModifiable(); filters.Remove(id); }
+        public bool IsFilterApplied(ElementId id) => filters.Contains(id);
+        public bool GetFilterVisibility(ElementId id) => true;
+        public void SetFilterVisibility(ElementId id, bool visible) { }
+        public OverrideGraphicSettings GetFilterOverrides(ElementId id) => new OverrideGraphicSettings();
+        public void SetFilterOverrides(ElementId id, OverrideGraphicSettings s) { Document.EnsureModifiable(); }
+        public void SetElementOverrides(ElementId id, OverrideGraphicSettings s) { Document.EnsureModifiable(); }
+        public OverrideGraphicSettings GetElementOverrides(ElementId id) => new OverrideGraphicSettings();
+    }
+
+    public class OverrideGraphicSettings
+    {
+        public Color ProjectionLineColor { get; private set; }
+        public OverrideGraphicSettings SetProjectionLineColor(Color c) { ProjectionLineColor = c; return this; }
+        public OverrideGraphicSettings SetSurfaceForegroundPatternColor(Color c) => this;
+        public OverrideGraphicSettings SetSurfaceForegroundPatternId(ElementId id) => this;
+        public OverrideGraphicSettings SetCutForegroundPatternColor(Color c) => this;
+        public OverrideGraphicSettings SetCutForegroundPatternId(ElementId id) => this;
+        public OverrideGraphicSettings SetHalftone(bool h) => this;
+        public OverrideGraphicSettings SetSurfaceTransparency(int t) => this;
+    }
+
+    public class ViewPlan : View { }
+    public class ViewSection : View { }
+    public class ViewDrafting : View { }
+
+    public class View3D : View
+    {
+        public bool IsPerspective { get; set; }
+        public bool IsSectionBoxActive { get; set; }
+        private BoundingBoxXYZ sectionBox = new BoundingBoxXYZ();
+        public BoundingBoxXYZ GetSectionBox() => sectionBox;
+        public void SetSectionBox(BoundingBoxXYZ box) { Document.EnsureModifiable(); sectionBox = box; IsSectionBoxActive = true; }
+        public static View3D CreateIsometric(Document doc, ElementId viewFamilyTypeId)
+        {
+            doc.EnsureModifiable();
+            var v = new View3D { ViewType = ViewType.ThreeD, Category = Category.GetCategory(doc, BuiltInCategory.OST_Views) };
+            doc.AddElement(v); v.Name = "{3D}";
+            return v;
+        }
+    }
+
+    public class ViewSheet : View
+    {
+        public string SheetNumber
+        {
+            get => LookupParameter("Sheet Number")?.AsString() ?? "";
+            set => (LookupParameter("Sheet Number") ?? AddParameter("Sheet Number", StorageType.String, "")).Set(value);
+        }
+        public bool IsPlaceholder { get; set; }
+        public ISet<ElementId> GetAllPlacedViews() => new HashSet<ElementId>();
+    }
+
+    public class TableView : View { }
+
+    public class ViewSchedule : TableView
+    {
+        public bool IsTitleblockRevisionSchedule { get; set; }
+        public bool IsInternalKeynoteSchedule { get; set; }
+        public ScheduleDefinition Definition { get; } = new ScheduleDefinition();
+        public bool KeyScheduleParameterName => false;
+    }
+
+    public class ScheduleDefinition
+    {
+        public ElementId CategoryId { get; set; } = ElementId.InvalidElementId;
+        public bool IsKeySchedule { get; set; }
+        public int GetFieldCount() => 0;
+    }
+
+    public class ScheduleSheetInstance : Element
+    {
+        public ElementId ScheduleId { get; set; } = ElementId.InvalidElementId;
+        public bool IsTitleblockRevisionSchedule { get; set; }
+    }
+
+    public class ReferencePlane : Element
+    {
+        public XYZ BubbleEnd { get; set; } = XYZ.Zero;
+        public XYZ FreeEnd { get; set; } = XYZ.BasisX;
+        public XYZ Normal { get; set; } = XYZ.BasisY;
+    }
+
+    public class Revision : Element
+    {
+        public string Description { get; set; } = "";
+        public int SequenceNumber { get; set; }
+        public static IList<ElementId> GetAllRevisionIds(Document doc) =>
+            new FilteredElementCollector(doc).OfClass(typeof(Revision)).ToElementIds().ToList();
+    }
+
+    public class SketchPlane : Element
+    {
+        public Plane GetPlane() => Plane.CreateByNormalAndOrigin(XYZ.BasisZ, XYZ.Zero);
+        public static SketchPlane Create(Document doc, Plane plane)
+        {
+            doc.EnsureModifiable();
+            var s = new SketchPlane();
+            doc.AddElement(s);
+            return s;
+        }
+        public static SketchPlane Create(Document doc, ElementId levelId)
+        {
+            doc.EnsureModifiable();
+            var s = new SketchPlane { LevelId = levelId };
+            doc.AddElement(s);
+            return s;
+        }
+    }
+
+    public class CurveElement : Element
+    {
+        public Curve GeometryCurve
+        {
+            get => (Location as LocationCurve)?.Curve;
+            set => ((LocationCurve)Location).Curve = value;
+        }
+        public SketchPlane SketchPlane { get; set; }
+        public GraphicsStyle LineStyle { get; set; }
+    }
+
+    public class ModelCurve : CurveElement { }
+    public class DetailCurve : CurveElement { }
+    public class ModelLine : ModelCurve { }
+    public class DetailLine : DetailCurve { }
+
+    public class GraphicsStyle : Element
+    {
+        public Category GraphicsStyleCategory => Category;
+    }
+
+    public class Group : Element
+    {
+        public IList<ElementId> GetMemberIds() => Document.AllElements.Where(e => e.GroupId == Id).Select(e => e.Id).ToList();
+        public GroupType GroupType => Document.GetElement(GetTypeId()) as GroupType;
+    }
+
+    public class GroupType : ElementType { }
+
+    public class ViewFamilyType : ElementType
+    {
+        public ViewFamily ViewFamily { get; set; }
+    }
+
+    public enum ViewFamily { Invalid = 0, ThreeDimensional = 102, FloorPlan = 109, CeilingPlan = 110, Section = 113, Elevation = 114, Schedule = 117, Sheet = 120, Drafting = 108 }
+
+    public class Reference
+    {
+        public Reference(Element element) { ElementId = element.Id; }
+        public ElementId ElementId { get; }
+        public ElementId LinkedElementId => ElementId.InvalidElementId;
+        public XYZ GlobalPoint { get; set; }
+        public UV UVPoint { get; set; }
+        public string ConvertToStableRepresentation(Document doc) => doc.GetElement(ElementId)?.UniqueId ?? "";
+    }
+}
+
+namespace Autodesk.Revit.Creation
+{
+    using Autodesk.Revit.DB;
+    using Autodesk.Revit.DB.Structure;
+
+    public class Document
+    {
+        private readonly Autodesk.Revit.DB.Document doc;
+        public Document(Autodesk.Revit.DB.Document doc) { this.doc = doc; }
+
+        public ModelCurve NewModelCurve(Curve curve, SketchPlane sketchPlane)
+        {
+            doc.EnsureModifiable();
+            var m = new ModelCurve { Location = new LocationCurve(curve), SketchPlane = sketchPlane, Category = Category.GetCategory(doc, BuiltInCategory.OST_Lines) };
+            doc.AddElement(m);
+            m.Name = "Model Lines";
+            return m;
+        }
+
+        public DetailCurve NewDetailCurve(View view, Curve curve)
+        {
+            doc.EnsureModifiable();
+            var m = new DetailCurve { Location = new LocationCurve(curve), OwnerViewId = view.Id, Category = Category.GetCategory(doc, BuiltInCategory.OST_Lines) };
+            doc.AddElement(m);
+            m.Name = "Detail Lines";
+            return m;
+        }
+
+        public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, Element host, StructuralType structuralType)
+        {
+            doc.EnsureModifiable();
+            var f = new FamilyInstance { Location = new LocationPoint(location), Category = symbol.Category, HostId = host?.Id ?? ElementId.InvalidElementId, LevelId = host?.LevelId ?? ElementId.InvalidElementId, StructuralType = structuralType };
+            f.SetTypeIdDirect(symbol.Id);
+            doc.AddElement(f);
+            f.Name = symbol.Name;
+            return f;
+        }
+
+        public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, Level level, StructuralType structuralType)
+        {
+            var f = NewFamilyInstance(location, symbol, (Element)null, structuralType);
+            f.LevelId = level?.Id ?? ElementId.InvalidElementId;
+            return f;
+        }
+
+        public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, StructuralType structuralType) =>
+            NewFamilyInstance(location, symbol, (Element)null, structuralType);
+
+        public Group NewGroup(ICollection<ElementId> ids)
+        {
+            doc.EnsureModifiable();
+            var g = new Group();
+            doc.AddElement(g);
+            foreach (var id in ids) doc.GetElement(id).GroupId = g.Id;
+            return g;
+        }
+    }
+}
+
+namespace Autodesk.Revit.DB.Structure
+{
+    public enum StructuralType { NonStructural = 0, Beam = 1, Brace = 2, Column = 3, Footing = 4, UnknownFraming = 5 }
+}
+
+namespace Autodesk.Revit.DB
+{
+    public class SpatialElement : Element
+    {
+        public double Area => LookupParameter("Area")?.AsDouble() ?? 0;
+        public string Number
+        {
+            get => LookupParameter("Number")?.AsString() ?? "";
+            set => (LookupParameter("Number") ?? AddParameter("Number", StorageType.String, "")).Set(value);
+        }
+        public Level Level => Document?.GetElement(LevelId) as Level;
+    }
+}
+
+namespace Autodesk.Revit.DB.Architecture
+{
+    public class Room : SpatialElement
+    {
+        public double Volume => LookupParameter("Volume")?.AsDouble() ?? 0;
+        public bool IsPointInRoom(XYZ point)
+        {
+            var b = get_BoundingBox(null);
+            return b != null && new Outline(b.Min, b.Max).Contains(point, 0);
+        }
+    }
+}

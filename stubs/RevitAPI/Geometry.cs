@@ -1,0 +1,476 @@
+// Stand-in for the host's API: points, vectors, transforms, curves and boxes with their real
+// arithmetic. Solid modelling (booleans, faces, tessellation) is not rebuilt: empty results.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Autodesk.Revit.DB
+{
+    public class XYZ
+    {
+        public XYZ() { }
+        public XYZ(double x, double y, double z) { X = x; Y = y; Z = z; }
+        public double X { get; }
+        public double Y { get; }
+        public double Z { get; }
+        public double this[int i] => i == 0 ? X : i == 1 ? Y : Z;
+        public static XYZ Zero => new XYZ(0, 0, 0);
+        public static XYZ BasisX => new XYZ(1, 0, 0);
+        public static XYZ BasisY => new XYZ(0, 1, 0);
+        public static XYZ BasisZ => new XYZ(0, 0, 1);
+        public bool IsZeroLength() => GetLength() < 1e-9;
+        public double GetLength() => Math.Sqrt(X * X + Y * Y + Z * Z);
+        public bool IsUnitLength() => Math.Abs(GetLength() - 1) < 1e-9;
+        public XYZ Normalize() { var l = GetLength(); return l < 1e-12 ? new XYZ(0, 0, 0) : this / l; }
+        public XYZ Add(XYZ o) => this + o;
+        public XYZ Subtract(XYZ o) => this - o;
+        public XYZ Multiply(double d) => this * d;
+        public XYZ Divide(double d) => this / d;
+        public XYZ Negate() => -this;
+        public double DotProduct(XYZ o) => X * o.X + Y * o.Y + Z * o.Z;
+        public XYZ CrossProduct(XYZ o) => new XYZ(Y * o.Z - Z * o.Y, Z * o.X - X * o.Z, X * o.Y - Y * o.X);
+        public double TripleProduct(XYZ b, XYZ c) => DotProduct(b.CrossProduct(c));
+        public double DistanceTo(XYZ o) => (this - o).GetLength();
+        public bool IsAlmostEqualTo(XYZ o) => IsAlmostEqualTo(o, 1e-9);
+        public bool IsAlmostEqualTo(XYZ o, double tolerance) => DistanceTo(o) <= tolerance;
+        public double AngleTo(XYZ o)
+        {
+            var d = GetLength() * o.GetLength();
+            if (d < 1e-12) return 0;
+            return Math.Acos(Math.Max(-1, Math.Min(1, DotProduct(o) / d)));
+        }
+        public double AngleOnPlaneTo(XYZ right, XYZ normal)
+        {
+            var a = Math.Atan2(normal.DotProduct(CrossProduct(right)), DotProduct(right));
+            a = -a;
+            return a < 0 ? a + 2 * Math.PI : a;
+        }
+        public static XYZ operator +(XYZ a, XYZ b) => new XYZ(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
+        public static XYZ operator -(XYZ a, XYZ b) => new XYZ(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
+        public static XYZ operator -(XYZ a) => new XYZ(-a.X, -a.Y, -a.Z);
+        public static XYZ operator *(XYZ a, double d) => new XYZ(a.X * d, a.Y * d, a.Z * d);
+        public static XYZ operator *(double d, XYZ a) => a * d;
+        public static XYZ operator /(XYZ a, double d) => new XYZ(a.X / d, a.Y / d, a.Z / d);
+        public override string ToString() => $"({X:0.000000000}, {Y:0.000000000}, {Z:0.000000000})";
+    }
+
+    public class UV
+    {
+        public UV() { }
+        public UV(double u, double v) { U = u; V = v; }
+        public double U { get; }
+        public double V { get; }
+        public static UV Zero => new UV(0, 0);
+        public double DistanceTo(UV o) => Math.Sqrt((U - o.U) * (U - o.U) + (V - o.V) * (V - o.V));
+        public static UV operator +(UV a, UV b) => new UV(a.U + b.U, a.V + b.V);
+        public static UV operator -(UV a, UV b) => new UV(a.U - b.U, a.V - b.V);
+        public override string ToString() => $"({U}, {V})";
+    }
+
+    public class Transform : IDisposable
+    {
+        public Transform(Transform source)
+        {
+            Origin = source.Origin; BasisX = source.BasisX; BasisY = source.BasisY; BasisZ = source.BasisZ;
+        }
+        private Transform() { }
+        public XYZ Origin { get; set; } = XYZ.Zero;
+        public XYZ BasisX { get; set; } = XYZ.BasisX;
+        public XYZ BasisY { get; set; } = XYZ.BasisY;
+        public XYZ BasisZ { get; set; } = XYZ.BasisZ;
+        public static Transform Identity => new Transform();
+        public bool IsIdentity => Origin.IsZeroLength() && BasisX.IsAlmostEqualTo(XYZ.BasisX) && BasisY.IsAlmostEqualTo(XYZ.BasisY) && BasisZ.IsAlmostEqualTo(XYZ.BasisZ);
+        public bool IsTranslation => BasisX.IsAlmostEqualTo(XYZ.BasisX) && BasisY.IsAlmostEqualTo(XYZ.BasisY) && BasisZ.IsAlmostEqualTo(XYZ.BasisZ);
+        public double Scale => BasisX.GetLength();
+        public static Transform CreateTranslation(XYZ v) => new Transform { Origin = v };
+        public static Transform CreateRotation(XYZ axis, double angle) => CreateRotationAtPoint(axis, angle, XYZ.Zero);
+        public static Transform CreateRotationAtPoint(XYZ axis, double angle, XYZ origin)
+        {
+            var a = axis.Normalize();
+            XYZ Rot(XYZ v) => v * Math.Cos(angle) + a.CrossProduct(v) * Math.Sin(angle) + a * (a.DotProduct(v) * (1 - Math.Cos(angle)));
+            var t = new Transform { BasisX = Rot(XYZ.BasisX), BasisY = Rot(XYZ.BasisY), BasisZ = Rot(XYZ.BasisZ) };
+            t.Origin = origin - t.OfVector(origin);
+            return t;
+        }
+        public static Transform CreateReflection(Plane plane)
+        {
+            var n = plane.Normal.Normalize();
+            XYZ Ref(XYZ v) => v - n * (2 * v.DotProduct(n));
+            var t = new Transform { BasisX = Ref(XYZ.BasisX), BasisY = Ref(XYZ.BasisY), BasisZ = Ref(XYZ.BasisZ) };
+            t.Origin = n * (2 * plane.Origin.DotProduct(n));
+            return t;
+        }
+        public XYZ OfVector(XYZ v) => BasisX * v.X + BasisY * v.Y + BasisZ * v.Z;
+        public XYZ OfPoint(XYZ p) => Origin + OfVector(p);
+        public Transform Multiply(Transform right)
+        {
+            return new Transform
+            {
+                Origin = OfPoint(right.Origin),
+                BasisX = OfVector(right.BasisX),
+                BasisY = OfVector(right.BasisY),
+                BasisZ = OfVector(right.BasisZ)
+            };
+        }
+        public static Transform operator *(Transform a, Transform b) => a.Multiply(b);
+        public Transform Inverse
+        {
+            get
+            {
+                // rows of the inverse of the 3x3 matrix whose columns are the bases
+                var x = BasisX; var y = BasisY; var z = BasisZ;
+                var det = x.TripleProduct(y, z);
+                var r0 = y.CrossProduct(z) / det; var r1 = z.CrossProduct(x) / det; var r2 = x.CrossProduct(y) / det;
+                var t = new Transform
+                {
+                    BasisX = new XYZ(r0.X, r1.X, r2.X),
+                    BasisY = new XYZ(r0.Y, r1.Y, r2.Y),
+                    BasisZ = new XYZ(r0.Z, r1.Z, r2.Z)
+                };
+                t.Origin = -t.OfVector(Origin);
+                return t;
+            }
+        }
+        public void Dispose() { }
+    }
+
+    public class Plane : GeometryObject
+    {
+        public XYZ Origin { get; private set; }
+        public XYZ Normal { get; private set; }
+        public XYZ XVec { get; private set; }
+        public XYZ YVec { get; private set; }
+        public static Plane CreateByNormalAndOrigin(XYZ normal, XYZ origin)
+        {
+            var n = normal.Normalize();
+            var x = Math.Abs(n.Z) > 0.9 ? XYZ.BasisX : XYZ.BasisZ.CrossProduct(n).Normalize();
+            return new Plane { Origin = origin, Normal = n, XVec = x, YVec = n.CrossProduct(x) };
+        }
+        public static Plane CreateByOriginAndBasis(XYZ origin, XYZ basisX, XYZ basisY) =>
+            new Plane { Origin = origin, XVec = basisX.Normalize(), YVec = basisY.Normalize(), Normal = basisX.CrossProduct(basisY).Normalize() };
+        public static Plane CreateByThreePoints(XYZ a, XYZ b, XYZ c) => CreateByNormalAndOrigin((b - a).CrossProduct(c - a), a);
+        public void Project(XYZ point, out UV uv, out double distance)
+        {
+            var d = point - Origin;
+            uv = new UV(d.DotProduct(XVec), d.DotProduct(YVec));
+            distance = Math.Abs(d.DotProduct(Normal));
+        }
+    }
+
+    public abstract class APIObject : IDisposable
+    {
+        public virtual bool IsReadOnly => false;
+        public void Dispose() { }
+    }
+
+    public abstract class GeometryObject : APIObject
+    {
+        public ElementId GraphicsStyleId { get; set; } = ElementId.InvalidElementId;
+        public bool Visibility => true;
+        public int Id { get; set; }
+    }
+
+    public enum SetComparisonResult { Disjoint = 4, Overlap = 8, Subset = 16, Superset = 32, Equal = 64 }
+
+    public abstract class Curve : GeometryObject
+    {
+        public abstract XYZ Evaluate(double parameter, bool normalized);
+        public XYZ GetEndPoint(int index) => Evaluate(index == 0 ? 0 : 1, true);
+        public abstract double Length { get; }
+        public double ApproximateLength => Length;
+        public bool IsBound { get; protected set; } = true;
+        public bool IsCyclic => false;
+        public virtual Reference Reference => null;
+        public abstract Curve CreateTransformed(Transform transform);
+        public abstract Curve CreateReversed();
+        public Curve CreateOffset(double distance, XYZ referenceVector)
+        {
+            // offset in the plane whose normal is the reference vector, to the right of the direction
+            var d = (GetEndPoint(1) - GetEndPoint(0)).Normalize();
+            var side = d.CrossProduct(referenceVector.Normalize()) * distance;
+            return CreateTransformed(Transform.CreateTranslation(side));
+        }
+        public abstract IList<XYZ> Tessellate();
+        public XYZ ComputeDerivatives(double p, bool n) => (GetEndPoint(1) - GetEndPoint(0));
+        public Curve Clone() => CreateTransformed(Transform.Identity);
+        public void MakeBound(double start, double end) { }
+        public void MakeUnbound() { IsBound = false; }
+        public double GetEndParameter(int index) => index == 0 ? 0 : Length;
+        public XYZ GetEndPointReference(int index) => GetEndPoint(index);
+        public double Distance(XYZ point) => Project(point)?.Distance ?? double.MaxValue;
+        public IntersectionResult Project(XYZ point)
+        {
+            var pts = Tessellate();
+            IntersectionResult best = null;
+            for (int i = 0; i + 1 < pts.Count; i++)
+            {
+                var a = pts[i]; var b = pts[i + 1]; var ab = b - a;
+                var len2 = ab.DotProduct(ab);
+                var t = len2 < 1e-12 ? 0 : Math.Max(0, Math.Min(1, (point - a).DotProduct(ab) / len2));
+                var q = a + ab * t;
+                var dist = q.DistanceTo(point);
+                if (best == null || dist < best.Distance) best = new IntersectionResult { XYZPoint = q, Distance = dist, Parameter = t };
+            }
+            return best;
+        }
+        public SetComparisonResult Intersect(Curve other) => Intersect(other, out _);
+        public SetComparisonResult Intersect(Curve other, out IntersectionResultArray results)
+        {
+            results = new IntersectionResultArray();
+            var a = GetEndPoint(0); var b = GetEndPoint(1); var c = other.GetEndPoint(0); var d = other.GetEndPoint(1);
+            var r = b - a; var s = d - c;
+            var den = r.X * s.Y - r.Y * s.X;
+            if (Math.Abs(den) < 1e-12) return SetComparisonResult.Disjoint;
+            var t = ((c.X - a.X) * s.Y - (c.Y - a.Y) * s.X) / den;
+            var u = ((c.X - a.X) * r.Y - (c.Y - a.Y) * r.X) / den;
+            if (t < -1e-9 || t > 1 + 1e-9 || u < -1e-9 || u > 1 + 1e-9) return SetComparisonResult.Disjoint;
+            results.Append(new IntersectionResult { XYZPoint = a + r * t, Parameter = t });
+            return SetComparisonResult.Overlap;
+        }
+    }
+
+    public class IntersectionResult : APIObject
+    {
+        public XYZ XYZPoint { get; set; }
+        public double Distance { get; set; }
+        public double Parameter { get; set; }
+        public UV UVPoint { get; set; }
+    }
+
+    public class IntersectionResultArray : IEnumerable
+    {
+        private readonly List<IntersectionResult> items = new List<IntersectionResult>();
+        public int Size => items.Count;
+        public bool IsEmpty => items.Count == 0;
+        public void Append(IntersectionResult r) => items.Add(r);
+        public IntersectionResult get_Item(int i) => items[i];
+        public IEnumerator GetEnumerator() => items.GetEnumerator();
+    }
+
+    public class Line : Curve
+    {
+        private XYZ p0, p1;
+        public static Line CreateBound(XYZ a, XYZ b)
+        {
+            if (a.DistanceTo(b) < 1e-9) throw new Autodesk.Revit.Exceptions.ArgumentException("Curve length is too small.");
+            return new Line { p0 = a, p1 = b };
+        }
+        public static Line CreateUnbound(XYZ origin, XYZ direction) => new Line { p0 = origin, p1 = origin + direction, IsBound = false };
+        public XYZ Origin => p0;
+        public XYZ Direction => (p1 - p0).Normalize();
+        public override double Length => p0.DistanceTo(p1);
+        public override XYZ Evaluate(double parameter, bool normalized) =>
+            p0 + (p1 - p0) * (normalized ? parameter : parameter / Math.Max(Length, 1e-12));
+        public override Curve CreateTransformed(Transform t) => new Line { p0 = t.OfPoint(p0), p1 = t.OfPoint(p1), IsBound = IsBound };
+        public override Curve CreateReversed() => new Line { p0 = p1, p1 = p0 };
+        public override IList<XYZ> Tessellate() => new List<XYZ> { p0, p1 };
+        public override string ToString() => $"Line {p0} - {p1}";
+    }
+
+    public class Arc : Curve
+    {
+        public XYZ Center { get; private set; }
+        public double Radius { get; private set; }
+        public XYZ XDirection { get; private set; }
+        public XYZ YDirection { get; private set; }
+        public XYZ Normal => XDirection.CrossProduct(YDirection);
+        private double a0, a1;
+        public static Arc Create(XYZ center, double radius, double startAngle, double endAngle, XYZ xAxis, XYZ yAxis) =>
+            new Arc { Center = center, Radius = radius, a0 = startAngle, a1 = endAngle, XDirection = xAxis.Normalize(), YDirection = yAxis.Normalize() };
+        public static Arc Create(XYZ end0, XYZ end1, XYZ pointOnArc)
+        {
+            // circle through three points in their plane
+            var a = end0; var b = pointOnArc; var c = end1;
+            var ab = b - a; var ac = c - a; var n = ab.CrossProduct(ac);
+            var n2 = n.DotProduct(n);
+            var center = a + (n.CrossProduct(ab) * ac.DotProduct(ac) + ac.CrossProduct(n) * ab.DotProduct(ab)) / (2 * n2);
+            var x = (a - center).Normalize(); var y = n.Normalize().CrossProduct(x);
+            double Ang(XYZ p) { var v = p - center; var t = Math.Atan2(v.DotProduct(y), v.DotProduct(x)); return t < 0 ? t + 2 * Math.PI : t; }
+            return new Arc { Center = center, Radius = (a - center).GetLength(), XDirection = x, YDirection = y, a0 = 0, a1 = Ang(c) };
+        }
+        public override double Length => Radius * Math.Abs(a1 - a0);
+        public override XYZ Evaluate(double parameter, bool normalized)
+        {
+            var t = normalized ? a0 + (a1 - a0) * parameter : parameter;
+            return Center + XDirection * (Radius * Math.Cos(t)) + YDirection * (Radius * Math.Sin(t));
+        }
+        public override Curve CreateTransformed(Transform t) =>
+            new Arc { Center = t.OfPoint(Center), Radius = Radius * t.Scale, XDirection = t.OfVector(XDirection).Normalize(), YDirection = t.OfVector(YDirection).Normalize(), a0 = a0, a1 = a1 };
+        public override Curve CreateReversed() =>
+            new Arc { Center = Center, Radius = Radius, XDirection = XDirection, YDirection = -YDirection, a0 = -a1, a1 = -a0 };
+        public override IList<XYZ> Tessellate() => Enumerable.Range(0, 17).Select(i => Evaluate(i / 16.0, true)).ToList();
+    }
+
+    public class CurveLoop : IEnumerable<Curve>
+    {
+        private readonly List<Curve> curves = new List<Curve>();
+        public static CurveLoop Create(IList<Curve> curves) { var l = new CurveLoop(); l.curves.AddRange(curves); return l; }
+        public static CurveLoop CreateViaCopy(CurveLoop other) => Create(other.curves.ToList());
+        public static CurveLoop CreateViaTransform(CurveLoop other, Transform t) => Create(other.curves.Select(c => c.CreateTransformed(t)).ToList());
+        public void Append(Curve c) => curves.Add(c);
+        public int NumberOfCurves() => curves.Count;
+        public double GetExactLength() => curves.Sum(c => c.Length);
+        public bool IsOpen() => curves.Count == 0 || !curves[0].GetEndPoint(0).IsAlmostEqualTo(curves[curves.Count - 1].GetEndPoint(1));
+        public void Transform(Transform t) { for (int i = 0; i < curves.Count; i++) curves[i] = curves[i].CreateTransformed(t); }
+        public void Flip() { curves.Reverse(); for (int i = 0; i < curves.Count; i++) curves[i] = curves[i].CreateReversed(); }
+        public IEnumerator<Curve> GetCurveLoopIterator() => curves.GetEnumerator();
+        public IEnumerator<Curve> GetEnumerator() => curves.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => curves.GetEnumerator();
+    }
+
+    public class CurveArray : IEnumerable
+    {
+        private readonly List<Curve> items = new List<Curve>();
+        public int Size => items.Count;
+        public bool IsEmpty => items.Count == 0;
+        public void Append(Curve c) => items.Add(c);
+        public Curve get_Item(int i) => items[i];
+        public IEnumerator GetEnumerator() => items.GetEnumerator();
+    }
+
+    public class CurveArrArray : IEnumerable
+    {
+        private readonly List<CurveArray> items = new List<CurveArray>();
+        public int Size => items.Count;
+        public void Append(CurveArray c) => items.Add(c);
+        public CurveArray get_Item(int i) => items[i];
+        public IEnumerator GetEnumerator() => items.GetEnumerator();
+    }
+
+    public class BoundingBoxXYZ : APIObject
+    {
+        public XYZ Min { get; set; } = XYZ.Zero;
+        public XYZ Max { get; set; } = XYZ.Zero;
+        public Transform Transform { get; set; } = Transform.Identity;
+        public bool Enabled { get; set; } = true;
+        public bool get_MinEnabled(int dim) => true;
+        public bool get_MaxEnabled(int dim) => true;
+        public void set_MinEnabled(int dim, bool v) { }
+        public void set_MaxEnabled(int dim, bool v) { }
+        public XYZ get_Bounds(int i) => i == 0 ? Min : Max;
+        public void set_Bounds(int i, XYZ v) { if (i == 0) Min = v; else Max = v; }
+    }
+
+    public class Outline : APIObject
+    {
+        public Outline(XYZ min, XYZ max) { MinimumPoint = min; MaximumPoint = max; }
+        public XYZ MinimumPoint { get; set; }
+        public XYZ MaximumPoint { get; set; }
+        public bool IsEmpty => MinimumPoint.X > MaximumPoint.X || MinimumPoint.Y > MaximumPoint.Y || MinimumPoint.Z > MaximumPoint.Z;
+        public bool Contains(XYZ p, double tolerance) =>
+            p.X >= MinimumPoint.X - tolerance && p.Y >= MinimumPoint.Y - tolerance && p.Z >= MinimumPoint.Z - tolerance &&
+            p.X <= MaximumPoint.X + tolerance && p.Y <= MaximumPoint.Y + tolerance && p.Z <= MaximumPoint.Z + tolerance;
+        public bool Intersects(Outline o, double tolerance) =>
+            !(o.MinimumPoint.X > MaximumPoint.X + tolerance || o.MaximumPoint.X < MinimumPoint.X - tolerance ||
+              o.MinimumPoint.Y > MaximumPoint.Y + tolerance || o.MaximumPoint.Y < MinimumPoint.Y - tolerance ||
+              o.MinimumPoint.Z > MaximumPoint.Z + tolerance || o.MaximumPoint.Z < MinimumPoint.Z - tolerance);
+        public void AddPoint(XYZ p)
+        {
+            MinimumPoint = new XYZ(Math.Min(MinimumPoint.X, p.X), Math.Min(MinimumPoint.Y, p.Y), Math.Min(MinimumPoint.Z, p.Z));
+            MaximumPoint = new XYZ(Math.Max(MaximumPoint.X, p.X), Math.Max(MaximumPoint.Y, p.Y), Math.Max(MaximumPoint.Z, p.Z));
+        }
+    }
+
+    // Solid-modelling kernel objects: not rebuilt, they carry no faces or edges.
+    public class Solid : GeometryObject
+    {
+        public double Volume => 0;
+        public double SurfaceArea => 0;
+        public FaceArray Faces { get; } = new FaceArray();
+        public EdgeArray Edges { get; } = new EdgeArray();
+        public XYZ ComputeCentroid() => XYZ.Zero;
+        public BoundingBoxXYZ GetBoundingBox() => new BoundingBoxXYZ();
+    }
+
+    public abstract class Face : GeometryObject
+    {
+        public double Area => 0;
+        public Reference Reference => null;
+        public EdgeArrayArray EdgeLoops { get; } = new EdgeArrayArray();
+        public XYZ ComputeNormal(UV uv) => XYZ.BasisZ;
+        public XYZ Evaluate(UV uv) => XYZ.Zero;
+        public IList<CurveLoop> GetEdgesAsCurveLoops() => new List<CurveLoop>();
+        public IntersectionResult Project(XYZ p) => null;
+        public Mesh Triangulate() => new Mesh();
+        public BoundingBoxUV GetBoundingBox() => new BoundingBoxUV();
+    }
+
+    public class PlanarFace : Face
+    {
+        public XYZ FaceNormal => XYZ.BasisZ;
+        public XYZ Origin => XYZ.Zero;
+    }
+
+    public class BoundingBoxUV : APIObject
+    {
+        public UV Min { get; set; } = UV.Zero;
+        public UV Max { get; set; } = UV.Zero;
+    }
+
+    public class Edge : GeometryObject
+    {
+        public Curve AsCurve() => null;
+        public Reference Reference => null;
+        public double ApproximateLength => 0;
+        public IList<XYZ> Tessellate() => new List<XYZ>();
+    }
+
+    public class Mesh : GeometryObject
+    {
+        public IList<XYZ> Vertices { get; } = new List<XYZ>();
+        public int NumTriangles => 0;
+    }
+
+    public class FaceArray : IEnumerable
+    {
+        private readonly List<Face> items = new List<Face>();
+        public int Size => items.Count;
+        public bool IsEmpty => items.Count == 0;
+        public Face get_Item(int i) => items[i];
+        public IEnumerator GetEnumerator() => items.GetEnumerator();
+    }
+
+    public class EdgeArray : IEnumerable
+    {
+        private readonly List<Edge> items = new List<Edge>();
+        public int Size => items.Count;
+        public bool IsEmpty => items.Count == 0;
+        public Edge get_Item(int i) => items[i];
+        public IEnumerator GetEnumerator() => items.GetEnumerator();
+    }
+
+    public class EdgeArrayArray : IEnumerable
+    {
+        private readonly List<EdgeArray> items = new List<EdgeArray>();
+        public int Size => items.Count;
+        public EdgeArray get_Item(int i) => items[i];
+        public IEnumerator GetEnumerator() => items.GetEnumerator();
+    }
+
+    public class GeometryElement : GeometryObject, IEnumerable<GeometryObject>
+    {
+        private readonly List<GeometryObject> items = new List<GeometryObject>();
+        public GeometryElement GetTransformed(Transform t) => this;
+        public IEnumerator<GeometryObject> GetEnumerator() => items.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => items.GetEnumerator();
+    }
+
+    public class GeometryInstance : GeometryObject
+    {
+        public Transform Transform { get; set; } = Transform.Identity;
+        public GeometryElement GetInstanceGeometry() => new GeometryElement();
+        public GeometryElement GetSymbolGeometry() => new GeometryElement();
+        public GeometryElement SymbolGeometry => new GeometryElement();
+    }
+
+    public enum ViewDetailLevel { Undefined = 0, Coarse = 1, Medium = 2, Fine = 3 }
+
+    public class Options : APIObject
+    {
+        public bool ComputeReferences { get; set; }
+        public bool IncludeNonVisibleObjects { get; set; }
+        public ViewDetailLevel DetailLevel { get; set; }
+        public View View { get; set; }
+    }
+}

@@ -1,0 +1,502 @@
+// Stand-in for the host's API: the UI side (applications, commands, ribbon records, task dialogs,
+// selection). The host example (stubs/RevitHost) and the tests drive it.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Media;
+using Autodesk.Revit.ApplicationServices;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI.Selection;
+
+namespace Autodesk.Revit.UI
+{
+    public enum Result { Failed = -1, Succeeded = 0, Cancelled = 1 }
+
+    public interface IExternalCommand
+    {
+        Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements);
+    }
+
+    public interface IExternalApplication
+    {
+        Result OnStartup(UIControlledApplication application);
+        Result OnShutdown(UIControlledApplication application);
+    }
+
+    public interface IExternalCommandAvailability
+    {
+        bool IsCommandAvailable(UIApplication applicationData, CategorySet selectedCategories);
+    }
+
+    public class ExternalCommandData
+    {
+        public ExternalCommandData(UIApplication application) { Application = application; }
+        public UIApplication Application { get; }
+        public IDictionary<string, string> JournalData { get; } = new Dictionary<string, string>();
+        public View View => Application.ActiveUIDocument?.ActiveView;
+    }
+
+    public class UIApplication
+    {
+        public UIApplication(Application application) { Application = application; }
+        public Application Application { get; }
+        /// <summary>The document the host has open (the host example sets it).</summary>
+        public UIDocument ActiveUIDocument { get; set; }
+        public IntPtr MainWindowHandle => IntPtr.Zero;
+        public bool IsValidObject => true;
+        public event EventHandler<Events.IdlingEventArgs> Idling;
+        public event EventHandler<Events.ViewActivatedEventArgs> ViewActivated;
+        public List<RibbonPanel> GetRibbonPanels() => UIControlledApplication.Current?.GetRibbonPanels() ?? new List<RibbonPanel>();
+        public List<RibbonPanel> GetRibbonPanels(string tabName) => UIControlledApplication.Current?.GetRibbonPanels(tabName) ?? new List<RibbonPanel>();
+        public DockablePane GetDockablePane(DockablePaneId id) => new DockablePane(id);
+        public UIDocument OpenAndActivateDocument(string path) => ActiveUIDocument;
+    }
+
+    public class UIDocument
+    {
+        public UIDocument(Document document) { Document = document; Selection = new Selection.Selection(document); }
+        public Document Document { get; }
+        public Selection.Selection Selection { get; }
+        public View ActiveView { get => Document.ActiveView; set => Document.ActiveView = value; }
+        public View ActiveGraphicalView => Document.ActiveView;
+        public bool IsValidObject => true;
+        public void RefreshActiveView() { }
+        public void ShowElements(ICollection<ElementId> ids) { }
+        public void ShowElements(ElementId id) { }
+        public void ShowElements(Element e) { }
+        public void RequestViewChange(View view) => Document.ActiveView = view;
+        public IList<UIView> GetOpenUIViews() => Document.ActiveView == null ? new List<UIView>() : new List<UIView> { new UIView(Document.ActiveView) };
+    }
+
+    public class UIView
+    {
+        private readonly View view;
+        public UIView(View view) { this.view = view; }
+        public ElementId ViewId => view.Id;
+        public IList<XYZ> GetZoomCorners() => new List<XYZ> { XYZ.Zero, new XYZ(100, 100, 0) };
+        public void ZoomAndCenterRectangle(XYZ a, XYZ b) { }
+        public void ZoomToFit() { }
+        public void Zoom(double factor) { }
+    }
+
+    public class UIControlledApplication
+    {
+        private readonly List<string> tabs = new List<string>();
+        private readonly List<KeyValuePair<string, RibbonPanel>> panels = new List<KeyValuePair<string, RibbonPanel>>();
+
+        /// <summary>The application the host started last (one host session at a time).</summary>
+        internal static UIControlledApplication Current { get; private set; }
+
+        public UIControlledApplication(Application application)
+        {
+            ControlledApplication = new ControlledApplication(application);
+            Autodesk.Windows.ComponentManager.ResetForHost();
+            Current = this;
+        }
+
+        public ControlledApplication ControlledApplication { get; }
+        public LanguageType Language => ControlledApplication.Language;
+        public bool IsLateAddinLoading => false;
+        public IntPtr MainWindowHandle => IntPtr.Zero;
+        public event EventHandler<Events.IdlingEventArgs> Idling;
+        public event EventHandler<Events.ViewActivatedEventArgs> ViewActivated;
+
+        /// <summary>Tab names the add-ins created, in order.</summary>
+        public IList<string> Tabs => tabs.ToList();
+
+        public void CreateRibbonTab(string tabName)
+        {
+            if (string.IsNullOrEmpty(tabName)) throw new Autodesk.Revit.Exceptions.ArgumentException("tabName is empty.");
+            if (tabs.Contains(tabName) || Autodesk.Windows.ComponentManager.Ribbon.FindTab(tabName) != null)
+                throw new Autodesk.Revit.Exceptions.ArgumentException("Tab " + tabName + " already exists.");
+            tabs.Add(tabName);
+            Autodesk.Windows.ComponentManager.Ribbon.Tabs.Add(new Autodesk.Windows.RibbonTab { Id = tabName, Title = tabName, Name = tabName });
+        }
+
+        public RibbonPanel CreateRibbonPanel(string panelName) => CreateRibbonPanel("Add-Ins", panelName);
+
+        public RibbonPanel CreateRibbonPanel(string tabName, string panelName)
+        {
+            var tab = Autodesk.Windows.ComponentManager.Ribbon.FindTab(tabName);
+            if (tab == null) throw new Autodesk.Revit.Exceptions.ArgumentException("Tab " + tabName + " does not exist.");
+            if (panels.Any(p => p.Key == tabName && p.Value.Name == panelName))
+                throw new Autodesk.Revit.Exceptions.ArgumentException("Panel " + panelName + " already exists in tab " + tabName + ".");
+            var source = new Autodesk.Windows.RibbonPanelSource { Id = panelName, Title = panelName, Name = panelName };
+            tab.Panels.Add(new Autodesk.Windows.RibbonPanel { Source = source });
+            var panel = new RibbonPanel(panelName, source);
+            panels.Add(new KeyValuePair<string, RibbonPanel>(tabName, panel));
+            return panel;
+        }
+
+        public List<RibbonPanel> GetRibbonPanels() => panels.Select(p => p.Value).ToList();
+        public List<RibbonPanel> GetRibbonPanels(string tabName) => panels.Where(p => p.Key == tabName).Select(p => p.Value).ToList();
+        public List<RibbonPanel> GetRibbonPanels(Tab tab) => GetRibbonPanels("Add-Ins");
+        public void RegisterDockablePane(DockablePaneId id, string title, IDockablePaneProvider provider) { }
+    }
+
+    public enum Tab { AddIns = 0, Analyze = 1 }
+
+    public enum RibbonItemType { PushButton = 0, PulldownButton = 1, SplitButton = 2, ToggleButton = 3, RadioButtonGroup = 4, ComboBoxMember = 5, ComboBox = 6, TextBox = 7, SearchBox = 8 }
+
+    public abstract class RibbonItemData
+    {
+        internal object image, largeImage, toolTipImage;
+        protected RibbonItemData(string name) { Name = name; }
+        public string Name { get; }
+        public string Text { get; set; }
+        public string ToolTip { get; set; }
+        public string LongDescription { get; set; }
+        public ImageSource Image { get => (ImageSource)image; set => image = value; }
+        public ImageSource LargeImage { get => (ImageSource)largeImage; set => largeImage = value; }
+        public ImageSource ToolTipImage { get => (ImageSource)toolTipImage; set => toolTipImage = value; }
+        public void SetContextualHelp(ContextualHelp help) { }
+    }
+
+    public class ContextualHelp
+    {
+        public ContextualHelp(ContextualHelpType type, string path) { HelpType = type; HelpPath = path; }
+        public ContextualHelpType HelpType { get; }
+        public string HelpPath { get; }
+    }
+
+    public enum ContextualHelpType { None = 0, Url = 1, ChmFile = 2, Context = 3 }
+
+    public abstract class ButtonData : RibbonItemData
+    {
+        protected ButtonData(string name, string text, string assemblyName, string className) : base(name)
+        {
+            Text = text; AssemblyName = assemblyName; ClassName = className;
+        }
+        public string AssemblyName { get; set; }
+        public string ClassName { get; set; }
+        public string AvailabilityClassName { get; set; }
+    }
+
+    public class PushButtonData : ButtonData
+    {
+        public PushButtonData(string name, string text, string assemblyName, string className) : base(name, text, assemblyName, className) { }
+    }
+
+    public class ToggleButtonData : PushButtonData
+    {
+        public ToggleButtonData(string name, string text, string assemblyName, string className) : base(name, text, assemblyName, className) { }
+    }
+
+    public class PulldownButtonData : RibbonItemData
+    {
+        public PulldownButtonData(string name, string text) : base(name) { Text = text; }
+    }
+
+    public class SplitButtonData : PulldownButtonData
+    {
+        public SplitButtonData(string name, string text) : base(name, text) { }
+    }
+
+    public class TextBoxData : RibbonItemData { public TextBoxData(string name) : base(name) { } }
+    public class ComboBoxData : RibbonItemData { public ComboBoxData(string name) : base(name) { } }
+
+    public class RibbonItem
+    {
+        private object image, largeImage;
+        internal RibbonItem(RibbonItemData data, Autodesk.Windows.RibbonItem host)
+        {
+            HostItem = host;
+            Name = data.Name; ItemText = data.Text; ToolTip = data.ToolTip; LongDescription = data.LongDescription;
+            image = data.image; largeImage = data.largeImage;
+        }
+        internal Autodesk.Windows.RibbonItem HostItem { get; }
+        public string Name { get; }
+        public string ItemText { get => HostItem.Text; set => HostItem.Text = value; }
+        public string ToolTip { get; set; }
+        public string LongDescription { get; set; }
+        public bool Enabled { get => HostItem.IsEnabled; set => HostItem.IsEnabled = value; }
+        public bool Visible { get => HostItem.IsVisible; set => HostItem.IsVisible = value; }
+        public virtual RibbonItemType ItemType => RibbonItemType.PushButton;
+        public ImageSource Image { get => (ImageSource)image; set => image = value; }
+        public ImageSource LargeImage { get => (ImageSource)largeImage; set => largeImage = value; }
+        public void SetContextualHelp(ContextualHelp help) { }
+    }
+
+    public class RibbonButton : RibbonItem
+    {
+        internal RibbonButton(RibbonItemData data, Autodesk.Windows.RibbonItem host) : base(data, host) { }
+    }
+
+    public class PushButton : RibbonButton
+    {
+        internal PushButton(PushButtonData data, Autodesk.Windows.RibbonItem host) : base(data, host)
+        {
+            AssemblyName = data.AssemblyName; ClassName = data.ClassName; AvailabilityClassName = data.AvailabilityClassName;
+        }
+        public string AssemblyName { get; set; }
+        public string ClassName { get; }
+        public string AvailabilityClassName { get; set; }
+    }
+
+    public class ToggleButton : PushButton
+    {
+        internal ToggleButton(ToggleButtonData data, Autodesk.Windows.RibbonItem host) : base(data, host) { }
+    }
+
+    public class PulldownButton : RibbonButton
+    {
+        private readonly List<PushButton> buttons = new List<PushButton>();
+        internal PulldownButton(RibbonItemData data, Autodesk.Windows.RibbonItem host) : base(data, host) { }
+        public override RibbonItemType ItemType => RibbonItemType.PulldownButton;
+        public PushButton AddPushButton(PushButtonData data)
+        {
+            var b = new PushButton(data, RibbonPanel.HostButton(data));
+            buttons.Add(b);
+            return b;
+        }
+        public void AddSeparator() { }
+        public IList<PushButton> GetItems() => buttons.ToList();
+    }
+
+    public class SplitButton : PulldownButton
+    {
+        internal SplitButton(RibbonItemData data, Autodesk.Windows.RibbonItem host) : base(data, host) { }
+        public override RibbonItemType ItemType => RibbonItemType.SplitButton;
+        public PushButton CurrentButton { get; set; }
+        public bool IsSynchronizedWithCurrentItem { get; set; }
+    }
+
+    public class RibbonPanel
+    {
+        private readonly List<RibbonItem> items = new List<RibbonItem>();
+        private readonly Autodesk.Windows.RibbonPanelSource source;
+
+        internal RibbonPanel(string name, Autodesk.Windows.RibbonPanelSource source) { Name = name; this.source = source; }
+
+        public string Name { get; }
+        public string Title { get => source.Title; set => source.Title = value; }
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+
+        internal static Autodesk.Windows.RibbonItem HostButton(RibbonItemData data) =>
+            new Autodesk.Windows.RibbonButton { Id = data.Name, Name = data.Name, Text = data.Text, ToolTip = data.ToolTip };
+
+        public RibbonItem AddItem(RibbonItemData data)
+        {
+            if (items.Any(i => i.Name == data.Name) || source.Items.Any(i => i.Id == data.Name))
+                throw new Autodesk.Revit.Exceptions.ArgumentException("The name " + data.Name + " is already used in this panel.");
+            var host = HostButton(data);
+            source.Items.Add(host);
+            RibbonItem item;
+            switch (data)
+            {
+                case ToggleButtonData t: item = new ToggleButton(t, host); break;
+                case PushButtonData p: item = new PushButton(p, host); break;
+                case SplitButtonData s: item = new SplitButton(s, host); break;
+                case PulldownButtonData d: item = new PulldownButton(d, host); break;
+                default: item = new RibbonItem(data, host); break;
+            }
+            items.Add(item);
+            return item;
+        }
+
+        public IList<RibbonItem> AddStackedItems(RibbonItemData a, RibbonItemData b) => new List<RibbonItem> { AddItem(a), AddItem(b) };
+        public IList<RibbonItem> AddStackedItems(RibbonItemData a, RibbonItemData b, RibbonItemData c) => new List<RibbonItem> { AddItem(a), AddItem(b), AddItem(c) };
+        public void AddSeparator() { }
+        public void AddSlideOut() { }
+        public IList<RibbonItem> GetItems() => items.ToList();
+    }
+
+    public enum TaskDialogResult { None = 0, Ok = 1, Cancel = 2, Retry = 4, Yes = 6, No = 7, Close = 8, CommandLink1 = 1001, CommandLink2 = 1002, CommandLink3 = 1003, CommandLink4 = 1004 }
+
+    [Flags]
+    public enum TaskDialogCommonButtons { None = 0, Ok = 1, Yes = 2, No = 4, Cancel = 8, Retry = 16, Close = 32 }
+
+    public enum TaskDialogIcon { TaskDialogIconNone = 0, TaskDialogIconWarning = 1, TaskDialogIconError = 2, TaskDialogIconInformation = 3, TaskDialogIconShield = 4 }
+
+    public enum TaskDialogCommandLinkId { CommandLink1 = 1001, CommandLink2 = 1002, CommandLink3 = 1003, CommandLink4 = 1004 }
+
+    /// <summary>
+    /// Prints "TaskDialog &lt;title&gt;: &lt;text&gt;" to standard output. Nobody answers it: it
+    /// gives its default button, else the first of Ok, Yes, Close.
+    /// </summary>
+    public class TaskDialog
+    {
+        public TaskDialog(string title) { Title = title; }
+        public string Title { get; set; }
+        public string MainInstruction { get; set; }
+        public string MainContent { get; set; }
+        public string FooterText { get; set; }
+        public string ExpandedContent { get; set; }
+        public string VerificationText { get; set; }
+        public TaskDialogIcon MainIcon { get; set; }
+        public TaskDialogCommonButtons CommonButtons { get; set; }
+        public TaskDialogResult DefaultButton { get; set; }
+        public bool AllowCancellation { get; set; }
+        public string TitleAutoPrefix { get; set; }
+        public void AddCommandLink(TaskDialogCommandLinkId id, string text) { }
+        public void AddCommandLink(TaskDialogCommandLinkId id, string text, string more) { }
+        public bool WasVerificationChecked() => false;
+
+        public TaskDialogResult Show()
+        {
+            Console.WriteLine("TaskDialog " + Title + ": " + string.Join(" ", new[] { MainInstruction, MainContent }.Where(s => !string.IsNullOrEmpty(s))));
+            if (DefaultButton != TaskDialogResult.None) return DefaultButton;
+            return Answer(CommonButtons);
+        }
+
+        private static TaskDialogResult Answer(TaskDialogCommonButtons buttons)
+        {
+            if (buttons.HasFlag(TaskDialogCommonButtons.Ok)) return TaskDialogResult.Ok;
+            if (buttons.HasFlag(TaskDialogCommonButtons.Yes)) return TaskDialogResult.Yes;
+            return TaskDialogResult.Close;
+        }
+
+        public static TaskDialogResult Show(string title, string mainInstruction)
+        {
+            Console.WriteLine("TaskDialog " + title + ": " + mainInstruction);
+            return TaskDialogResult.Close;
+        }
+
+        public static TaskDialogResult Show(string title, string mainInstruction, TaskDialogCommonButtons buttons)
+        {
+            Console.WriteLine("TaskDialog " + title + ": " + mainInstruction);
+            return Answer(buttons);
+        }
+
+        public static TaskDialogResult Show(string title, string mainInstruction, TaskDialogCommonButtons buttons, TaskDialogResult defaultButton)
+        {
+            Console.WriteLine("TaskDialog " + title + ": " + mainInstruction);
+            return defaultButton;
+        }
+    }
+
+    public class DockablePaneId
+    {
+        public DockablePaneId(Guid guid) { Guid = guid; }
+        public Guid Guid { get; }
+    }
+
+    public class DockablePane
+    {
+        public DockablePane(DockablePaneId id) { Id = id; }
+        public DockablePaneId Id { get; }
+        public bool IsShown() => false;
+        public void Show() { }
+        public void Hide() { }
+        public string GetTitle() => "";
+    }
+
+    public interface IDockablePaneProvider
+    {
+        void SetupDockablePane(DockablePaneProviderData data);
+    }
+
+    public class DockablePaneProviderData
+    {
+        public object FrameworkElement { get; set; }
+        public DockablePaneState InitialState { get; set; }
+        public bool VisibleByDefault { get; set; }
+    }
+
+    public class DockablePaneState
+    {
+        public DockPosition DockPosition { get; set; }
+    }
+
+    public enum DockPosition { Floating = 0, Top = 1, Left = 2, Right = 3, Bottom = 4, Tabbed = 5 }
+}
+
+namespace Autodesk.Revit.UI.Selection
+{
+    public enum ObjectType { Nothing = 0, Element = 1, PointOnElement = 2, Edge = 3, Face = 4, LinkedElement = 5, Subelement = 6 }
+
+    public enum ObjectSnapTypes { None = 0, Endpoints = 1, Midpoints = 2, Nearest = 4, WorkPlaneGrid = 8, Intersections = 16, Centers = 32, Perpendicular = 64, Tangents = 128, Quadrants = 256, Points = 512, CodeSearch = 1024 }
+
+    public interface ISelectionFilter
+    {
+        bool AllowElement(Element elem);
+        bool AllowReference(Reference reference, XYZ position);
+    }
+
+    /// <summary>
+    /// The selection of the host's open document: the ids the host preset, and the picks it
+    /// queued (the host example's --pick). A pick with nothing queued is a cancelled pick.
+    /// </summary>
+    public class Selection
+    {
+        private readonly Document doc;
+        internal Selection(Document doc) { this.doc = doc; }
+
+        public ICollection<ElementId> GetElementIds() => HostState.Selected(doc).ToList();
+        public void SetElementIds(ICollection<ElementId> ids) { var s = HostState.Selected(doc); s.Clear(); s.AddRange(ids); }
+        public IList<Reference> GetReferences() => GetElementIds().Select(id => new Reference(doc.GetElement(id))).ToList();
+
+        private Element NextPick(ISelectionFilter filter)
+        {
+            var queue = HostState.Picks(doc);
+            while (queue.Count > 0)
+            {
+                var e = doc.GetElement(queue.Dequeue());
+                if (e != null && (filter == null || filter.AllowElement(e))) return e;
+            }
+            throw new Autodesk.Revit.Exceptions.OperationCanceledException();
+        }
+
+        private Reference PickReference(ISelectionFilter filter)
+        {
+            var e = NextPick(filter);
+            var box = e.get_BoundingBox(null);
+            return new Reference(e) { GlobalPoint = box == null ? XYZ.Zero : (box.Min + box.Max) / 2 };
+        }
+
+        public Reference PickObject(ObjectType type) => PickReference(null);
+        public Reference PickObject(ObjectType type, string prompt) => PickReference(null);
+        public Reference PickObject(ObjectType type, ISelectionFilter filter) => PickReference(filter);
+        public Reference PickObject(ObjectType type, ISelectionFilter filter, string prompt) => PickReference(filter);
+
+        public IList<Reference> PickObjects(ObjectType type) => PickObjects(type, null, null);
+        public IList<Reference> PickObjects(ObjectType type, string prompt) => PickObjects(type, null, prompt);
+        public IList<Reference> PickObjects(ObjectType type, ISelectionFilter filter) => PickObjects(type, filter, null);
+        public IList<Reference> PickObjects(ObjectType type, ISelectionFilter filter, string prompt)
+        {
+            var list = new List<Reference>();
+            while (HostState.Picks(doc).Count > 0)
+            {
+                try { list.Add(PickReference(filter)); } catch (Autodesk.Revit.Exceptions.OperationCanceledException) { }
+            }
+            if (list.Count == 0) throw new Autodesk.Revit.Exceptions.OperationCanceledException();
+            return list;
+        }
+
+        public IList<Element> PickElementsByRectangle() => PickObjects(ObjectType.Element).Select(r => doc.GetElement(r)).ToList();
+        public IList<Element> PickElementsByRectangle(string prompt) => PickElementsByRectangle();
+        public IList<Element> PickElementsByRectangle(ISelectionFilter filter, string prompt) => PickObjects(ObjectType.Element, filter, prompt).Select(r => doc.GetElement(r)).ToList();
+
+        public XYZ PickPoint() => PickReference(null).GlobalPoint;
+        public XYZ PickPoint(string prompt) => PickPoint();
+        public XYZ PickPoint(ObjectSnapTypes snaps, string prompt) => PickPoint();
+    }
+
+    /// <summary>Stand-in only: what the host preset for a document (selection and queued picks).</summary>
+    public static class HostState
+    {
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Document, List<ElementId>> selected = new System.Runtime.CompilerServices.ConditionalWeakTable<Document, List<ElementId>>();
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Document, Queue<ElementId>> picks = new System.Runtime.CompilerServices.ConditionalWeakTable<Document, Queue<ElementId>>();
+        public static List<ElementId> Selected(Document doc) => selected.GetOrCreateValue(doc);
+        public static Queue<ElementId> Picks(Document doc) => picks.GetOrCreateValue(doc);
+    }
+}
+
+namespace Autodesk.Revit.UI.Events
+{
+    using Autodesk.Revit.DB;
+
+    public class RevitAPIEventArgs : EventArgs { }
+    public class IdlingEventArgs : RevitAPIEventArgs { public void SetRaiseWithoutDelay() { } }
+    public class ViewActivatedEventArgs : RevitAPIEventArgs
+    {
+        public Document Document { get; set; }
+        public View CurrentActiveView { get; set; }
+        public View PreviousActiveView { get; set; }
+    }
+    public class RibbonItemEventArgs : RevitAPIEventArgs { public Document ActiveDocument { get; set; } }
+    public class ComboBoxDropDownOpenedEventArgs : RibbonItemEventArgs { }
+    public class TextBoxEnterPressedEventArgs : RibbonItemEventArgs { }
+    public class DialogBoxShowingEventArgs : RevitAPIEventArgs { public string DialogId { get; set; } public bool OverrideResult(int result) => true; }
+}

@@ -1,0 +1,35 @@
+// The host example's command line:
+//   mono RevitHost.exe <manifest> [--model <model.json>] [--pick <ids>] [--click "<button text>"]
+using System;
+using System.Linq;
+
+namespace RevitHost
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            if (args.Length == 0)
+            {
+                Console.Error.WriteLine("usage: RevitHost.exe <manifest> [--model <model.json>] [--pick <ids>] [--click \"<button text>\"]");
+                return 2;
+            }
+            string Option(string name) { var i = Array.IndexOf(args, name); return i >= 0 && i + 1 < args.Length ? args[i + 1] : null; }
+            var host = new Host();
+            host.Start(args[0]);
+            Console.Write(host.Ribbon());
+            var model = Option("--model");
+            if (model != null) host.LoadModel(model);
+            var pick = Option("--pick");
+            if (pick != null) host.Pick(pick.Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(long.Parse));
+            var click = Option("--click");
+            if (click == null) return 0;
+            Console.WriteLine("Click \"" + click + "\"");
+            var result = host.Click(click);
+            Console.WriteLine(result);
+            Console.WriteLine("Model after:");
+            Console.Write(host.Model());
+            return 0;
+        }
+    }
+}

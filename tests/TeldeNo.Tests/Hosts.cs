@@ -1,0 +1,26 @@
+using System.IO;
+using RevitHost;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TeldeNo.Tests
+{
+    /// <summary>Starts an add-in in the host example the way the README's commands do.</summary>
+    internal static class Hosts
+    {
+        internal static string Dir => System.AppDomain.CurrentDomain.BaseDirectory;
+
+        internal static Host Start(string manifest, string model = "example-model.json")
+        {
+            var host = new Host();
+            host.Start(Path.Combine(Dir, manifest));
+            if (model != null) host.LoadModel(Path.Combine(Dir, model));
+            return host;
+        }
+
+        internal static Host TeldeNo(string model = "example-model.json") => Start("TeldeNo.addin", model);
+
+        internal static Host Quavevia(string model = "example-model.json") => Start("Quavevia.addin", model);
+    }
+}
