@@ -9,7 +9,7 @@ namespace Autodesk.Revit.ApplicationServices
 {
     public enum LanguageType { Unknown = -1, English_USA = 0, German = 1, Spanish = 2, French = 3, Italian = 4, Dutch = 5, Chinese_Simplified = 6, Chinese_Traditional = 7, Japanese = 8, Korean = 9, Russian = 10, Czech = 11, Polish = 12, Hungarian = 13, Brazilian_Portuguese = 14, English_GB = 15 }
 
-    public class Application
+    public partial class Application
     {
         public string VersionNumber { get; set; } = "2024";
         public string VersionName => "Autodesk Revit " + VersionNumber;
@@ -27,7 +27,7 @@ namespace Autodesk.Revit.ApplicationServices
         public event EventHandler<Autodesk.Revit.DB.Events.DocumentClosingEventArgs> DocumentClosing;
     }
 
-    public class ControlledApplication
+    public partial class ControlledApplication
     {
         private readonly Application app;
         public ControlledApplication(Application app) { this.app = app; }
@@ -47,7 +47,7 @@ namespace Autodesk.Revit.ApplicationServices
 
 namespace Autodesk.Revit.Creation
 {
-    public class Application
+    public partial class Application
     {
         public CategorySet NewCategorySet() => new CategorySet();
         public InstanceBinding NewInstanceBinding(CategorySet categories) => new InstanceBinding(categories);
@@ -58,7 +58,7 @@ namespace Autodesk.Revit.Creation
 
 namespace Autodesk.Revit.DB
 {
-    public class DocumentSet : IEnumerable
+    public partial class DocumentSet : IEnumerable
     {
         private readonly List<Document> items = new List<Document>();
         public int Size => items.Count;
@@ -67,27 +67,27 @@ namespace Autodesk.Revit.DB
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
-    public abstract class Binding : APIObject { }
+    public abstract partial class Binding : APIObject { }
 
-    public abstract class ElementBinding : Binding
+    public abstract partial class ElementBinding : Binding
     {
         protected ElementBinding(CategorySet categories) { Categories = categories ?? new CategorySet(); }
         public CategorySet Categories { get; set; }
     }
 
-    public class InstanceBinding : ElementBinding
+    public partial class InstanceBinding : ElementBinding
     {
         public InstanceBinding() : base(new CategorySet()) { }
         public InstanceBinding(CategorySet categories) : base(categories) { }
     }
 
-    public class TypeBinding : ElementBinding
+    public partial class TypeBinding : ElementBinding
     {
         public TypeBinding() : base(new CategorySet()) { }
         public TypeBinding(CategorySet categories) : base(categories) { }
     }
 
-    public class BindingMap : IEnumerable
+    public partial class BindingMap : IEnumerable
     {
         private readonly Document doc;
         private readonly List<KeyValuePair<Definition, Binding>> map = new List<KeyValuePair<Definition, Binding>>();
@@ -127,7 +127,7 @@ namespace Autodesk.Revit.DB
         public IEnumerator GetEnumerator() => map.Select(kv => kv.Value).GetEnumerator();
     }
 
-    public class DefinitionBindingMapIterator
+    public partial class DefinitionBindingMapIterator
     {
         private readonly List<KeyValuePair<Definition, Binding>> items; private int i = -1;
         internal DefinitionBindingMapIterator(List<KeyValuePair<Definition, Binding>> items) { this.items = items; }
@@ -140,18 +140,18 @@ namespace Autodesk.Revit.DB
 
 namespace Autodesk.Revit.DB.Events
 {
-    public class RevitAPIEventArgs : EventArgs { }
-    public class RevitAPIPreEventArgs : RevitAPIEventArgs { }
-    public class RevitAPIPostEventArgs : RevitAPIEventArgs { }
-    public class DocumentOpenedEventArgs : RevitAPIPostEventArgs { public Document Document { get; set; } }
-    public class DocumentCreatedEventArgs : RevitAPIPostEventArgs { public Document Document { get; set; } }
-    public class DocumentClosingEventArgs : RevitAPIPreEventArgs { public Document Document { get; set; } }
-    public class DocumentClosedEventArgs : RevitAPIPostEventArgs { public int DocumentId { get; set; } }
-    public class DocumentSavingEventArgs : RevitAPIPreEventArgs { public Document Document { get; set; } }
-    public class DocumentSavingAsEventArgs : RevitAPIPreEventArgs { public Document Document { get; set; } public string PathName { get; set; } }
-    public class DocumentSynchronizedWithCentralEventArgs : RevitAPIPostEventArgs { public Document Document { get; set; } }
-    public class ProgressChangedEventArgs : RevitAPIEventArgs { public string Caption { get; set; } public int Position { get; set; } public int UpperRange { get; set; } }
-    public class DocumentChangedEventArgs : RevitAPIPostEventArgs
+    public partial class RevitAPIEventArgs : EventArgs { }
+    public partial class RevitAPIPreEventArgs : RevitAPIEventArgs { }
+    public partial class RevitAPIPostEventArgs : RevitAPIEventArgs { }
+    public partial class DocumentOpenedEventArgs : RevitAPIPostEventArgs { public Document Document { get; set; } }
+    public partial class DocumentCreatedEventArgs : RevitAPIPostEventArgs { public Document Document { get; set; } }
+    public partial class DocumentClosingEventArgs : RevitAPIPreEventArgs { public Document Document { get; set; } }
+    public partial class DocumentClosedEventArgs : RevitAPIPostEventArgs { public int DocumentId { get; set; } }
+    public partial class DocumentSavingEventArgs : RevitAPIPreEventArgs { public Document Document { get; set; } }
+    public partial class DocumentSavingAsEventArgs : RevitAPIPreEventArgs { public Document Document { get; set; } public string PathName { get; set; } }
+    public partial class DocumentSynchronizedWithCentralEventArgs : RevitAPIPostEventArgs { public Document Document { get; set; } }
+    public partial class ProgressChangedEventArgs : RevitAPIEventArgs { public string Caption { get; set; } public int Position { get; set; } public int UpperRange { get; set; } }
+    public partial class DocumentChangedEventArgs : RevitAPIPostEventArgs
     {
         private readonly Document doc;
         public DocumentChangedEventArgs(Document doc) { this.doc = doc; }

@@ -8,21 +8,21 @@ namespace Autodesk.Revit.Attributes
     public enum JournalingMode { UsingCommandData = 0, NoCommandData = 1 }
 
     [AttributeUsage(AttributeTargets.Class)]
-    public class TransactionAttribute : Attribute
+    public partial class TransactionAttribute : Attribute
     {
         public TransactionAttribute(TransactionMode mode) { Mode = mode; }
         public TransactionMode Mode { get; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
-    public class RegenerationAttribute : Attribute
+    public partial class RegenerationAttribute : Attribute
     {
         public RegenerationAttribute(RegenerationOption option) { Option = option; }
         public RegenerationOption Option { get; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
-    public class JournalingAttribute : Attribute
+    public partial class JournalingAttribute : Attribute
     {
         public JournalingAttribute(JournalingMode mode) { Mode = mode; }
         public JournalingMode Mode { get; }
@@ -31,35 +31,35 @@ namespace Autodesk.Revit.Attributes
 
 namespace Autodesk.Revit.Exceptions
 {
-    public class ApplicationException : System.ApplicationException
+    public partial class ApplicationException : System.ApplicationException
     {
         public ApplicationException() { }
         public ApplicationException(string message) : base(message) { }
     }
 
-    public class OperationCanceledException : ApplicationException
+    public partial class OperationCanceledException : ApplicationException
     {
         public OperationCanceledException() : base("The user aborted the pick operation.") { }
         public OperationCanceledException(string message) : base(message) { }
     }
 
-    public class InvalidOperationException : ApplicationException
+    public partial class InvalidOperationException : ApplicationException
     {
         public InvalidOperationException(string message) : base(message) { }
     }
 
-    public class ModificationOutsideTransactionException : InvalidOperationException
+    public partial class ModificationOutsideTransactionException : InvalidOperationException
     {
         public ModificationOutsideTransactionException()
             : base("Attempt to modify the model outside of transaction.") { }
     }
 
-    public class ArgumentException : System.ArgumentException
+    public partial class ArgumentException : System.ArgumentException
     {
         public ArgumentException(string message) : base(message) { }
     }
 
-    public class ArgumentNullException : System.ArgumentNullException
+    public partial class ArgumentNullException : System.ArgumentNullException
     {
         public ArgumentNullException(string paramName) : base(paramName) { }
     }

@@ -8,7 +8,7 @@ using Autodesk.Revit.ApplicationServices;
 
 namespace Autodesk.Revit.DB
 {
-    public class Document : IDisposable
+    public partial class Document : IDisposable
     {
         private readonly SortedDictionary<long, Element> elements = new SortedDictionary<long, Element>();
         private List<Action> undo;
@@ -108,29 +108,29 @@ namespace Autodesk.Revit.DB
         public override int GetHashCode() => base.GetHashCode();
     }
 
-    public class FamilyManager
+    public partial class FamilyManager
     {
         public FamilyType CurrentType => null;
         public IList<FamilyParameter> GetParameters() => new List<FamilyParameter>();
     }
 
-    public class FamilyType : APIObject { public string Name => ""; }
-    public class FamilyParameter : APIObject { public Definition Definition { get; set; } }
+    public partial class FamilyType : APIObject { public string Name => ""; }
+    public partial class FamilyParameter : APIObject { public Definition Definition { get; set; } }
 
     public enum UnitSystem { Imperial = 0, Metric = 1 }
 
-    public class Units : APIObject
+    public partial class Units : APIObject
     {
         public Units(UnitSystem system) { System = system; }
         public UnitSystem System { get; }
     }
 
-    public class Settings
+    public partial class Settings
     {
         public Categories Categories { get; } = new Categories();
     }
 
-    public class ProjectInfo : Element
+    public partial class ProjectInfo : Element
     {
         public string Number { get => LookupParameter("Project Number")?.AsString() ?? ""; }
         public string Address => LookupParameter("Project Address")?.AsString() ?? "";
@@ -138,7 +138,7 @@ namespace Autodesk.Revit.DB
 
     public enum TransactionStatus { Uninitialized = 0, Started = 1, RolledBack = 2, Committed = 3, Pending = 4, Error = 5, Proceed = 6 }
 
-    public class Transaction : IDisposable
+    public partial class Transaction : IDisposable
     {
         private readonly Document document;
         private TransactionStatus status = TransactionStatus.Uninitialized;
@@ -180,7 +180,7 @@ namespace Autodesk.Revit.DB
         public void Dispose() { if (status == TransactionStatus.Started) RollBack(); }
     }
 
-    public class SubTransaction : IDisposable
+    public partial class SubTransaction : IDisposable
     {
         public SubTransaction(Document document) { }
         public TransactionStatus Start() => TransactionStatus.Started;
@@ -189,7 +189,7 @@ namespace Autodesk.Revit.DB
         public void Dispose() { }
     }
 
-    public class TransactionGroup : IDisposable
+    public partial class TransactionGroup : IDisposable
     {
         private TransactionStatus status;
         public TransactionGroup(Document document) { }
@@ -204,7 +204,7 @@ namespace Autodesk.Revit.DB
         public void Dispose() { }
     }
 
-    public class FailureHandlingOptions
+    public partial class FailureHandlingOptions
     {
         public IFailuresPreprocessor Preprocessor { get; private set; }
         public FailureHandlingOptions SetFailuresPreprocessor(IFailuresPreprocessor p) { Preprocessor = p; return this; }
@@ -221,7 +221,7 @@ namespace Autodesk.Revit.DB
         FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor);
     }
 
-    public class FailuresAccessor
+    public partial class FailuresAccessor
     {
         public IList<FailureMessageAccessor> GetFailureMessages() => new List<FailureMessageAccessor>();
         public void DeleteWarning(FailureMessageAccessor m) { }
@@ -230,14 +230,14 @@ namespace Autodesk.Revit.DB
         public Document GetDocument() => null;
     }
 
-    public class FailureMessageAccessor
+    public partial class FailureMessageAccessor
     {
         public FailureSeverity GetSeverity() => FailureSeverity.Warning;
         public string GetDescriptionText() => "";
         public bool HasResolutions() => false;
     }
 
-    public class FilteredElementCollector : IEnumerable<Element>
+    public partial class FilteredElementCollector : IEnumerable<Element>
     {
         private readonly Document document;
         private IEnumerable<Element> source;
@@ -285,7 +285,7 @@ namespace Autodesk.Revit.DB
         public FilteredElementIterator GetElementIterator() => new FilteredElementIterator(source.ToList());
     }
 
-    public class FilteredElementIterator
+    public partial class FilteredElementIterator
     {
         private readonly List<Element> items; private int i = -1;
         public FilteredElementIterator(List<Element> items) { this.items = items; }
@@ -294,7 +294,7 @@ namespace Autodesk.Revit.DB
         public void Reset() => i = -1;
     }
 
-    public abstract class ElementFilter : IDisposable
+    public abstract partial class ElementFilter : IDisposable
     {
         public bool Inverted { get; protected set; }
         public abstract bool PassesFilter(Element element);
@@ -302,10 +302,10 @@ namespace Autodesk.Revit.DB
         public void Dispose() { }
     }
 
-    public abstract class ElementQuickFilter : ElementFilter { }
-    public abstract class ElementSlowFilter : ElementFilter { }
+    public abstract partial class ElementQuickFilter : ElementFilter { }
+    public abstract partial class ElementSlowFilter : ElementFilter { }
 
-    public class ElementCategoryFilter : ElementQuickFilter
+    public partial class ElementCategoryFilter : ElementQuickFilter
     {
         private readonly ElementId category;
         public ElementCategoryFilter(BuiltInCategory category, bool inverted = false) : this(new ElementId(category), inverted) { }
@@ -314,7 +314,7 @@ namespace Autodesk.Revit.DB
         public override bool PassesFilter(Element e) => (e.Category != null && e.Category.Id == category) != Inverted;
     }
 
-    public class ElementMulticategoryFilter : ElementQuickFilter
+    public partial class ElementMulticategoryFilter : ElementQuickFilter
     {
         private readonly HashSet<long> categories;
         public ElementMulticategoryFilter(ICollection<BuiltInCategory> categories, bool inverted = false)
@@ -324,48 +324,48 @@ namespace Autodesk.Revit.DB
         public override bool PassesFilter(Element e) => (e.Category != null && categories.Contains(e.Category.Id.Value)) != Inverted;
     }
 
-    public class ElementClassFilter : ElementQuickFilter
+    public partial class ElementClassFilter : ElementQuickFilter
     {
         private readonly Type type;
         public ElementClassFilter(Type type, bool inverted = false) { this.type = type; Inverted = inverted; }
         public override bool PassesFilter(Element e) => type.IsInstanceOfType(e) != Inverted;
     }
 
-    public class ElementMulticlassFilter : ElementQuickFilter
+    public partial class ElementMulticlassFilter : ElementQuickFilter
     {
         private readonly IList<Type> types;
         public ElementMulticlassFilter(IList<Type> types, bool inverted = false) { this.types = types; Inverted = inverted; }
         public override bool PassesFilter(Element e) => types.Any(t => t.IsInstanceOfType(e)) != Inverted;
     }
 
-    public class ElementIsElementTypeFilter : ElementQuickFilter
+    public partial class ElementIsElementTypeFilter : ElementQuickFilter
     {
         public ElementIsElementTypeFilter(bool inverted = false) { Inverted = inverted; }
         public override bool PassesFilter(Element e) => (e is ElementType) != Inverted;
     }
 
-    public class ElementLevelFilter : ElementQuickFilter
+    public partial class ElementLevelFilter : ElementQuickFilter
     {
         private readonly ElementId level;
         public ElementLevelFilter(ElementId level, bool inverted = false) { this.level = level; Inverted = inverted; }
         public override bool PassesFilter(Element e) => (e.LevelId == level) != Inverted;
     }
 
-    public class ElementOwnerViewFilter : ElementQuickFilter
+    public partial class ElementOwnerViewFilter : ElementQuickFilter
     {
         private readonly ElementId view;
         public ElementOwnerViewFilter(ElementId view, bool inverted = false) { this.view = view; Inverted = inverted; }
         public override bool PassesFilter(Element e) => (e.OwnerViewId == view) != Inverted;
     }
 
-    public class ExclusionFilter : ElementQuickFilter
+    public partial class ExclusionFilter : ElementQuickFilter
     {
         private readonly ICollection<ElementId> ids;
         public ExclusionFilter(ICollection<ElementId> ids) { this.ids = ids; }
         public override bool PassesFilter(Element e) => !ids.Contains(e.Id);
     }
 
-    public class BoundingBoxIntersectsFilter : ElementQuickFilter
+    public partial class BoundingBoxIntersectsFilter : ElementQuickFilter
     {
         private readonly Outline outline;
         public BoundingBoxIntersectsFilter(Outline outline, bool inverted = false) { this.outline = outline; Inverted = inverted; }
@@ -376,7 +376,7 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public class BoundingBoxIsInsideFilter : ElementQuickFilter
+    public partial class BoundingBoxIsInsideFilter : ElementQuickFilter
     {
         private readonly Outline outline;
         public BoundingBoxIsInsideFilter(Outline outline, bool inverted = false) { this.outline = outline; Inverted = inverted; }
@@ -387,28 +387,28 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public class FamilyInstanceFilter : ElementQuickFilter
+    public partial class FamilyInstanceFilter : ElementQuickFilter
     {
         private readonly ElementId symbol;
         public FamilyInstanceFilter(Document document, ElementId familySymbolId) { symbol = familySymbolId; }
         public override bool PassesFilter(Element e) => e is FamilyInstance && e.GetTypeId() == symbol;
     }
 
-    public class LogicalOrFilter : ElementLogicalFilter
+    public partial class LogicalOrFilter : ElementLogicalFilter
     {
         public LogicalOrFilter(ElementFilter a, ElementFilter b) : base(new List<ElementFilter> { a, b }) { }
         public LogicalOrFilter(IList<ElementFilter> filters) : base(filters) { }
         public override bool PassesFilter(Element e) => Filters.Any(f => f.PassesFilter(e));
     }
 
-    public class LogicalAndFilter : ElementLogicalFilter
+    public partial class LogicalAndFilter : ElementLogicalFilter
     {
         public LogicalAndFilter(ElementFilter a, ElementFilter b) : base(new List<ElementFilter> { a, b }) { }
         public LogicalAndFilter(IList<ElementFilter> filters) : base(filters) { }
         public override bool PassesFilter(Element e) => Filters.All(f => f.PassesFilter(e));
     }
 
-    public abstract class ElementLogicalFilter : ElementFilter
+    public abstract partial class ElementLogicalFilter : ElementFilter
     {
         protected ElementLogicalFilter(IList<ElementFilter> filters) { Filters = filters.ToList(); }
         protected List<ElementFilter> Filters { get; }

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
-    public class ElementId : IComparable<ElementId>
+    public partial class ElementId : IComparable<ElementId>
     {
         public ElementId(int id) { Value = id; }
         public ElementId(long id) { Value = id; }
@@ -28,14 +28,14 @@ namespace Autodesk.Revit.DB
 
     public enum StorageType { None = 0, Integer = 1, Double = 2, String = 3, ElementId = 4 }
 
-    public abstract class Definition
+    public abstract partial class Definition
     {
         public string Name { get; protected set; }
         public virtual ForgeTypeId GetDataType() => new ForgeTypeId("");
         public virtual ForgeTypeId GetGroupTypeId() => new ForgeTypeId("");
     }
 
-    public class InternalDefinition : Definition
+    public partial class InternalDefinition : Definition
     {
         public InternalDefinition(string name, BuiltInParameter builtIn = BuiltInParameter.INVALID) { Name = name; BuiltInParameter = builtIn; }
         public BuiltInParameter BuiltInParameter { get; }
@@ -43,7 +43,7 @@ namespace Autodesk.Revit.DB
         public bool VariesAcrossGroups => false;
     }
 
-    public class ForgeTypeId
+    public partial class ForgeTypeId
     {
         public ForgeTypeId(string typeId) { TypeId = typeId ?? ""; }
         public string TypeId { get; }
@@ -55,7 +55,7 @@ namespace Autodesk.Revit.DB
         public static bool operator !=(ForgeTypeId a, ForgeTypeId b) => !(a == b);
     }
 
-    public class Parameter
+    public partial class Parameter
     {
         private object value;
 
@@ -111,7 +111,7 @@ namespace Autodesk.Revit.DB
         public object RawValue => value;
     }
 
-    public class ParameterSet : IEnumerable
+    public partial class ParameterSet : IEnumerable
     {
         private readonly List<Parameter> items;
         public ParameterSet(IEnumerable<Parameter> items) { this.items = items.ToList(); }
@@ -121,7 +121,7 @@ namespace Autodesk.Revit.DB
         public ParameterSetIterator ForwardIterator() => new ParameterSetIterator(items);
     }
 
-    public class ParameterSetIterator
+    public partial class ParameterSetIterator
     {
         private readonly List<Parameter> items; private int i = -1;
         public ParameterSetIterator(List<Parameter> items) { this.items = items; }
@@ -132,7 +132,7 @@ namespace Autodesk.Revit.DB
 
     public enum CategoryType { Invalid = 0, Model = 1, Annotation = 2, Internal = 3, AnalyticalModel = 4 }
 
-    public class Category
+    public partial class Category
     {
         internal Category(BuiltInCategory bic, string name = null)
         {
@@ -160,7 +160,7 @@ namespace Autodesk.Revit.DB
         public bool get_Visible(View view) => view?.GetCategoryHidden(Id) != true;
     }
 
-    public class CategoryNameMap : IEnumerable
+    public partial class CategoryNameMap : IEnumerable
     {
         private readonly Dictionary<string, Category> map = new Dictionary<string, Category>();
         public int Size => map.Count;
@@ -171,7 +171,7 @@ namespace Autodesk.Revit.DB
         public IEnumerator GetEnumerator() => map.Values.GetEnumerator();
     }
 
-    public class Categories : IEnumerable
+    public partial class Categories : IEnumerable
     {
         private readonly Dictionary<BuiltInCategory, Category> map = new Dictionary<BuiltInCategory, Category>();
         internal Categories()
@@ -192,7 +192,7 @@ namespace Autodesk.Revit.DB
         public IEnumerator GetEnumerator() => map.Values.GetEnumerator();
     }
 
-    public class CategorySet : IEnumerable
+    public partial class CategorySet : IEnumerable
     {
         private readonly List<Category> items = new List<Category>();
         public int Size => items.Count;
@@ -205,7 +205,7 @@ namespace Autodesk.Revit.DB
         public CategorySetIterator ForwardIterator() => new CategorySetIterator(items);
     }
 
-    public class CategorySetIterator
+    public partial class CategorySetIterator
     {
         private readonly List<Category> items; private int i = -1;
         public CategorySetIterator(List<Category> items) { this.items = items; }
@@ -213,7 +213,7 @@ namespace Autodesk.Revit.DB
         public object Current => items[i];
     }
 
-    public class Color
+    public partial class Color
     {
         public Color(byte red, byte green, byte blue) { Red = red; Green = green; Blue = blue; }
         public byte Red { get; set; }
@@ -223,7 +223,7 @@ namespace Autodesk.Revit.DB
         public static Color InvalidColorValue => new Color(0, 0, 0);
     }
 
-    public class Element : IDisposable
+    public partial class Element : IDisposable
     {
         private static readonly Dictionary<BuiltInParameter, string> BuiltInNames = new Dictionary<BuiltInParameter, string>
         {
@@ -344,16 +344,16 @@ namespace Autodesk.Revit.DB
         public override string ToString() => GetType().FullName;
     }
 
-    public class WorksetId
+    public partial class WorksetId
     {
         public WorksetId(int id) { IntegerValue = id; }
         public int IntegerValue { get; }
         public static WorksetId InvalidWorksetId => new WorksetId(-1);
     }
 
-    public class DesignOption : Element { }
+    public partial class DesignOption : Element { }
 
-    public abstract class Location : APIObject
+    public abstract partial class Location : APIObject
     {
         internal Element Owner { get; set; }
         public abstract bool Move(XYZ translation);
@@ -361,7 +361,7 @@ namespace Autodesk.Revit.DB
         protected void Record(Action undo) { Owner?.Document?.EnsureModifiable(); Owner?.Document?.RecordUndo(undo); }
     }
 
-    public class LocationPoint : Location
+    public partial class LocationPoint : Location
     {
         private XYZ point;
         public LocationPoint(XYZ point, double rotation = 0) { this.point = point; Rotation = rotation; }
@@ -382,7 +382,7 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public class LocationCurve : Location
+    public partial class LocationCurve : Location
     {
         private Curve curve;
         public LocationCurve(Curve curve) { this.curve = curve; }
@@ -400,7 +400,7 @@ namespace Autodesk.Revit.DB
         public ElementArray get_ElementsAtJoin(int end) => new ElementArray();
     }
 
-    public class ElementArray : IEnumerable
+    public partial class ElementArray : IEnumerable
     {
         private readonly List<Element> items = new List<Element>();
         public int Size => items.Count;
@@ -409,7 +409,7 @@ namespace Autodesk.Revit.DB
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
-    public class ElementSet : IEnumerable
+    public partial class ElementSet : IEnumerable
     {
         private readonly List<Element> items = new List<Element>();
         public int Size => items.Count;
@@ -422,7 +422,7 @@ namespace Autodesk.Revit.DB
         public ElementSetIterator ForwardIterator() => new ElementSetIterator(items);
     }
 
-    public class ElementSetIterator
+    public partial class ElementSetIterator
     {
         private readonly List<Element> items; private int i = -1;
         public ElementSetIterator(List<Element> items) { this.items = items; }
@@ -430,7 +430,7 @@ namespace Autodesk.Revit.DB
         public object Current => items[i];
     }
 
-    public class ElementType : Element
+    public partial class ElementType : Element
     {
         public string FamilyName { get; set; } = "";
         public bool CanBeDeleted => true;
@@ -446,7 +446,7 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public class Material : Element
+    public partial class Material : Element
     {
         public Color Color { get; set; } = new Color(128, 128, 128);
         public int Transparency { get; set; }

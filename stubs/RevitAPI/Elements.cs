@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
-    public class Level : Element
+    public partial class Level : Element
     {
         public double Elevation
         {
@@ -27,7 +27,7 @@ namespace Autodesk.Revit.DB
 
     public enum WallKind { Unknown = -1, Basic = 0, Curtain = 1, Stacked = 2 }
 
-    public class WallType : HostObjAttributes
+    public partial class WallType : HostObjAttributes
     {
         public WallKind Kind { get; set; } = WallKind.Basic;
         public double Width
@@ -37,14 +37,14 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public class HostObjAttributes : ElementType
+    public partial class HostObjAttributes : ElementType
     {
         public CompoundStructure GetCompoundStructure() => null;
     }
 
-    public class CompoundStructure { public double GetWidth() => 0; }
+    public partial class CompoundStructure { public double GetWidth() => 0; }
 
-    public class HostObject : Element
+    public partial class HostObject : Element
     {
         public IList<ElementId> FindInserts(bool addRectOpenings, bool includeShadows, bool includeEmbeddedWalls, bool includeSharedEmbeddedInserts) =>
             Document.AllElements.Where(e => e.HostId == Id).Select(e => e.Id).ToList();
@@ -52,7 +52,7 @@ namespace Autodesk.Revit.DB
 
     public enum WallLocationLine { WallCenterline = 0, CoreCenterline = 1, FinishFaceExterior = 2, FinishFaceInterior = 3, CoreExterior = 4, CoreInterior = 5 }
 
-    public class Wall : HostObject
+    public partial class Wall : HostObject
     {
         public WallType WallType => Document?.GetElement(GetTypeId()) as WallType;
         public double Width => WallType?.Width ?? 0;
@@ -95,9 +95,9 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public class CurtainGrid : APIObject { }
+    public partial class CurtainGrid : APIObject { }
 
-    public class Family : Element
+    public partial class Family : Element
     {
         public ISet<ElementId> GetFamilySymbolIds() =>
             new HashSet<ElementId>(Document.AllElements.OfType<FamilySymbol>().Where(s => s.FamilyId == Id).Select(s => s.Id));
@@ -106,7 +106,7 @@ namespace Autodesk.Revit.DB
         public bool IsInPlace => false;
     }
 
-    public class FamilySymbol : ElementType
+    public partial class FamilySymbol : ElementType
     {
         public ElementId FamilyId { get; set; } = ElementId.InvalidElementId;
         public Family Family => Document?.GetElement(FamilyId) as Family;
@@ -114,7 +114,7 @@ namespace Autodesk.Revit.DB
         public void Activate() { Document.EnsureModifiable(); IsActive = true; }
     }
 
-    public class FamilyInstance : Instance
+    public partial class FamilyInstance : Instance
     {
         public FamilySymbol Symbol => Document?.GetElement(GetTypeId()) as FamilySymbol;
         public Element Host => Document?.GetElement(HostId);
@@ -130,26 +130,26 @@ namespace Autodesk.Revit.DB
         public bool flipFacing() { FacingFlipped = !FacingFlipped; return true; }
     }
 
-    public class Instance : Element
+    public partial class Instance : Element
     {
         public Transform GetTransform() => Location is LocationPoint lp ? Transform.CreateTranslation(lp.Point) : Transform.Identity;
         public Transform GetTotalTransform() => GetTransform();
     }
 
-    public class ImportInstance : Instance
+    public partial class ImportInstance : Instance
     {
         public bool IsLinked { get; set; } = true;
     }
 
-    public class CADLinkType : ElementType { }
+    public partial class CADLinkType : ElementType { }
 
-    public class RevitLinkType : ElementType
+    public partial class RevitLinkType : ElementType
     {
         public bool IsNestedLink => false;
         public static bool IsLoaded(Document doc, ElementId typeId) => doc.GetElement(typeId) is RevitLinkType;
     }
 
-    public class RevitLinkInstance : Instance
+    public partial class RevitLinkInstance : Instance
     {
         public Document GetLinkDocument() => null;
     }
@@ -162,7 +162,7 @@ namespace Autodesk.Revit.DB
         ColumnSchedule = 122, PanelSchedule = 123, Walkthrough = 124, Rendering = 125, Internal = 214
     }
 
-    public class View : Element
+    public partial class View : Element
     {
         internal HashSet<ElementId> HiddenElementIds { get; } = new HashSet<ElementId>();
         private readonly HashSet<ElementId> hiddenCategories = new HashSet<ElementId>();
@@ -200,7 +200,7 @@ namespace Autodesk.Revit.DB
         public OverrideGraphicSettings GetElementOverrides(ElementId id) => new OverrideGraphicSettings();
     }
 
-    public class OverrideGraphicSettings
+    public partial class OverrideGraphicSettings
     {
         public Color ProjectionLineColor { get; private set; }
         public OverrideGraphicSettings SetProjectionLineColor(Color c) { ProjectionLineColor = c; return this; }
@@ -212,11 +212,11 @@ namespace Autodesk.Revit.DB
         public OverrideGraphicSettings SetSurfaceTransparency(int t) => this;
     }
 
-    public class ViewPlan : View { }
-    public class ViewSection : View { }
-    public class ViewDrafting : View { }
+    public partial class ViewPlan : View { }
+    public partial class ViewSection : View { }
+    public partial class ViewDrafting : View { }
 
-    public class View3D : View
+    public partial class View3D : View
     {
         public bool IsPerspective { get; set; }
         public bool IsSectionBoxActive { get; set; }
@@ -232,7 +232,7 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public class ViewSheet : View
+    public partial class ViewSheet : View
     {
         public string SheetNumber
         {
@@ -243,9 +243,9 @@ namespace Autodesk.Revit.DB
         public ISet<ElementId> GetAllPlacedViews() => new HashSet<ElementId>();
     }
 
-    public class TableView : View { }
+    public partial class TableView : View { }
 
-    public class ViewSchedule : TableView
+    public partial class ViewSchedule : TableView
     {
         public bool IsTitleblockRevisionSchedule { get; set; }
         public bool IsInternalKeynoteSchedule { get; set; }
@@ -253,27 +253,27 @@ namespace Autodesk.Revit.DB
         public bool KeyScheduleParameterName => false;
     }
 
-    public class ScheduleDefinition
+    public partial class ScheduleDefinition
     {
         public ElementId CategoryId { get; set; } = ElementId.InvalidElementId;
         public bool IsKeySchedule { get; set; }
         public int GetFieldCount() => 0;
     }
 
-    public class ScheduleSheetInstance : Element
+    public partial class ScheduleSheetInstance : Element
     {
         public ElementId ScheduleId { get; set; } = ElementId.InvalidElementId;
         public bool IsTitleblockRevisionSchedule { get; set; }
     }
 
-    public class ReferencePlane : Element
+    public partial class ReferencePlane : Element
     {
         public XYZ BubbleEnd { get; set; } = XYZ.Zero;
         public XYZ FreeEnd { get; set; } = XYZ.BasisX;
         public XYZ Normal { get; set; } = XYZ.BasisY;
     }
 
-    public class Revision : Element
+    public partial class Revision : Element
     {
         public string Description { get; set; } = "";
         public int SequenceNumber { get; set; }
@@ -281,7 +281,7 @@ namespace Autodesk.Revit.DB
             new FilteredElementCollector(doc).OfClass(typeof(Revision)).ToElementIds().ToList();
     }
 
-    public class SketchPlane : Element
+    public partial class SketchPlane : Element
     {
         public Plane GetPlane() => Plane.CreateByNormalAndOrigin(XYZ.BasisZ, XYZ.Zero);
         public static SketchPlane Create(Document doc, Plane plane)
@@ -300,7 +300,7 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public class CurveElement : Element
+    public partial class CurveElement : Element
     {
         public Curve GeometryCurve
         {
@@ -311,32 +311,32 @@ namespace Autodesk.Revit.DB
         public GraphicsStyle LineStyle { get; set; }
     }
 
-    public class ModelCurve : CurveElement { }
-    public class DetailCurve : CurveElement { }
-    public class ModelLine : ModelCurve { }
-    public class DetailLine : DetailCurve { }
+    public partial class ModelCurve : CurveElement { }
+    public partial class DetailCurve : CurveElement { }
+    public partial class ModelLine : ModelCurve { }
+    public partial class DetailLine : DetailCurve { }
 
-    public class GraphicsStyle : Element
+    public partial class GraphicsStyle : Element
     {
         public Category GraphicsStyleCategory => Category;
     }
 
-    public class Group : Element
+    public partial class Group : Element
     {
         public IList<ElementId> GetMemberIds() => Document.AllElements.Where(e => e.GroupId == Id).Select(e => e.Id).ToList();
         public GroupType GroupType => Document.GetElement(GetTypeId()) as GroupType;
     }
 
-    public class GroupType : ElementType { }
+    public partial class GroupType : ElementType { }
 
-    public class ViewFamilyType : ElementType
+    public partial class ViewFamilyType : ElementType
     {
         public ViewFamily ViewFamily { get; set; }
     }
 
     public enum ViewFamily { Invalid = 0, ThreeDimensional = 102, FloorPlan = 109, CeilingPlan = 110, Section = 113, Elevation = 114, Schedule = 117, Sheet = 120, Drafting = 108 }
 
-    public class Reference
+    public partial class Reference
     {
         public Reference(Element element) { ElementId = element.Id; }
         public ElementId ElementId { get; }
@@ -352,7 +352,7 @@ namespace Autodesk.Revit.Creation
     using Autodesk.Revit.DB;
     using Autodesk.Revit.DB.Structure;
 
-    public class Document
+    public partial class Document
     {
         private readonly Autodesk.Revit.DB.Document doc;
         public Document(Autodesk.Revit.DB.Document doc) { this.doc = doc; }
@@ -413,7 +413,7 @@ namespace Autodesk.Revit.DB.Structure
 
 namespace Autodesk.Revit.DB
 {
-    public class SpatialElement : Element
+    public partial class SpatialElement : Element
     {
         public double Area => LookupParameter("Area")?.AsDouble() ?? 0;
         public string Number
@@ -427,7 +427,7 @@ namespace Autodesk.Revit.DB
 
 namespace Autodesk.Revit.DB.Architecture
 {
-    public class Room : SpatialElement
+    public partial class Room : SpatialElement
     {
         public double Volume => LookupParameter("Volume")?.AsDouble() ?? 0;
         public bool IsPointInRoom(XYZ point)

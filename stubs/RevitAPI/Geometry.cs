@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
-    public class XYZ
+    public partial class XYZ
     {
         public XYZ() { }
         public XYZ(double x, double y, double z) { X = x; Y = y; Z = z; }
@@ -55,7 +55,7 @@ namespace Autodesk.Revit.DB
         public override string ToString() => $"({X:0.000000000}, {Y:0.000000000}, {Z:0.000000000})";
     }
 
-    public class UV
+    public partial class UV
     {
         public UV() { }
         public UV(double u, double v) { U = u; V = v; }
@@ -68,7 +68,7 @@ namespace Autodesk.Revit.DB
         public override string ToString() => $"({U}, {V})";
     }
 
-    public class Transform : IDisposable
+    public partial class Transform : IDisposable
     {
         public Transform(Transform source)
         {
@@ -135,7 +135,7 @@ namespace Autodesk.Revit.DB
         public void Dispose() { }
     }
 
-    public class Plane : GeometryObject
+    public partial class Plane : GeometryObject
     {
         public XYZ Origin { get; private set; }
         public XYZ Normal { get; private set; }
@@ -158,13 +158,13 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public abstract class APIObject : IDisposable
+    public abstract partial class APIObject : IDisposable
     {
         public virtual bool IsReadOnly => false;
         public void Dispose() { }
     }
 
-    public abstract class GeometryObject : APIObject
+    public abstract partial class GeometryObject : APIObject
     {
         public ElementId GraphicsStyleId { get; set; } = ElementId.InvalidElementId;
         public bool Visibility => true;
@@ -173,7 +173,7 @@ namespace Autodesk.Revit.DB
 
     public enum SetComparisonResult { Disjoint = 4, Overlap = 8, Subset = 16, Superset = 32, Equal = 64 }
 
-    public abstract class Curve : GeometryObject
+    public abstract partial class Curve : GeometryObject
     {
         public abstract XYZ Evaluate(double parameter, bool normalized);
         public XYZ GetEndPoint(int index) => Evaluate(index == 0 ? 0 : 1, true);
@@ -230,7 +230,7 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public class IntersectionResult : APIObject
+    public partial class IntersectionResult : APIObject
     {
         public XYZ XYZPoint { get; set; }
         public double Distance { get; set; }
@@ -238,7 +238,7 @@ namespace Autodesk.Revit.DB
         public UV UVPoint { get; set; }
     }
 
-    public class IntersectionResultArray : IEnumerable
+    public partial class IntersectionResultArray : IEnumerable
     {
         private readonly List<IntersectionResult> items = new List<IntersectionResult>();
         public int Size => items.Count;
@@ -248,7 +248,7 @@ namespace Autodesk.Revit.DB
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
-    public class Line : Curve
+    public partial class Line : Curve
     {
         private XYZ p0, p1;
         public static Line CreateBound(XYZ a, XYZ b)
@@ -268,7 +268,7 @@ namespace Autodesk.Revit.DB
         public override string ToString() => $"Line {p0} - {p1}";
     }
 
-    public class Arc : Curve
+    public partial class Arc : Curve
     {
         public XYZ Center { get; private set; }
         public double Radius { get; private set; }
@@ -302,7 +302,7 @@ namespace Autodesk.Revit.DB
         public override IList<XYZ> Tessellate() => Enumerable.Range(0, 17).Select(i => Evaluate(i / 16.0, true)).ToList();
     }
 
-    public class CurveLoop : IEnumerable<Curve>
+    public partial class CurveLoop : IEnumerable<Curve>
     {
         private readonly List<Curve> curves = new List<Curve>();
         public static CurveLoop Create(IList<Curve> curves) { var l = new CurveLoop(); l.curves.AddRange(curves); return l; }
@@ -319,7 +319,7 @@ namespace Autodesk.Revit.DB
         IEnumerator IEnumerable.GetEnumerator() => curves.GetEnumerator();
     }
 
-    public class CurveArray : IEnumerable
+    public partial class CurveArray : IEnumerable
     {
         private readonly List<Curve> items = new List<Curve>();
         public int Size => items.Count;
@@ -329,7 +329,7 @@ namespace Autodesk.Revit.DB
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
-    public class CurveArrArray : IEnumerable
+    public partial class CurveArrArray : IEnumerable
     {
         private readonly List<CurveArray> items = new List<CurveArray>();
         public int Size => items.Count;
@@ -338,7 +338,7 @@ namespace Autodesk.Revit.DB
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
-    public class BoundingBoxXYZ : APIObject
+    public partial class BoundingBoxXYZ : APIObject
     {
         public XYZ Min { get; set; } = XYZ.Zero;
         public XYZ Max { get; set; } = XYZ.Zero;
@@ -352,7 +352,7 @@ namespace Autodesk.Revit.DB
         public void set_Bounds(int i, XYZ v) { if (i == 0) Min = v; else Max = v; }
     }
 
-    public class Outline : APIObject
+    public partial class Outline : APIObject
     {
         public Outline(XYZ min, XYZ max) { MinimumPoint = min; MaximumPoint = max; }
         public XYZ MinimumPoint { get; set; }
@@ -373,7 +373,7 @@ namespace Autodesk.Revit.DB
     }
 
     // Solid-modelling kernel objects: not rebuilt, they carry no faces or edges.
-    public class Solid : GeometryObject
+    public partial class Solid : GeometryObject
     {
         public double Volume => 0;
         public double SurfaceArea => 0;
@@ -383,7 +383,7 @@ namespace Autodesk.Revit.DB
         public BoundingBoxXYZ GetBoundingBox() => new BoundingBoxXYZ();
     }
 
-    public abstract class Face : GeometryObject
+    public abstract partial class Face : GeometryObject
     {
         public double Area => 0;
         public Reference Reference => null;
@@ -396,19 +396,19 @@ namespace Autodesk.Revit.DB
         public BoundingBoxUV GetBoundingBox() => new BoundingBoxUV();
     }
 
-    public class PlanarFace : Face
+    public partial class PlanarFace : Face
     {
         public XYZ FaceNormal => XYZ.BasisZ;
         public XYZ Origin => XYZ.Zero;
     }
 
-    public class BoundingBoxUV : APIObject
+    public partial class BoundingBoxUV : APIObject
     {
         public UV Min { get; set; } = UV.Zero;
         public UV Max { get; set; } = UV.Zero;
     }
 
-    public class Edge : GeometryObject
+    public partial class Edge : GeometryObject
     {
         public Curve AsCurve() => null;
         public Reference Reference => null;
@@ -416,13 +416,13 @@ namespace Autodesk.Revit.DB
         public IList<XYZ> Tessellate() => new List<XYZ>();
     }
 
-    public class Mesh : GeometryObject
+    public partial class Mesh : GeometryObject
     {
         public IList<XYZ> Vertices { get; } = new List<XYZ>();
         public int NumTriangles => 0;
     }
 
-    public class FaceArray : IEnumerable
+    public partial class FaceArray : IEnumerable
     {
         private readonly List<Face> items = new List<Face>();
         public int Size => items.Count;
@@ -431,7 +431,7 @@ namespace Autodesk.Revit.DB
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
-    public class EdgeArray : IEnumerable
+    public partial class EdgeArray : IEnumerable
     {
         private readonly List<Edge> items = new List<Edge>();
         public int Size => items.Count;
@@ -440,7 +440,7 @@ namespace Autodesk.Revit.DB
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
-    public class EdgeArrayArray : IEnumerable
+    public partial class EdgeArrayArray : IEnumerable
     {
         private readonly List<EdgeArray> items = new List<EdgeArray>();
         public int Size => items.Count;
@@ -448,7 +448,7 @@ namespace Autodesk.Revit.DB
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
-    public class GeometryElement : GeometryObject, IEnumerable<GeometryObject>
+    public partial class GeometryElement : GeometryObject, IEnumerable<GeometryObject>
     {
         private readonly List<GeometryObject> items = new List<GeometryObject>();
         public GeometryElement GetTransformed(Transform t) => this;
@@ -456,7 +456,7 @@ namespace Autodesk.Revit.DB
         IEnumerator IEnumerable.GetEnumerator() => items.GetEnumerator();
     }
 
-    public class GeometryInstance : GeometryObject
+    public partial class GeometryInstance : GeometryObject
     {
         public Transform Transform { get; set; } = Transform.Identity;
         public GeometryElement GetInstanceGeometry() => new GeometryElement();
@@ -466,7 +466,7 @@ namespace Autodesk.Revit.DB
 
     public enum ViewDetailLevel { Undefined = 0, Coarse = 1, Medium = 2, Fine = 3 }
 
-    public class Options : APIObject
+    public partial class Options : APIObject
     {
         public bool ComputeReferences { get; set; }
         public bool IncludeNonVisibleObjects { get; set; }

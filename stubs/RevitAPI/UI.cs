@@ -28,7 +28,7 @@ namespace Autodesk.Revit.UI
         bool IsCommandAvailable(UIApplication applicationData, CategorySet selectedCategories);
     }
 
-    public class ExternalCommandData
+    public partial class ExternalCommandData
     {
         public ExternalCommandData(UIApplication application) { Application = application; }
         public UIApplication Application { get; }
@@ -36,7 +36,7 @@ namespace Autodesk.Revit.UI
         public View View => Application.ActiveUIDocument?.ActiveView;
     }
 
-    public class UIApplication
+    public partial class UIApplication
     {
         public UIApplication(Application application) { Application = application; }
         public Application Application { get; }
@@ -52,7 +52,7 @@ namespace Autodesk.Revit.UI
         public UIDocument OpenAndActivateDocument(string path) => ActiveUIDocument;
     }
 
-    public class UIDocument
+    public partial class UIDocument
     {
         public UIDocument(Document document) { Document = document; Selection = new Selection.Selection(document); }
         public Document Document { get; }
@@ -68,7 +68,7 @@ namespace Autodesk.Revit.UI
         public IList<UIView> GetOpenUIViews() => Document.ActiveView == null ? new List<UIView>() : new List<UIView> { new UIView(Document.ActiveView) };
     }
 
-    public class UIView
+    public partial class UIView
     {
         private readonly View view;
         public UIView(View view) { this.view = view; }
@@ -79,7 +79,7 @@ namespace Autodesk.Revit.UI
         public void Zoom(double factor) { }
     }
 
-    public class UIControlledApplication
+    public partial class UIControlledApplication
     {
         private readonly List<string> tabs = new List<string>();
         private readonly List<KeyValuePair<string, RibbonPanel>> panels = new List<KeyValuePair<string, RibbonPanel>>();
@@ -138,7 +138,7 @@ namespace Autodesk.Revit.UI
 
     public enum RibbonItemType { PushButton = 0, PulldownButton = 1, SplitButton = 2, ToggleButton = 3, RadioButtonGroup = 4, ComboBoxMember = 5, ComboBox = 6, TextBox = 7, SearchBox = 8 }
 
-    public abstract class RibbonItemData
+    public abstract partial class RibbonItemData
     {
         internal object image, largeImage, toolTipImage;
         protected RibbonItemData(string name) { Name = name; }
@@ -152,7 +152,7 @@ namespace Autodesk.Revit.UI
         public void SetContextualHelp(ContextualHelp help) { }
     }
 
-    public class ContextualHelp
+    public partial class ContextualHelp
     {
         public ContextualHelp(ContextualHelpType type, string path) { HelpType = type; HelpPath = path; }
         public ContextualHelpType HelpType { get; }
@@ -161,7 +161,7 @@ namespace Autodesk.Revit.UI
 
     public enum ContextualHelpType { None = 0, Url = 1, ChmFile = 2, Context = 3 }
 
-    public abstract class ButtonData : RibbonItemData
+    public abstract partial class ButtonData : RibbonItemData
     {
         protected ButtonData(string name, string text, string assemblyName, string className) : base(name)
         {
@@ -172,30 +172,30 @@ namespace Autodesk.Revit.UI
         public string AvailabilityClassName { get; set; }
     }
 
-    public class PushButtonData : ButtonData
+    public partial class PushButtonData : ButtonData
     {
         public PushButtonData(string name, string text, string assemblyName, string className) : base(name, text, assemblyName, className) { }
     }
 
-    public class ToggleButtonData : PushButtonData
+    public partial class ToggleButtonData : PushButtonData
     {
         public ToggleButtonData(string name, string text, string assemblyName, string className) : base(name, text, assemblyName, className) { }
     }
 
-    public class PulldownButtonData : RibbonItemData
+    public partial class PulldownButtonData : RibbonItemData
     {
         public PulldownButtonData(string name, string text) : base(name) { Text = text; }
     }
 
-    public class SplitButtonData : PulldownButtonData
+    public partial class SplitButtonData : PulldownButtonData
     {
         public SplitButtonData(string name, string text) : base(name, text) { }
     }
 
-    public class TextBoxData : RibbonItemData { public TextBoxData(string name) : base(name) { } }
-    public class ComboBoxData : RibbonItemData { public ComboBoxData(string name) : base(name) { } }
+    public partial class TextBoxData : RibbonItemData { public TextBoxData(string name) : base(name) { } }
+    public partial class ComboBoxData : RibbonItemData { public ComboBoxData(string name) : base(name) { } }
 
-    public class RibbonItem
+    public partial class RibbonItem
     {
         private object image, largeImage;
         internal RibbonItem(RibbonItemData data, Autodesk.Windows.RibbonItem host)
@@ -217,12 +217,12 @@ namespace Autodesk.Revit.UI
         public void SetContextualHelp(ContextualHelp help) { }
     }
 
-    public class RibbonButton : RibbonItem
+    public partial class RibbonButton : RibbonItem
     {
         internal RibbonButton(RibbonItemData data, Autodesk.Windows.RibbonItem host) : base(data, host) { }
     }
 
-    public class PushButton : RibbonButton
+    public partial class PushButton : RibbonButton
     {
         internal PushButton(PushButtonData data, Autodesk.Windows.RibbonItem host) : base(data, host)
         {
@@ -233,12 +233,12 @@ namespace Autodesk.Revit.UI
         public string AvailabilityClassName { get; set; }
     }
 
-    public class ToggleButton : PushButton
+    public partial class ToggleButton : PushButton
     {
         internal ToggleButton(ToggleButtonData data, Autodesk.Windows.RibbonItem host) : base(data, host) { }
     }
 
-    public class PulldownButton : RibbonButton
+    public partial class PulldownButton : RibbonButton
     {
         private readonly List<PushButton> buttons = new List<PushButton>();
         internal PulldownButton(RibbonItemData data, Autodesk.Windows.RibbonItem host) : base(data, host) { }
@@ -253,7 +253,7 @@ namespace Autodesk.Revit.UI
         public IList<PushButton> GetItems() => buttons.ToList();
     }
 
-    public class SplitButton : PulldownButton
+    public partial class SplitButton : PulldownButton
     {
         internal SplitButton(RibbonItemData data, Autodesk.Windows.RibbonItem host) : base(data, host) { }
         public override RibbonItemType ItemType => RibbonItemType.SplitButton;
@@ -261,7 +261,7 @@ namespace Autodesk.Revit.UI
         public bool IsSynchronizedWithCurrentItem { get; set; }
     }
 
-    public class RibbonPanel
+    public partial class RibbonPanel
     {
         private readonly List<RibbonItem> items = new List<RibbonItem>();
         private readonly Autodesk.Windows.RibbonPanelSource source;
@@ -315,7 +315,7 @@ namespace Autodesk.Revit.UI
     /// Prints "TaskDialog &lt;title&gt;: &lt;text&gt;" to standard output. Nobody answers it: it
     /// gives its default button, else the first of Ok, Yes, Close.
     /// </summary>
-    public class TaskDialog
+    public partial class TaskDialog
     {
         public TaskDialog(string title) { Title = title; }
         public string Title { get; set; }
@@ -366,13 +366,13 @@ namespace Autodesk.Revit.UI
         }
     }
 
-    public class DockablePaneId
+    public partial class DockablePaneId
     {
         public DockablePaneId(Guid guid) { Guid = guid; }
         public Guid Guid { get; }
     }
 
-    public class DockablePane
+    public partial class DockablePane
     {
         public DockablePane(DockablePaneId id) { Id = id; }
         public DockablePaneId Id { get; }
@@ -387,14 +387,14 @@ namespace Autodesk.Revit.UI
         void SetupDockablePane(DockablePaneProviderData data);
     }
 
-    public class DockablePaneProviderData
+    public partial class DockablePaneProviderData
     {
         public object FrameworkElement { get; set; }
         public DockablePaneState InitialState { get; set; }
         public bool VisibleByDefault { get; set; }
     }
 
-    public class DockablePaneState
+    public partial class DockablePaneState
     {
         public DockPosition DockPosition { get; set; }
     }
@@ -418,7 +418,7 @@ namespace Autodesk.Revit.UI.Selection
     /// The selection of the host's open document: the ids the host preset, and the picks it
     /// queued (the host example's --pick). A pick with nothing queued is a cancelled pick.
     /// </summary>
-    public class Selection
+    public partial class Selection
     {
         private readonly Document doc;
         internal Selection(Document doc) { this.doc = doc; }
@@ -474,7 +474,7 @@ namespace Autodesk.Revit.UI.Selection
     }
 
     /// <summary>Stand-in only: what the host preset for a document (selection and queued picks).</summary>
-    public static class HostState
+    public static partial class HostState
     {
         private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Document, List<ElementId>> selected = new System.Runtime.CompilerServices.ConditionalWeakTable<Document, List<ElementId>>();
         private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Document, Queue<ElementId>> picks = new System.Runtime.CompilerServices.ConditionalWeakTable<Document, Queue<ElementId>>();
@@ -487,16 +487,16 @@ namespace Autodesk.Revit.UI.Events
 {
     using Autodesk.Revit.DB;
 
-    public class RevitAPIEventArgs : EventArgs { }
-    public class IdlingEventArgs : RevitAPIEventArgs { public void SetRaiseWithoutDelay() { } }
-    public class ViewActivatedEventArgs : RevitAPIEventArgs
+    public partial class RevitAPIEventArgs : EventArgs { }
+    public partial class IdlingEventArgs : RevitAPIEventArgs { public void SetRaiseWithoutDelay() { } }
+    public partial class ViewActivatedEventArgs : RevitAPIEventArgs
     {
         public Document Document { get; set; }
         public View CurrentActiveView { get; set; }
         public View PreviousActiveView { get; set; }
     }
-    public class RibbonItemEventArgs : RevitAPIEventArgs { public Document ActiveDocument { get; set; } }
-    public class ComboBoxDropDownOpenedEventArgs : RibbonItemEventArgs { }
-    public class TextBoxEnterPressedEventArgs : RibbonItemEventArgs { }
-    public class DialogBoxShowingEventArgs : RevitAPIEventArgs { public string DialogId { get; set; } public bool OverrideResult(int result) => true; }
+    public partial class RibbonItemEventArgs : RevitAPIEventArgs { public Document ActiveDocument { get; set; } }
+    public partial class ComboBoxDropDownOpenedEventArgs : RibbonItemEventArgs { }
+    public partial class TextBoxEnterPressedEventArgs : RibbonItemEventArgs { }
+    public partial class DialogBoxShowingEventArgs : RevitAPIEventArgs { public string DialogId { get; set; } public bool OverrideResult(int result) => true; }
 }

@@ -7,7 +7,7 @@ using System.Windows.Media;
 
 namespace Autodesk.Windows
 {
-    public static class ComponentManager
+    public static partial class ComponentManager
     {
         private static readonly string[] HostTabs = { "Architecture", "Structure", "Systems", "Insert", "Annotate", "Analyze", "Massing & Site", "Collaborate", "View", "Manage", "Add-Ins", "Modify" };
 
@@ -30,20 +30,20 @@ namespace Autodesk.Windows
             UIElementActivated?.Invoke(null, new UIElementActivatedEventArgs { Item = item });
     }
 
-    public class UIElementActivatedEventArgs : EventArgs
+    public partial class UIElementActivatedEventArgs : EventArgs
     {
         public RibbonItem Item { get; set; }
         public object UiElement => null;
     }
 
-    public class RibbonControl
+    public partial class RibbonControl
     {
         public ObservableCollection<RibbonTab> Tabs { get; } = new ObservableCollection<RibbonTab>();
         public RibbonTab FindTab(string id) => Tabs.FirstOrDefault(t => t.Id == id);
         public RibbonTab ActiveTab { get; set; }
     }
 
-    public class RibbonTab
+    public partial class RibbonTab
     {
         public string Id { get; set; }
         public string Title { get; set; }
@@ -54,14 +54,14 @@ namespace Autodesk.Windows
         public ObservableCollection<RibbonPanel> Panels { get; } = new ObservableCollection<RibbonPanel>();
     }
 
-    public class RibbonPanel
+    public partial class RibbonPanel
     {
         public RibbonPanelSource Source { get; set; }
         public bool IsVisible { get; set; } = true;
         public bool IsEnabled { get; set; } = true;
     }
 
-    public class RibbonPanelSource
+    public partial class RibbonPanelSource
     {
         public string Id { get; set; }
         public string Title { get; set; }
@@ -69,7 +69,7 @@ namespace Autodesk.Windows
         public ObservableCollection<RibbonItem> Items { get; } = new ObservableCollection<RibbonItem>();
     }
 
-    public class RibbonItem
+    public partial class RibbonItem
     {
         private object image, largeImage;
         public string Id { get; set; }
@@ -85,5 +85,5 @@ namespace Autodesk.Windows
         public ImageSource LargeImage { get => (ImageSource)largeImage; set => largeImage = value; }
     }
 
-    public class RibbonButton : RibbonItem { }
+    public partial class RibbonButton : RibbonItem { }
 }
