@@ -113,6 +113,11 @@ namespace RevitHost
             return result;
         }
 
+        /// <summary>Asks the availability class with this full name, from a started add-in's assembly.</summary>
+        public bool IsAvailable(string availabilityClassName) =>
+            IsAvailable(Started.Select(a => a.GetType().Assembly).FirstOrDefault(a => a.GetType(availabilityClassName) != null)
+                ?? throw new ArgumentException("No class " + availabilityClassName + " in the started add-ins."), availabilityClassName);
+
         public bool IsAvailable(Assembly assembly, string availabilityClassName)
         {
             try
@@ -151,7 +156,14 @@ namespace RevitHost
                 foreach (var prop in ((JObject)e["properties"] ?? new JObject()).Properties())
                 {
                     var pi = type.GetProperty(prop.Name);
-                    pi.SetValue(element, Convert(prop.Value, pi.PropertyType));
+                    if (!pi.CanWrite && prop.Value is JObject sub)
+                    {
+                        // A read-only part (a schedule's Definition): set its own properties.
+                        var part = pi.GetValue(element);
+                        foreach (var sp in sub.Properties())
+                            part.GetType().GetProperty(sp.Name).SetValue(part, Convert(sp.Value, part.GetType().GetProperty(sp.Name).PropertyType));
+                    }
+                    else pi.SetValue(element, Convert(prop.Value, pi.PropertyType));
                 }
                 if (e["parameters"] is JObject ps)
                     foreach (var prop in ps.Properties())

@@ -1,5 +1,5 @@
 // The host example's command line:
-//   mono RevitHost.exe <manifest> [--model <model.json>] [--pick <ids>] [--click "<button text>"]
+//   mono RevitHost.exe <manifest> [--model <model.json>] [--pick <ids>] [--click "<button text>"] [--available <rule class>]
 using System;
 using System.Linq;
 
@@ -11,7 +11,7 @@ namespace RevitHost
         {
             if (args.Length == 0)
             {
-                Console.Error.WriteLine("usage: RevitHost.exe <manifest> [--model <model.json>] [--pick <ids>] [--click \"<button text>\"]");
+                Console.Error.WriteLine("usage: RevitHost.exe <manifest> [--model <model.json>] [--pick <ids>] [--click \"<button text>\"] [--available <rule class>]");
                 return 2;
             }
             string Option(string name) { var i = Array.IndexOf(args, name); return i >= 0 && i + 1 < args.Length ? args[i + 1] : null; }
@@ -22,6 +22,8 @@ namespace RevitHost
             if (model != null) host.LoadModel(model);
             var pick = Option("--pick");
             if (pick != null) host.Pick(pick.Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(long.Parse));
+            var rule = Option("--available");
+            if (rule != null) Console.WriteLine("Available " + rule + ": " + host.IsAvailable(rule));
             var click = Option("--click");
             if (click == null) return 0;
             Console.WriteLine("Click \"" + click + "\"");

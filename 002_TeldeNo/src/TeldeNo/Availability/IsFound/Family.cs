@@ -5,7 +5,6 @@ using System.Drawing.Design;
 using System.Security.Policy;
 
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Electrical;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.Attributes;
 using Newtonsoft.Json;

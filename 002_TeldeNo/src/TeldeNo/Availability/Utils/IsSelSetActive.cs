@@ -1,7 +1,6 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using TeldeNo.Avaibility;
-using TeldeNo.Quavevia;
 
 namespace TeldeNo.Availability.Utils
 {
