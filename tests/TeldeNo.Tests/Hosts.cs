@@ -21,6 +21,11 @@ namespace TeldeNo.Tests
 
         internal static Host TeldeNo(string model = "example-model.json") => Start("TeldeNo.addin", model);
 
-        internal static Host Quavevia(string model = "example-model.json") => Start("Quavevia.addin", model);
+        /// <summary>Each host is a fresh host process: the add-in's once-per-process ribbon flag starts unset.</summary>
+        internal static Host Quavevia(string model = "example-model.json")
+        {
+            global::Quavevia.UIRibbon.IsRibbonLoaded = false;
+            return Start("Quavevia.addin", model);
+        }
     }
 }

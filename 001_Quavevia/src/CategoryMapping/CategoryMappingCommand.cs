@@ -3,6 +3,8 @@ using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using TeldeNo;
+using TeldeNo.Core;
+using TeldeNo.Sch;
 // ReSharper disable once CheckNamespace
 // ReSharper disable once InconsistentNaming
 

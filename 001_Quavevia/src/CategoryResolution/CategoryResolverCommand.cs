@@ -5,6 +5,7 @@ using System.Reflection;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using TeldeNo;
 using TeldeNo.Core;
 using TeldeNo.Sch;
 

@@ -49,6 +49,11 @@ namespace Quavevia
 			new[] { "PassThroughCommand", "Pass Through", "EmptyCommands.PassThroughCommand", null },
 			new[] { "NoOpCommand", "No Op", "NoOpCommands.NoOpCommand", null },
 			new[] { "BlankCommand", "Blank", "StubCommands.BlankCommand", null },
+			// issue 5: key schedules
+			new[] { "CategoryResolverCommand", "Key Visibility", "CategoryResolution.CategoryResolverCommand", null },
+			new[] { "ScheduleExcelToKey", "Excel To Key", "Quavevia.McSch.ScheduleExcelToKey", null },
+			new[] { "ScheduleExcelToKeyColors", "Key Colors", "Quavevia.McSch.ScheduleExcelToKeyColors", null },
+			new[] { "ScheduleKeyToExcel", "Key To Excel", "Quavevia.McSch.ScheduleKeyToExcel", null },
 		};
 
 		public static void AddRibbonProgramm(UIControlledApplication app)

@@ -1,6 +1,8 @@
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using TeldeNo.Core;
+using TeldeNo.Sch;
 // ReSharper disable CheckNamespace
 
 namespace StubCommands

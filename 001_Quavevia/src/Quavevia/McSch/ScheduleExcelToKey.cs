@@ -8,6 +8,8 @@ using Autodesk.Revit.UI;
 using Autodesk.Revit.DB;
 
 using TeldeNo;
+using Core = TeldeNo.Core;
+using Sch = TeldeNo.Sch;
 using DataColumn = System.Data.DataColumn;
 using DataTable = System.Data.DataTable;
 using E = Quavevia.Excel.Excel;

@@ -7,6 +7,7 @@ using Autodesk.Revit.UI;
 using Autodesk.Revit.DB;
 
 using TeldeNo;
+using Core = TeldeNo.Core;
 
 namespace Quavevia.McSch
 {

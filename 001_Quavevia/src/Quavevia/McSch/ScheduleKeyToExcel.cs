@@ -7,6 +7,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI.Selection;
 
 using TeldeNo;
+using Core = TeldeNo.Core;
 using Quavevia.Excel;
 
 namespace Quavevia.McSch
