@@ -45,6 +45,16 @@ namespace TeldeNo.Tests
             Assert.Equal(before, host.Model());
         }
 
+        [Fact]
+        public void KeyCommandsReadTheShippedConfigBeforeTheCheck()
+        {
+            var host = Hosts.Quavevia("Models/keys-model.json");
+            Data.mirBasePath = null;
+            host.Click("Excel To Key");
+            Assert.Equal(Path.Combine(Hosts.Dir, "Mir"), Data.mirBasePath.TrimEnd(Path.DirectorySeparatorChar));
+            Assert.Equal(5, Data.ExcelSheetToDs(Data.stpPath("KeyCodes")).Tables.Count);
+        }
+
         private static void Workbook(string path, params string[][][] sheets)
         {
             using (var p = new ExcelPackage())
