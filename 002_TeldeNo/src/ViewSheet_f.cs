@@ -4,6 +4,7 @@ using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.ApplicationServices;
+using Quavevia.Revit.DB;
 
 /// <summary>
 /// Provides additional methods for <see cref="Document"/> class.

@@ -94,6 +94,7 @@ namespace McProcessorNew
 		/// </summary>
 		Exception = 76,
 		ProgressBarValue = 77,
-		Delete = 78
+		Delete = 78,
+		formula = 79
 	}
 }

@@ -20,6 +20,14 @@ namespace Mc_Util
         }
 
         /// <summary>
+        /// Joins a folder and a name into one path (Constant's image folder).
+        /// </summary>
+        public static string ComposeText(string folder, string name)
+        {
+            return Path.Combine(folder, name);
+        }
+
+        /// <summary>
         /// Returns null for a null document. Otherwise each call builds a new UIDocument wrapper,
         /// so two calls give different objects for one document.
         /// </summary>

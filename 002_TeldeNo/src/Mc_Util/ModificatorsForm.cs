@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
 using Autodesk.Revit.DB;
 
 
@@ -15,9 +17,7 @@ namespace Mc_Util
 
         private static bool StringsAreSame(object first, object second)
         {
-
-
-            return true;
+            return string.Equals(first?.ToString(), second?.ToString());
         }
 
         /// <summary>
@@ -215,17 +215,108 @@ namespace Mc_Util
             return false;
         }
 
-        private static bool CompoundStrings(object value, object element, object context, out string result, bool first, bool unique)
+        /// <summary>
+        /// The text of each parameter named in value (names separated by Constant.separator_list)
+        /// on the element itself (instance) or on its type; names the element lacks are skipped.
+        /// </summary>
+        private static List<string> ParameterTexts(object value, object element, bool instance, bool unique)
         {
-            result = null;
-
-            return true;
+            List<string> texts = new List<string>();
+            Element elem = element as Element;
+            if (value == null || elem == null)
+                return texts;
+            if (!instance)
+                elem = elem.Document?.GetElement(elem.GetTypeId());
+            foreach (string name in value.ToString().Split(Constant.separator_list))
+            {
+                Parameter p = elem?.LookupParameter(name.Trim());
+                string text = p == null ? null : (p.StorageType == StorageType.String ? p.AsString() : p.AsValueString());
+                if (text != null && !(unique && texts.Contains(text)))
+                    texts.Add(text);
+            }
+            return texts;
         }
 
-        private static bool DupStrings(object value, object element, object context, out string result, bool first)
+        /// <summary>
+        /// Joins the texts of the named parameters into one text, separated by spaces.
+        /// </summary>
+        private static bool CompoundStrings(object value, object element, out string result, bool instance, bool unique = false)
+        {
+            List<string> texts = ParameterTexts(value, element, instance, unique);
+            result = texts.Count > 0 ? string.Join(" ", texts) : null;
+            return result != null;
+        }
+
+        /// <summary>
+        /// Keeps the texts of the named parameters as a list (Constant.separator_list).
+        /// </summary>
+        private static bool DupStrings(object value, object element, out string result, bool instance, bool unique)
+        {
+            List<string> texts = ParameterTexts(value, element, instance, unique);
+            result = texts.Count > 0 ? string.Join(Constant.separator_list.ToString(), texts) : null;
+            return result != null;
+        }
+
+        /// <summary>
+        /// A list (Constant.separator_list) of "name text" pairs for the named parameters.
+        /// </summary>
+        private static bool CompoundDupStrings(string value, Element element, out string result, bool instance, bool unique = false)
+        {
+            List<string> pairs = new List<string>();
+            foreach (string name in (value ?? "").Split(Constant.separator_list))
+                if (CompoundStrings(name, element, out string text, instance))
+                    pairs.Add(name.Trim() + " " + text);
+            if (unique)
+                pairs = pairs.Distinct().ToList();
+            result = pairs.Count > 0 ? string.Join(Constant.separator_list.ToString(), pairs) : null;
+            return result != null;
+        }
+
+        /// <summary>
+        /// value is "parameter•pattern" (match: the first match in the parameter's text) or
+        /// "parameter•pattern•replacement" with mode "replace".
+        /// </summary>
+        private static bool RegeXString(string value, Element element, out string result, string mode = "match")
         {
             result = null;
-            return true;
+            string[] parts = (value ?? "").Split(Constant.separator_list);
+            if (parts.Length < 2 || !CompoundStrings(parts[0], element, out string text, true) && !CompoundStrings(parts[0], element, out text, false))
+                return false;
+            if (mode == "replace")
+                result = Regex.Replace(text, parts[1], parts.Length > 2 ? parts[2] : "");
+            else
+            {
+                Match match = Regex.Match(text, parts[1]);
+                result = match.Success ? match.Value : null;
+            }
+            return result != null;
+        }
+
+        private static bool UCString(string value, out string result)
+        {
+            result = value?.ToUpper();
+            return result != null;
+        }
+
+        private static bool LCString(string value, out string result)
+        {
+            result = value?.ToLower();
+            return result != null;
+        }
+
+        private static bool TrimStr(string value, out string result)
+        {
+            result = value?.Trim();
+            return result != null;
+        }
+
+        /// <summary>
+        /// Trims and turns every run of white space into one space.
+        /// </summary>
+        private static bool NormalizeStr(string value, out string result)
+        {
+            result = value == null ? null : Regex.Replace(value.Trim(), @"\s+", " ");
+            return result != null;
         }
     }
 }

@@ -528,10 +528,10 @@ namespace TG1hT33gDkKnQqnvXP2
                     ? ((Document)uidoc)
                     : ((UIDocument)uidoc).Document;
                 Definition def = ((SharedParameterElement)objParam).GetDefinition();
-                // get_Item returns null for an unbound definition; any exception, such as a wrong
-                // argument type, becomes eFailed.
+                // get_Item returns null for an unbound definition, which this only reports (it binds
+                // nothing) as eFailed, like any exception such as a wrong argument type.
                 if (curDoc.ParameterBindings.get_Item(def) == null)
-                    return ParameterHelper.BindSharedParamResult.eSuccessfullyBound;
+                    return ParameterHelper.BindSharedParamResult.eFailed;
                 else
                     return ParameterHelper.BindSharedParamResult.eAlreadyBound;
             }

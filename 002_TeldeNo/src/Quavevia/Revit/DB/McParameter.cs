@@ -17,6 +17,12 @@ namespace Quavevia.Revit.DB
 
         string _toolTip;
 
+        /// <summary>
+        /// The shared parameter element this parameter was found as (ParameterHelper's binding
+        /// reports read it).
+        /// </summary>
+        public SharedParameterElement Parameter { get; set; }
+
         public string ToolTip
         {
             get
