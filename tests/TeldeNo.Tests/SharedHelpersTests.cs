@@ -61,6 +61,9 @@ namespace TeldeNo.Tests
             // the same kind of binding again changes nothing
             Assert.Same(def, add.Invoke(null, new object[] { doc, defFile, ParameterType.Length, true, false, Guid.Empty, true, BuiltInParameterGroup.PG_DATA, true }));
             Assert.Single(File.ReadAllLines(path), l => l.StartsWith("PARAM"));
+            // another kind replaces the binding
+            add.Invoke(null, new object[] { doc, defFile, ParameterType.Length, false, false, Guid.Empty, true, BuiltInParameterGroup.PG_DATA, true });
+            Assert.IsType<TypeBinding>(doc.ParameterBindings.get_Item(def));
 
             // an unbound parameter is not reported as bound
             InTransaction(doc, () => doc.ParameterBindings.Remove(def));

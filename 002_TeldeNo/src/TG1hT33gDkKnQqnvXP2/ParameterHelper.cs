@@ -435,11 +435,6 @@ namespace TG1hT33gDkKnQqnvXP2
                             // Nothing to do since the binding type already matches
                             return paramDef;
                         }
-                        else
-                        {
-                            // Type bindings differ - Remove the offender.
-                            document.ParameterBindings.Remove(paramDef);
-                        }
                     }
 
                     // if it gets to here, it means we need to insert a binding between the shared parameter and the
@@ -449,6 +444,11 @@ namespace TG1hT33gDkKnQqnvXP2
                     // open, no binding is made but the definition is still returned.
                     if (t.Start("Add Shared Parameter") == TransactionStatus.Started)
                     {
+                        // Type bindings differ - Remove the offender (a change, so inside the
+                        // transaction).
+                        if (existingBinding != null)
+                            document.ParameterBindings.Remove(paramDef);
+
                         Binding binding = null;
 
                         if (isInstanceBinding == true)
