@@ -64,6 +64,7 @@ namespace Autodesk.Revit.DB
         OST_Roofs = -2000035,
         OST_RoomSeparationLines = -2000066,
         OST_Rooms = -2000160,
+        OST_SWallRectOpening = -2094000,
         OST_ScheduleGraphics = -2000570,
         OST_Schedules = -2000573,
         OST_Sections = -2000200,

@@ -39,7 +39,7 @@ namespace Autodesk.Revit.DB
 
     public partial class HostObjAttributes : ElementType
     {
-        public CompoundStructure GetCompoundStructure() => null;
+        public CompoundStructure GetCompoundStructure() => this is WallType w && w.Kind == WallKind.Basic ? new CompoundStructure(w.Width) : null;
     }
 
     public partial class CompoundStructure { public double GetWidth() => 0; }
@@ -54,7 +54,7 @@ namespace Autodesk.Revit.DB
 
     public partial class Wall : HostObject
     {
-        public WallType WallType => Document?.GetElement(GetTypeId()) as WallType;
+        public WallType WallType { get => Document?.GetElement(GetTypeId()) as WallType; set => ChangeTypeId(value.Id); }
         public double Width => WallType?.Width ?? 0;
         public bool Flipped { get; private set; }
         public void Flip() { Document.EnsureModifiable(); Flipped = !Flipped; }
@@ -308,7 +308,7 @@ namespace Autodesk.Revit.DB
             set => ((LocationCurve)Location).Curve = value;
         }
         public SketchPlane SketchPlane { get; set; }
-        public GraphicsStyle LineStyle { get; set; }
+        public Element LineStyle { get; set; }
     }
 
     public partial class ModelCurve : CurveElement { }

@@ -1,5 +1,5 @@
 // The host example's command line:
-//   mono RevitHost.exe <manifest> [--model <model.json>] [--pick <ids>] [--click "<button text>"]
+//   mono RevitHost.exe <manifest> [--model <model.json>] [--pick <ids>] [--click "<button text>"]...
 using System;
 using System.Linq;
 
@@ -22,13 +22,17 @@ namespace RevitHost
             if (model != null) host.LoadModel(model);
             var pick = Option("--pick");
             if (pick != null) host.Pick(pick.Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(long.Parse));
-            var click = Option("--click");
-            if (click == null) return 0;
-            Console.WriteLine("Click \"" + click + "\"");
-            var result = host.Click(click);
-            Console.WriteLine(result);
-            Console.WriteLine("Model after:");
-            Console.Write(host.Model());
+            // each --click in turn, in the one session
+            for (var i = 0; i + 1 < args.Length; i++)
+            {
+                if (args[i] != "--click") continue;
+                var click = args[++i];
+                Console.WriteLine("Click \"" + click + "\"");
+                var result = host.Click(click);
+                Console.WriteLine(result);
+                Console.WriteLine("Model after:");
+                Console.Write(host.Model());
+            }
             return 0;
         }
     }

@@ -72,6 +72,12 @@ namespace TeldeNo
             new[] { "Commands", "StubExternalCommand", "External Command", "RevitCommands.StubExternalCommand", null },
             new[] { "Commands", "ExternalCommandEntry", "Startup Entry", "Commands2.StartupCommands+ExternalCommandEntry", null },
             new[] { "Commands", "McUApp", "User Applications", "TeldeNo.McUApp.Application", null },
+            // issue 4: walls
+            new[] { "Walls", "OffsetElement", "Offset Wall", "TeldeNo.CommandDict.OffsetElement", null },
+            new[] { "Walls", "OpeningDemolishedWall", "Opening Demolished Wall", "TeldeNo.CommandDict.OpeningDemolishedWall", null },
+            new[] { "Walls", "SearchButtonWall", "Search Wall Type", "TeldeNo.CommandDict.SearchButtonWall", null },
+            new[] { "Walls", "CreateElementX1", "Create Windows", "TeldeNo.CommandDict.CreateElementX1", null },
+            new[] { "Walls", "CreateExtrudeForm", "Create Extrude Form", "TeldeNo.CommandDict.CreateExtrudeForm", null },
         };
 
         private void CreateRibbon(UIControlledApplication application)

@@ -17,7 +17,6 @@ using TeldeNo.Resources;
 using TeldeNo.Sql;
 using Newtonsoft.Json;
 using NLog;
-using ServiceReference3;
 using Application = System.Windows.Forms.Application;
 
 using Exception = System.Exception;
@@ -190,7 +189,7 @@ namespace TeldeNo.CommandDict
                     writeJsonToWindow + Environment.NewLine);
 
                 //Writer for Dll
-                var writerInOpen = new StreamWriter(@"C:\ProgramData\TeldeNo\loggingMessage.Json");
+                var writerInOpen = new StreamWriter(@"C:\ProgramData\TeldeNo\loggingMessage.Json", true);
 
                 //serialize
                 var serializeJsonObj = new WindowClass
@@ -201,7 +200,7 @@ namespace TeldeNo.CommandDict
 
                 var serializedJson = JsonConvert.SerializeObject(serializeJsonObj);
 
-                writerInOpen.Write(serializedJson);
+                writerInOpen.WriteLine(serializedJson);
 
                 writerInOpen.Close();
 

@@ -202,8 +202,7 @@ namespace TeldeNo.CommandDict
 
                     var createItem = new NewCreateModel.CItem();
                 
-                    // Add throws if the dictionary already has a "comment" key.
-                    parameter.Add("comment", container);
+                    parameter["comment"] = container;
 
                     foreach (var item in wallTypeParameter)
                     {

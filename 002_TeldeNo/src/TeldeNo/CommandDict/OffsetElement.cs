@@ -152,9 +152,13 @@ namespace TeldeNo.CommandDict
                 List<Curve> copyCurve;
                 List<Curve> curveWall;
 
+                // The curve has no wall type: the new wall takes the first wall type, as Wall.Create
+                // does, and the distance comes from that type's width.
+                var wallType = (WallType)new FilteredElementCollector(doc).OfClass(typeof(WallType)).FirstElement();
+
                 foreach (var parm in ((CurveElement)pickObj).Parameters.OfType<Parameter>().Where(parm => parm.Definition.Name == "Offset"))
                 {
-                    var curveWallWith = ((Wall)pickObj).Width;
+                    var curveWallWith = wallType.Width;
 
                     extrust = ((CurveElement)pickObj).Location is LocationCurve lc ? curveWallWith / 12 * (parm.AsDouble() >= 0 ? 1 : -1) : 0;
 
@@ -166,24 +170,24 @@ namespace TeldeNo.CommandDict
 
                     t.SetFailureHandlingOptions(t.GetFailureHandlingOptions().SetFailuresPreprocessor(p));
 
-                    var trueWall = Wall.Create(doc, curveWall.First(), ((Wall)pickObj).LevelId, false);
+                    var trueWall = Wall.Create(doc, curveWall.First(), pickObj.LevelId, false);
 
-                    trueWall.WallType = ((Wall)pickObj).WallType;
+                    trueWall.WallType = wallType;
 
                     try
                     {
-                        if (((Wall)pickObj).WallType.Category.Name == "Float")
+                        if (wallType.Category.Name == "Float")
                         {
                             ((LocationCurve)trueWall.Location).Curve = curveWall.First();
                         }
                         else
                         {
-                            var trueWallHeight = ((Wall)pickObj).get_Parameter(BuiltInParameter.WALL_USER_HEIGHT_PARAM).AsDouble();
+                            var trueWallHeight = pickObj.get_Parameter(BuiltInParameter.WALL_USER_HEIGHT_PARAM).AsDouble();
 
-                            trueWall.get_Parameter(BuiltInParameter.WALL_BASE_CONSTRAINT).Set(((Wall)pickObj).get_Parameter(BuiltInParameter.WALL_BASE_CONSTRAINT).AsElementId());
+                            trueWall.get_Parameter(BuiltInParameter.WALL_BASE_CONSTRAINT).Set(pickObj.get_Parameter(BuiltInParameter.WALL_BASE_CONSTRAINT).AsElementId());
 
-                            trueWall.get_Parameter(BuiltInParameter.WALL_HEIGHT_TYPE).Set(trueWall.Document.GetElement(((Wall)pickObj).get_Parameter(BuiltInParameter.WALL_HEIGHT_TYPE).AsElementId()).Id);
-                            trueWall.get_Parameter(BuiltInParameter.WALL_BASE_OFFSET).Set(((Wall)pickObj).get_Parameter(BuiltInParameter.WALL_BASE_OFFSET).AsDouble());
+                            trueWall.get_Parameter(BuiltInParameter.WALL_HEIGHT_TYPE).Set(trueWall.Document.GetElement(pickObj.get_Parameter(BuiltInParameter.WALL_HEIGHT_TYPE).AsElementId()).Id);
+                            trueWall.get_Parameter(BuiltInParameter.WALL_BASE_OFFSET).Set(pickObj.get_Parameter(BuiltInParameter.WALL_BASE_OFFSET).AsDouble());
 
                             ((LocationCurve)trueWall.Location).Curve = curveWall.First();
 
@@ -205,7 +209,7 @@ namespace TeldeNo.CommandDict
                     }
 
                     var isinstance = new FilteredElementCollector(
-                        ((Wall)pickObj).Document, ((Element) pickObj).Document.ActiveView.Id)
+                        pickObj.Document, ((Element) pickObj).Document.ActiveView.Id)
                         .OfClass(typeof(FamilyInstance))
                         .ToElements();
 
@@ -216,12 +220,12 @@ namespace TeldeNo.CommandDict
                         var saWindow = isin.Category.Name == "Windows";
                         var getBeHost = (FamilyInstance)isin;
 
-                        if (saWindow && getBeHost.Host != null && getBeHost.Host.Id == ((Wall)pickObj).Id)
+                        if (saWindow && getBeHost.Host != null && getBeHost.Host.Id == pickObj.Id)
                         {
                             selectionBox.Add(isin);
                         }
 
-                        if (isin.Category.Name == "Doors" && ((FamilyInstance)isin).Host != null && ((FamilyInstance)isin).Host.Id == ((Wall)pickObj).Id)
+                        if (isin.Category.Name == "Doors" && ((FamilyInstance)isin).Host != null && ((FamilyInstance)isin).Host.Id == pickObj.Id)
                         {
                             selectionBox.Add(isin);
                         }

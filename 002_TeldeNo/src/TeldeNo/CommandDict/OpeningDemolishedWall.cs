@@ -15,7 +15,6 @@ using TeldeNo.InformationBalance;
 using TeldeNo.Resources;
 using TeldeNo.Sql;
 using NLog;
-using ServiceReference3;
 using Exception = System.Exception;
 using File = System.IO.File;
 
@@ -87,6 +86,9 @@ namespace TeldeNo.CommandDict
                 var wkW = (from e in new FilteredElementCollector(doc, doc.ActiveView.Id).OfClass(typeof(WallType))
                            select e.Id).ToList();
                 var wallStat = "";
+                // the type change is a change of the model: it needs a transaction
+                using var t = new Transaction(doc, "Change Wall Type");
+                t.Start();
 
                 // The stored wall type id is missing from the wall types collected in the active
                 // view, so a Storefront type is taken in its place, but only when the selected
@@ -108,11 +110,12 @@ namespace TeldeNo.CommandDict
                     ((WallType)changeWall).ChangeTypeId(wallEdit.WallType.Id);
                     wallStat = ((WallType)changeWall).WallTypeStyle().ToString();
                 }
+                t.Commit();
                 
-                // The file name joins the document hash code, the wall style name and the
-                // project's unique id, so each style gets its own file per document. GetHashCode
-                // is not promised to stay the same from one session to the next.
-                string pathText = @"C:\ProgramData\TeldeNo\Type\" + doc.GetHashCode() + wallStat + uidoc.Document.ProjectInformation.UniqueId + ".txt";
+                // The file name joins the document hash code and the selected wall's type id, the
+                // name CreateElementX1 reads the record by. GetHashCode is not promised to stay
+                // the same from one session to the next.
+                string pathText = @"C:\ProgramData\TeldeNo\Type\" + doc.GetHashCode() + wallEdit.GetTypeId().IntegerValue + ".txt";
                 
                 MemFile info =  new MemFile(pathText);
 

@@ -13,7 +13,6 @@ using TeldeNo.InformationBalance;
 using TeldeNo.Resources;
 using TeldeNo.Sql;
 using NLog;
-using ServiceReference5;
 using Exception = System.Exception;
 using File = System.IO.File;
 
@@ -62,6 +61,9 @@ namespace TeldeNo.CommandDict
                                    select e.Id).ToList();
 
                 var wallStat = "";
+                // the type change is a change of the model: it needs a transaction
+                using var t = new Transaction(doc, "Change Wall Type");
+                t.Start();
                 
                 // When the stored type id is not among the active view's wall types, a Storefront
                 // type is used instead, only when the selected wall is Storefront or Chase;
@@ -82,6 +84,7 @@ namespace TeldeNo.CommandDict
                     ((WallType)changeWall).ChangeTypeId(wallEdit.WallType.Id);
                     wallStat = ((WallType)changeWall).WallTypeStyle().ToString();
                 }
+                t.Commit();
                 
                 if (wallStat == "Storefront" || wallStat == "Chase")
                 {
@@ -90,7 +93,7 @@ namespace TeldeNo.CommandDict
 
                 // Uses the same path scheme as OpeningDemolishedWall, so for the same document and
                 // style both commands write to one file.
-                string pathText = @"C:\ProgramData\TeldeNo\Type\" + doc.GetHashCode() + wallStat + uidoc.Document.ProjectInformation.UniqueId + ".txt";
+                string pathText = @"C:\ProgramData\TeldeNo\Type\" + doc.GetHashCode() + wallEdit.GetTypeId().IntegerValue + ".txt";
                 
                 MemFile info =  new MemFile(pathText);
 
