@@ -92,7 +92,7 @@ namespace TeldeNo.CommandDict
                 }
 
                 // Uses the same path scheme as OpeningDemolishedWall, so for the same document and
-                // style both commands write to one file.
+                // wall type both commands write to one file.
                 string pathText = @"C:\ProgramData\TeldeNo\Type\" + doc.GetHashCode() + wallEdit.GetTypeId().IntegerValue + ".txt";
                 
                 MemFile info =  new MemFile(pathText);
