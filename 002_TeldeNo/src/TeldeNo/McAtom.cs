@@ -14,7 +14,7 @@ namespace TeldeNo
             LicenseManager.Validate(typeof(McAtom));
         }
 
-        public AtomType Type { get; set; }
+        public McCalculate.SubAtom Type { get; set; }
         public string Text { get; set; }
     }
 }

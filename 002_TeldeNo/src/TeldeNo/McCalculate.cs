@@ -103,17 +103,17 @@ namespace TeldeNo
 
         internal static List<Autodesk.Revit.DB.Level> Levels;
 
-        internal static List<SolidWrappers.SpaceWrapper> Spaces;
+        internal static List<USolid> Spaces;
 
-        internal static List<FaceWrappers.FaceWrapper> Elements;
+        internal static List<UFace> Elements;
 
-        internal static List<CurveLoopWrappers.CurveLoopHolder> Instances;
+        internal static List<UCurveLoop> Instances;
 
-        internal static List<CurveWrappers.CurveHolder> Families;
+        internal static List<UCurve> Families;
 
-        internal static List<XyzWrappers.XyzHolder> Categories;
+        internal static List<XYZ> Categories;
 
-        internal static List<ReferenceWrappers.ReferenceWrapper> Types;
+        internal static List<UReference> Types;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static McCalculate()
@@ -125,12 +125,12 @@ namespace TeldeNo
             // These static lists are shared by every caller for the life of the add-in domain.
             // They start empty and are not thread-safe.
             Levels = new List<Autodesk.Revit.DB.Level>();
-            Spaces = new List<SolidWrappers.SpaceWrapper>();
-            Elements = new List<FaceWrappers.FaceWrapper>();
-            Instances = new List<CurveLoopWrappers.CurveLoopHolder>();
-            Families = new List<CurveWrappers.CurveHolder>();
-            Categories = new List<XyzWrappers.XyzHolder>();
-            Types = new List<ReferenceWrappers.ReferenceWrapper>();
+            Spaces = new List<USolid>();
+            Elements = new List<UFace>();
+            Instances = new List<UCurveLoop>();
+            Families = new List<UCurve>();
+            Categories = new List<XYZ>();
+            Types = new List<UReference>();
         }
 
         /// <summary>

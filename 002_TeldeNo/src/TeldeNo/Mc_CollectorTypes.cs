@@ -1,7 +1,4 @@
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Electrical;
-using Autodesk.Revit.DB.Mechanical;
-using Autodesk.Revit.DB.Plumbing;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI.Selection;
 using System;
@@ -219,6 +216,14 @@ namespace TeldeNo
             }
             return temp;
 
+        }
+
+        /// <summary>
+        /// The mean of the UV points.
+        /// </summary>
+        public static UV GetCentroid(UV[] points)
+        {
+            return new UV(points.Average(p => p.U), points.Average(p => p.V));
         }
 
         public static ViewDrafting CreateNewViewDrafting(this Document doc)

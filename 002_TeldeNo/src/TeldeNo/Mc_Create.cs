@@ -4,7 +4,6 @@ namespace TeldeNo
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
     using Autodesk.Revit.DB;
-    using Autodesk.Revit.DB.Analysis;
     using Autodesk.Revit.DB.Structure;
 
     public static class Mc_Create

@@ -139,7 +139,7 @@ namespace TeldeNo
                 .ToList();
 
                 return allRooms
-                .Where(x => x.IsToSpatial(elem_this))
+                .Where(x => elem_this.IsToSpatial(x))
                 .Select(r => new ElementLink(r))
                 .ToList();
 

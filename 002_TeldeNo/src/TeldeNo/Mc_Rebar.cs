@@ -95,14 +95,14 @@ namespace TeldeNo
              RevitLinkInstance rlink, Element host, bool isCopy,
              string Id_Error, bool IsCutRebar)
         {
-            return null;
+            return default;
         }
         public static Mc_RebarContainerUtil ConvertToRebarContainer
             (Rebar rebar,
              RevitLinkInstance rlink, Element host, bool isCopy, string Id_Error,
              bool IsCutRebar)
         {
-            return null;
+            return default;
         }
 
         public static Mc_RebarContainerUtil CreateSingleRebar
@@ -111,14 +111,14 @@ namespace TeldeNo
              string Id_Error, CurveLoop curveloop,
              bool IsCutRebar)
         {
-            return null;
+            return default;
         }
         public static Mc_RebarContainerUtil CreateSingleRebar
             (RebarInSystem rebarHost,
              RevitLinkInstance rlink, Element host, List<Curve> cloop, bool isCopy,
              string Id_Error, bool IsCutRebar)
         {
-            return null;
+            return default;
         }
         /// <summary>
         /// Returns 0, which callers cannot tell apart from a real zero angle.

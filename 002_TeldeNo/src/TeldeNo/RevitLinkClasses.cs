@@ -1,4 +1,7 @@
+using System.Collections.Generic;
+using System.Linq;
 using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Architecture;
 
 namespace TeldeNo
 {
@@ -44,6 +47,44 @@ namespace TeldeNo
             _element = elem1;
             // Without a link the element's own document is used and LinkElement is left null.
             _doc = elem1.Document;
+        }
+        public ElementLink(Element elem1, ElementId rlinkId)
+            : this(elem1, (RevitLinkInstance)elem1.Document.GetElement(rlinkId))
+        {
+        }
+        public Element getEle() => Element;
+        public Element E1 => Element;
+        public RevitLinkInstance REV => LinkElement;
+        public bool IsRevitLink => LinkElement != null;
+        public RevitLinkInstance getRevitLink(Document doc) => LinkElement;
+        public GeometryElement Geometry => Element.get_Geometry(new Options());
+
+        /// <summary>
+        /// Whether this room holds a point of the box (its centre or a corner); with a wall, the box centre is
+        /// moved off the wall by half its thickness and a little more to each side. With a link the points are
+        /// taken into the link's coordinates first.
+        /// </summary>
+        public bool IsPointsSpatial(BoundingBoxXYZ bbox, Wall wall = null) => IsPointsSpatial(null, bbox, wall);
+        public bool IsPointsSpatial(RevitLinkInstance rlink, BoundingBoxXYZ bbox, Wall wall = null)
+        {
+            if (bbox is null || Element is not SpatialElement) return false;
+            var centre = (bbox.Min + bbox.Max) / 2;
+            var points = new List<XYZ>();
+            if (wall?.Location is LocationCurve lc && lc.Curve is Line line)
+            {
+                var side = line.Direction.CrossProduct(XYZ.BasisZ).Normalize() * (wall.Width / 2 + 0.05);
+                points.Add(centre + side);
+                points.Add(centre - side);
+            }
+            else
+            {
+                points.Add(centre);
+                points.Add(bbox.Min);
+                points.Add(bbox.Max);
+            }
+            if (rlink != null) points = points.ConvertAll(p => rlink.GetTotalTransform().Inverse.OfPoint(p));
+            var room = Element as Room;
+            return points.Any(p => room != null ? room.IsPointInRoom(p) : Element.get_BoundingBox(null) is BoundingBoxXYZ b && new Outline(b.Min, b.Max).Contains(p, 0));
         }
         public ElementLink(ElementId id, RevitLinkInstance rlink)
         {
