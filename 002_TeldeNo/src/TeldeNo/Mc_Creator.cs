@@ -1,6 +1,7 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
@@ -37,6 +38,7 @@ namespace TeldeNo
         {
             //сохранение Ревитовского создателя объектов  проекта
             m_crApp = app.Create;
+            m_doc = app.Documents.Cast<Document>().FirstOrDefault();
         }
 
 
@@ -58,7 +60,7 @@ namespace TeldeNo
 
             SketchPlane skPlane = SketchPlane.Create(m_doc, plane);
             m_doc.ActiveView.SketchPlane = skPlane;
-            trans.RollBack();
+            trans.Commit();
             return skPlane;
         }
 
@@ -79,7 +81,7 @@ namespace TeldeNo
 
             SketchPlane skPlane = SketchPlane.Create(m_doc, plane);
             m_doc.ActiveView.SketchPlane = skPlane;
-            trans.RollBack();
+            trans.Commit();
             return skPlane;
         }
 

@@ -114,11 +114,12 @@ namespace TeldeNo
         public static double GetAnglePlan(double x1, double y1, double x2, double y2)
         {
             
-            // Atan2 of a cross and dot product in degrees; the result is negated so the sign
-            // follows the opposite turning sense.
+            // Atan2 of the cross and dot product of the segment with the X axis (the point one
+            // unit along X from the start), in degrees; the result is negated so the angle turns
+            // counter-clockwise from X.
             double AngleDegree = (180.0 / Math.PI) *
-                Math.Atan2((x2 - x1) * (y1 - y1) - (y2 - y1) * (x1 - x1),
-                (x2 - x1) * (x1 - x1) + (y2 - y1) * (y1 - y1));
+                Math.Atan2((x2 - x1) * (y1 - y1) - (y2 - y1) * (x1 + 1 - x1),
+                (x2 - x1) * (x1 + 1 - x1) + (y2 - y1) * (y1 - y1));
 
 
             return -AngleDegree;

@@ -18,7 +18,7 @@ namespace TeldeNo
         public static int DefaultPrecision(this XYZ p) => 9;
 
         public static string RealToString(this double a, int precision) =>
-            Math.Round(a, precision).ToString("F" + precision, CultureInfo.InvariantCulture);
+            a.ToString("F" + precision, CultureInfo.InvariantCulture);
 
         public static double Round(this double a, int digits) => Math.Round(a, digits);
 
