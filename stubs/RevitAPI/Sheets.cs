@@ -45,8 +45,6 @@ namespace Autodesk.Revit.DB
     }
 
     public partial class SpatialElementBoundaryOptions { }
-    public partial class FloorType : ElementType { }
-    public partial class CeilingType : ElementType { }
 }
 
 namespace Autodesk.Revit.DB.Mechanical
@@ -56,5 +54,4 @@ namespace Autodesk.Revit.DB.Mechanical
 
 namespace Autodesk.Revit.DB
 {
-    public enum UnitType { UT_Undefined = -2, UT_Custom = -1, UT_Length = 0 }
 }
