@@ -82,13 +82,15 @@ namespace RevitHost
             public string Message { get; set; } = "";
             public Exception Error { get; set; }
             public override string ToString() =>
-                !Available ? "Not available" : "Result: " + Result + (string.IsNullOrEmpty(Message) ? "" : "\nMessage: " + Message) + (Error == null ? "" : "\nError: " + Error.GetType().Name + ": " + Error.Message);
+                !Available ? "Not available" : "Result: " + Result + (string.IsNullOrEmpty(Message) ? "" : "\nMessage: " + Message) + (Error == null ? "" : "\nError: " + Error.GetType().Name + ": " + Error.Message
+                    + (Error.InnerException == null ? "" : " (" + Error.GetBaseException().GetType().Name + ": " + Error.GetBaseException().Message + ")"));
         }
 
         /// <summary>
         /// Clicks the button with this text (or name): asks its availability class first (a class
-        /// that throws counts as not available), then creates the command and calls Execute. An
-        /// exception out of Execute fails the command, as the host reports it.
+        /// that throws counts as not available), raises the ribbon's UIElementActivated, then
+        /// creates the command and calls Execute. An exception out of an activation handler or out
+        /// of Execute fails the command, as the host reports it.
         /// </summary>
         public ClickResult Click(string text)
         {
@@ -100,6 +102,7 @@ namespace RevitHost
             var result = new ClickResult();
             try
             {
+                button.Activate();
                 var command = (IExternalCommand)Activator.CreateInstance(assembly.GetType(button.ClassName, true), true);
                 string message = "";
                 result.Result = command.Execute(new ExternalCommandData(UIApplication), ref message, new ElementSet());

@@ -1,36 +1,22 @@
 using Autodesk.Revit.UI;
-using Autodesk.Revit.UI.Plumbing;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Analysis;
-using Autodesk.Revit.DB.ExtensibleStorage;
 using Autodesk.Revit.Attributes;
 using Autodesk.Windows;
 using System.Windows.Media;
-using NAppRevitTool;
 using Microsoft.Win32;
-using TeldeNo.Settings;
 using System.Runtime.Remoting.Messaging;
-using System.Web.Services.Description;
 using Microsoft.Win32.SafeHandles;
-using Microsoft.WindowsAPICodePack.Shell;
 using Autodesk.Revit.DB.Structure;
 using System.Windows.Controls;
 using DataTable = System.Data.DataTable;
 using System.Management.Instrumentation;
-using Google.Apis.Sheets.v4.Data;
 using System.Web;
-using Google.Apis.Auth.OAuth2;
-using Google.Apis.Drive.v3;
-using Google.Apis.Util.Store;
-using Google.Apis.Drive.v3.Data;
-using Google.Apis.Sheets.v4;
 using Newtonsoft.Json;
-using TeldeNo.Drive.Google;
 using RibbonPanel = Autodesk.Windows.RibbonPanel;
 using RibbonItem = Autodesk.Windows.RibbonItem;
 
@@ -113,6 +99,20 @@ namespace TeldeNo
         public static List<RibbonItem> GetRibbonItems(this RibbonPanel panel)
         {
             return panel.Source.Items.ToList();
+        }
+
+        /// <summary>
+        /// A frozen copy of the item's image, the large one else the small one, so the caller's list
+        /// does not share the ribbon's object; null when the item has no image.
+        /// </summary>
+        public static ImageSource as_ImageSource(this RibbonItem item, string name)
+        {
+            ImageSource image = item.LargeImage ?? item.Image;
+            if (image == null)
+                return null;
+            ImageSource copy = image.Clone();
+            copy.Freeze();
+            return copy;
         }
 
         /// <summary>

@@ -1,18 +1,14 @@
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.ExtensibleStorage;
 using System.Windows;
 using Autodesk.Revit.UI;
 using Microsoft.Win32;
 using Autodesk.Revit.UI.Selection;
-using Autodesk.Revit.DB.Mechanical;
 using Newtonsoft.Json;
 using Autodesk.Revit.DB.Structure;
-using Autodesk.Revit.DB.Electrical;
 using static System.Runtime.CompilerServices.RuntimeHelpers;
 using System.Windows.Ink;
-using Autodesk.Revit.DB.Analysis;
 using System.Windows.Controls;
 using System.ComponentModel;
 

@@ -1,7 +1,6 @@
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Mechanical;
 using System.ComponentModel;
 
 namespace TeldeNo.UIElements
