@@ -1,6 +1,7 @@
 // The host example's command line:
 //   mono RevitHost.exe <manifest> [--model <model.json>] [--pick <ids>] [--click "<button text>"] [--available <rule class>]
 //   mono RevitHost.exe <manifest> [--model <model.json>] [--pick <ids>] [--click "<button text>"]...
+// Each --click clicks one button, in order, in the same session.
 using System;
 using System.Linq;
 
@@ -13,12 +14,14 @@ namespace RevitHost
             if (args.Length == 0)
             {
                 Console.Error.WriteLine("usage: RevitHost.exe <manifest> [--model <model.json>] [--pick <ids>] [--click \"<button text>\"] [--available <rule class>]");
+                Console.Error.WriteLine("usage: RevitHost.exe <manifest> [--model <model.json>] [--pick <ids>] [--click \"<button text>\"]...");
                 return 2;
             }
             string Option(string name) { var i = Array.IndexOf(args, name); return i >= 0 && i + 1 < args.Length ? args[i + 1] : null; }
             var host = new Host();
             host.Start(args[0]);
-            Console.Write(host.Ribbon());
+            var ribbon = host.Ribbon();
+            Console.Write(ribbon);
             var model = Option("--model");
             if (model != null) host.LoadModel(model);
             var pick = Option("--pick");
@@ -36,6 +39,7 @@ namespace RevitHost
                 Console.WriteLine("Model after:");
                 Console.Write(host.Model());
             }
+            if (host.Ribbon() != ribbon) Console.Write("Ribbon after:\n" + host.Ribbon());
             return 0;
         }
     }
