@@ -40,6 +40,7 @@ namespace RevitHost
             {
                 var assembly = Assembly.LoadFrom(Path.Combine(dir, (string)addIn.Element("Assembly")));
                 var app = (IExternalApplication)Activator.CreateInstance(assembly.GetType((string)addIn.Element("FullClassName"), true));
+                ControlledApplication.ActiveAddInId = new AddInId(new Guid((string)addIn.Element("AddInId")));
                 var result = app.OnStartup(ControlledApplication);
                 if (result != Result.Succeeded) throw new InvalidOperationException(addIn.Element("FullClassName").Value + " did not start: " + result);
                 Started.Add(app);

@@ -1,7 +1,7 @@
 using Autodesk.Revit.DB;
 using System;
 using System.Collections.Generic;
-using Mc_Comments;
+using static Quavevia.Revit.DB.McxComments;
 using System.Windows;
 using Clipboard = System.Windows.Clipboard;
 using Autodesk.Revit.UI;
@@ -10,15 +10,16 @@ using Newtonsoft.Json;
 namespace TeldeNo
 {
 	/// <summary>
-	/// All fields, the date included, are plain strings, so any parsing is left to callers.
+	/// The date is a plain string, so any parsing is left to callers.
 	/// </summary>
 	public class JChatMessage
 	{
 		public string Author { get; set; }
 		public string Message { get; set; }
-		public string DateTime { get; set; }
+		public string Date { get; set; }
 		public string Document { get; set; }
 		public string DisciplineId { get; set; }
+		public bool Deteted { get; set; }
 	}
 
 	public class JUser
@@ -40,13 +41,17 @@ namespace TeldeNo
 
 	public class JMessagesByGuid
 	{
-		public string UniqueId { get; set; }
+		public string Guid { get; set; }
 		public List<JAutor> Users { get; set; }
 		public List<JChatMessage> Messages { get; set; }
 		/// <summary>
 		/// Starts false, and the constructor leaves it unchanged.
 		/// </summary>
 		public bool IsValid { get; set; } = false;
+		public JMessagesByGuid()
+		{
+		}
+
 		public JMessagesByGuid(string uniqueid, List<JChatMessage> messages, List<JAutor> autors)
 		{
 
@@ -56,11 +61,11 @@ namespace TeldeNo
 	public static class JChatUtils
 	{
 		/// <summary>
-		/// Extension method, so it is called as message.GetMcComment().
+		/// Extension method, so it is called as message.CommentMcMsg().
 		/// </summary>
-		public static McComment GetMcComment(this JChatMessage message)
+		public static McComment CommentMcMsg(this JChatMessage message)
 		{
-			return null;
+			return new McComment(message.Author, message.Date, null, null, message.Message) { Document = message.Document };
 		}
 
 		/// <summary>
@@ -68,6 +73,22 @@ namespace TeldeNo
 		/// </summary>
 		public static string GetHDDSerial()
 		{
+			try
+			{
+				using (var searcher = new System.Management.ManagementObjectSearcher("SELECT SerialNumber FROM Win32_PhysicalMedia"))
+				{
+					foreach (var drive in searcher.Get())
+					{
+						string serial = drive["SerialNumber"]?.ToString().Trim();
+						if (!string.IsNullOrEmpty(serial))
+							return serial;
+					}
+				}
+			}
+			catch
+			{
+				// No WMI (not Windows): no serial to report.
+			}
 			return null;
 		}
 	}

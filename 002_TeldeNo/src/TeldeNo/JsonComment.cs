@@ -1,5 +1,5 @@
 using Autodesk.Revit.DB;
-using Mc_Comments;
+using static Quavevia.Revit.DB.McxComments;
 
 namespace TeldeNo
 {

@@ -10,7 +10,7 @@ using Autodesk.Revit.DB.ExtensibleStorage;
 using TeldeNo;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
-using Mc_Comments;
+using static Quavevia.Revit.DB.McxComments;
 using System.Runtime.InteropServices;
 
 namespace TeldeNo
@@ -64,22 +64,22 @@ namespace TeldeNo
             return mcUsersFile;
         }
 
-        public static List<Mc_Comments.McComment> GetMessages(string guid)
+        public static List<McComment> GetMessages(string guid)
         {
             // Unlike GetJMessages, there is no existence check here: a guid with no .mcchat file
             // makes ReadAllText throw.
-            string path = SettingsMC.GetSettings().pathToFilesOfSharedParameters + @"\Chats\" + guid + ".mcchat";
+            string path = System.IO.Path.Combine(SettingsMC.GetSettings().pathToFilesOfSharedParameters, "Chats", guid + ".mcchat");
             var cc = System.IO.File.ReadAllText(path);
-            // Deleted messages are dropped before sorting, and the order is by DataPost of the
-            // converted comment, not by the Date used in the other readers.
-            var allCommend = Newtonsoft.Json.JsonConvert.DeserializeObject<List<JChatMessage>>(cc).Select(n => n.CommentMcMsg()).Where(n => n.Deteted == false).OrderBy(n => n.DataPost).ToList();
+            // Deleted messages are dropped before converting, and the order is by the Date of the
+            // converted comment.
+            var allCommend = Newtonsoft.Json.JsonConvert.DeserializeObject<List<JChatMessage>>(cc).Where(n => n.Deteted == false).Select(n => n.CommentMcMsg()).OrderBy(n => n.Date).ToList();
 
             return allCommend;
         }
 
         public static List<JChatMessage> GetJMessages(string guid)
         {
-            string path = SettingsMC.GetSettings().pathToFilesOfSharedParameters + @"\Chats\" + guid + ".mcchat";
+            string path = System.IO.Path.Combine(SettingsMC.GetSettings().pathToFilesOfSharedParameters, "Chats", guid + ".mcchat");
             if (System.IO.File.Exists(path))
             {
                 var cc = System.IO.File.ReadAllText(path);
@@ -94,7 +94,7 @@ namespace TeldeNo
         {
             try
             {
-                var directory = SettingsMC.GetSettings().pathToFilesOfSharedParameters + @"\Chats\";
+                var directory = System.IO.Path.Combine(SettingsMC.GetSettings().pathToFilesOfSharedParameters, "Chats");
 
                 // The Chats folder is created on first access so later writes into it have a
                 // target.
@@ -120,7 +120,7 @@ namespace TeldeNo
         {
             try
             {
-                string path = SettingsMC.GetSettings().pathToFilesOfSharedParameters + @"\Chats\";
+                string path = System.IO.Path.Combine(SettingsMC.GetSettings().pathToFilesOfSharedParameters, "Chats");
 
                 ConcurrentBag<JMessagesByGuid> jsonMsgFiles = new ConcurrentBag<JMessagesByGuid>();
 
@@ -343,7 +343,13 @@ namespace TeldeNo
 
         public static void SetMessage(string guid, JChatMessage message)
         {
-
+            string directory = System.IO.Path.Combine(SettingsMC.GetSettings().pathToFilesOfSharedParameters, "Chats");
+            Directory.CreateDirectory(directory);
+            string path = System.IO.Path.Combine(directory, guid + ".mcchat");
+            // Deleted messages stay in the file; the readers skip them.
+            var messages = System.IO.File.Exists(path) ? JsonConvert.DeserializeObject<List<JChatMessage>>(System.IO.File.ReadAllText(path)) : new List<JChatMessage>();
+            messages.Add(message);
+            System.IO.File.WriteAllText(path, JsonConvert.SerializeObject(messages, Formatting.Indented));
         }
 
         public static void SetUser()

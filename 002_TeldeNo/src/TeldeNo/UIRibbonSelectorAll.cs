@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Media.Imaging;
@@ -10,14 +11,11 @@ using Autodesk.Revit;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Events;
-using Autodesk.Revit.DB.IFC;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Events;
 using Autodesk.Revit.UI.Selection;
-using Mc_Comments;
-using Mc_RevItUpdate_;
-using Mc_Revit_Parameter;
+using static Quavevia.Revit.DB.McxComments;
 using NLog;
 using View = Autodesk.Revit.DB.View;
 
@@ -190,7 +188,7 @@ public class UIRibbonSelectorAll : IExternalApplication
 
         public UpdaterId GetUpdaterId()
         {
-            return null;
+            return new UpdaterId((AddInId)m_app, UpdaterGuid);
         }
 
         public string GetUpdaterName()
@@ -202,6 +200,7 @@ public class UIRibbonSelectorAll : IExternalApplication
         #region Class Field
         object m_app;
         object emptyGuid;
+        static readonly Guid UpdaterGuid = new Guid("3f6a2d1c-8b4e-4c71-9e25-7d0b5a9c4e18");
         #endregion
     }
 
@@ -295,7 +294,54 @@ public class UIRibbonSelectorAll : IExternalApplication
     /// </summary>
     public Result OnStartup(UIControlledApplication app)
     {
-        return default;
+        AddRibbonSelectorAll(app);
+        app.ViewActivated += OnViewChanged;
+        app.ControlledApplication.DocumentChanged += OnDocChanged;
+        app.ControlledApplication.DocumentCreated += OnDocumentCreated;
+        app.ControlledApplication.DocumentOpened += App_DocumentOpened;
+        app.ControlledApplication.DocumentClosing += DocumentClosing;
+        app.ControlledApplication.DocumentClosed += OnDocumentClosed;
+        app.ControlledApplication.DocumentSaving += App_DocumentSaving;
+        app.ControlledApplication.DocumentSavingAs += OnDocumentSavingAs;
+        app.ControlledApplication.DocumentSynchronizedWithCentral += App_DocumentSynchronizingWithCentral;
+
+        Updater = new RibbonSelectorUpdater(app.ActiveAddInId);
+        UpdaterRegistry.RegisterUpdater(Updater);
+
+        // The pane and the selection watcher are licence-checked: a refusal is shown and the rest
+        // of the start goes on.
+        try
+        {
+            RegisterDockPane(app);
+        }
+        catch (Exception e)
+        {
+            TaskDialog.Show("TeldeNo", "Dockable pane: " + e.Message);
+        }
+
+        try
+        {
+            new DockableDialogX.SelectionChangedWatcher(app);
+        }
+        catch (Exception e)
+        {
+            TaskDialog.Show("TeldeNo", "Selection watcher: " + e.Message);
+        }
+
+        return Result.Succeeded;
+    }
+
+    /// <summary>
+    /// Registers the dockable page and keeps its pane. Kept out of OnStartup, since a host without
+    /// WPF cannot compile a method that creates the page.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private static void RegisterDockPane(UIControlledApplication app)
+    {
+        var page = new DockableDialog.Forms.MainPage(new List<McComment>());
+        var paneId = new DockablePaneId(page.m_paneId);
+        app.RegisterDockablePane(paneId, "TeldeNo", page);
+        Mc_DockPane = app.GetDockablePane(paneId);
     }
 
     private static BitmapSource GetBitmap(object thumb)

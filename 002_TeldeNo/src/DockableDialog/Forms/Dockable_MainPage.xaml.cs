@@ -17,7 +17,6 @@ using Autodesk.Revit.UI.Events;
 using Autodesk.Revit.DB;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
-using Autodesk.Revit.DB.Analysis;
 using System.ComponentModel;
 
 namespace DockableDialog.Forms
@@ -29,7 +28,7 @@ namespace DockableDialog.Forms
         /// Fixed identifier for this dockable pane; registering and looking up the pane must use
         /// the same value, so changing it makes Revit treat this as a different pane.
         /// </summary>
-        Guid m_paneId = new Guid("82ac598f-e279-4e3c-8b59-5623674633b2");
+        internal Guid m_paneId = new Guid("82ac598f-e279-4e3c-8b59-5623674633b2");
         DockPosition m_initPosition = DockPosition.Floating;
         int _left = 600;
         int _right = 600;
@@ -43,7 +42,7 @@ namespace DockableDialog.Forms
         const string PublicApiDevelopmentDiscussionForumUrl = "https://github.com/sample-user/DockableDialog";
         Page m_form;
         public static int index_image_default = -1;
-        internal ObservableCollection<TeldeNo.McNv.ChatMessage> chatMessages;
+        internal ObservableCollection<JChatMessage> chatMessages;
 
         /// <summary>
         /// Called by Revit when the pane is registered, so it reads m_initPosition as set before
@@ -69,7 +68,7 @@ namespace DockableDialog.Forms
             _bottom = bottom;
         }
 
-        public MainPage(List<TeldeNo.Mc_Comments.McComment> lst_comments)
+        public MainPage(List<Quavevia.Revit.DB.McxComments.McComment> lst_comments)
         {
             // Static field, so each new page resets the shared value for every instance.
             index_image_default = -1;
@@ -79,16 +78,16 @@ namespace DockableDialog.Forms
             Models = new ObservableCollection<ItemLb>();
             this.InitializeComponent();
 
-            chatMessages = new ObservableCollection<TeldeNo.McNv.ChatMessage>();
+            chatMessages = new ObservableCollection<JChatMessage>();
 
-            // Once ItemsSource is set, adding to Items throws InvalidOperationException, so the
-            // loop below fails on the first comment unless lst_comments is empty.
+            // The comments go into the collection the control shows (adding to Items once
+            // ItemsSource is set would throw).
             this.MessagesItemsCtrl.ItemsSource = chatMessages;
 
             foreach (var comment in lst_comments)
             {
                 var ctl = new TeldeNo.McNv.Mc_ChatCtl(comment);
-                this.MessagesItemsCtrl.Items.Add(ctl);
+                chatMessages.Add(ctl);
             }
         }
 

@@ -1,6 +1,4 @@
 using Autodesk.Revit.Exceptions;
-using Microsoft.WindowsAPICodePack.Shell;
-using TeldeNo.McNv;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -119,7 +117,7 @@ namespace TeldeNo.WPForm.Forms
 
 		private ObservableCollection<ItemLb> _models;
 
-		internal ObservableCollection<ChatMessage> messages;
+		internal ObservableCollection<JChatMessage> messages;
 
 		internal ScrollViewer scroll;
 
@@ -131,7 +129,7 @@ namespace TeldeNo.WPForm.Forms
 
 		internal TextBox messageTextBox;
 
-		public ChatMessages(List<Mc_Comments.McComment> lst_comments)
+		public ChatMessages(List<Quavevia.Revit.DB.McxComments.McComment> lst_comments)
 		{
 		}
 
