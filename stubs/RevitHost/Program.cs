@@ -1,5 +1,6 @@
 // The host example's command line:
 //   mono RevitHost.exe <manifest> [--model <model.json>] [--pick <ids>] [--click "<button text>"] [--available <rule class>]
+//   mono RevitHost.exe <manifest> [--model <model.json>] [--pick <ids>] [--click "<button text>"]...
 using System;
 using System.Linq;
 
@@ -24,13 +25,17 @@ namespace RevitHost
             if (pick != null) host.Pick(pick.Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(long.Parse));
             var rule = Option("--available");
             if (rule != null) Console.WriteLine("Available " + rule + ": " + host.IsAvailable(rule));
-            var click = Option("--click");
-            if (click == null) return 0;
-            Console.WriteLine("Click \"" + click + "\"");
-            var result = host.Click(click);
-            Console.WriteLine(result);
-            Console.WriteLine("Model after:");
-            Console.Write(host.Model());
+            // each --click in turn, in the one session
+            for (var i = 0; i + 1 < args.Length; i++)
+            {
+                if (args[i] != "--click") continue;
+                var click = args[++i];
+                Console.WriteLine("Click \"" + click + "\"");
+                var result = host.Click(click);
+                Console.WriteLine(result);
+                Console.WriteLine("Model after:");
+                Console.Write(host.Model());
+            }
             return 0;
         }
     }
