@@ -115,5 +115,11 @@ namespace TeldeNo.Forms
             }
             return true;
         }
-    }
+    
+        /// <summary>The title key of the "name is not unique" error.</summary>
+        private static class Parameter
+        {
+            public const string TextErrorUniqueName = "TextErrorUniqueName";
+        }
+}
 }

@@ -69,19 +69,20 @@ namespace TeldeNo.Forms {
 
                 // Определяем уникальный идентификатор для узла
                 Guid __guid = Guid.NewGuid();
+                object __tag = __guid;
                 // Throws KeyNotFoundException if a path item has no key in dictType, so every
                 // entry of _lst_path_items must be a key there.
                 foreach (ElementLink element in dictType[__path_item]) {
                     if (!element.Status) continue;
                     // The node takes the Id of the first element whose Status is true; if none is
                     // active it keeps the fresh random Guid, so its Tag matches no element.
-                    __guid = element.Id;
+                    __tag = element.Id;
                     break;
                 }
                 var item = new NodeItem() {
                     Level = intLevel,
                     Id = __guid,
-                    Node = new TreeNode(sName) { Tag = __guid }
+                    Node = new TreeNode(sName) { Tag = __tag }
                 };
                 item.SetText(__path_item);
 

@@ -50,5 +50,59 @@ namespace TeldeNo.Forms.FormParamFormula
             this.comboBox2.KeyDown += remove_value;
             this.comboBox4.KeyDown += remove_value_type;
         }
-    }
+    
+        /// <summary>The first click lists the schedules; with one chosen it becomes the key schedule of the document.</summary>
+        private void select_column(object sender, System.EventArgs e)
+        {
+            this._DocName = this._elem.Document.Title;
+            if (this.comboBox1.Items.Count == 0 && this._schedules != null)
+                foreach (ViewSchedule schedule in this._schedules)
+                    this.comboBox1.Items.Add(schedule.Name);
+            else
+                this._SchName = this.comboBox1.Text;
+        }
+
+        private void cancel(object sender, System.EventArgs e)
+        {
+            this.DialogResult = DialogResult.Cancel;
+            this.Close();
+        }
+
+        private void closing(object sender, FormClosingEventArgs e)
+        {
+            if (this.DialogResult == DialogResult.Cancel)
+                this._ColumnName = null;
+        }
+
+        /// <summary>Adds the chosen parameter to the cell's parameters; it becomes the column's name.</summary>
+        private void add_param_cell(object sender, System.EventArgs e)
+        {
+            if (this.comboBox3.Text == "" || this.comboBox4.Items.Contains(this.comboBox3.Text))
+                return;
+            this.comboBox4.Items.Add(this.comboBox3.Text);
+            this._ColumnName = this.comboBox3.Text;
+            this._ColumnKey = this.comboBox1.Text;
+        }
+
+        private void label1MouseMove(object sender, MouseEventArgs e) => this.label1.ForeColor = System.Drawing.Color.Blue;
+
+        private void label1MouseLeave(object sender, System.EventArgs e) => this.label1.ForeColor = System.Drawing.SystemColors.ControlText;
+
+        /// <summary>Enter adds the typed value to the list.</summary>
+        private void input_value(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)Keys.Enter && this.comboBox2.Text != "" && !this.comboBox2.Items.Contains(this.comboBox2.Text))
+                this.comboBox2.Items.Add(this.comboBox2.Text);
+        }
+
+        private void remove_value(object sender, KeyEventArgs e) => RemoveSelected(this.comboBox2, e);
+
+        private void remove_value_type(object sender, KeyEventArgs e) => RemoveSelected(this.comboBox4, e);
+
+        private static void RemoveSelected(ComboBox box, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete && box.SelectedIndex >= 0)
+                box.Items.RemoveAt(box.SelectedIndex);
+        }
+}
 }

@@ -50,7 +50,76 @@ namespace TeldeNo.Forms.UserPanels
         private static string Localize(object a, LanguageType b) => StringConverter.Convert(a);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public FormGlobalParameters(UParameterType utype) => this._utype = utype;
+        public FormGlobalParameters(UParameterType utype)
+        {
+            this._utype = utype;
+            this.InitializeComponent();
+        }
+
+        /// <summary>The list's rows as they stand become the global parameters kept by the dialog.</summary>
+        private void SaveParameters()
+        {
+            this.Parameters = new System.Collections.Generic.List<string>();
+            foreach (ListViewItem item in this.fg_lv_modificators.Items)
+                this.Parameters.Add(item.Text);
+        }
+
+        public System.Collections.Generic.List<string> Parameters;
+
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            this.toolTip1 = new ToolTip(this.components);
+            this.fg_lv_modificators = new System.Windows.Forms.ListView { Name = "fg_lv_modificators", View = View.Details, FullRowSelect = true, AllowDrop = true, Dock = DockStyle.Fill };
+            this.fg_lv_modificators.ItemDrag += this.OnItemDrag;
+            this.fg_lv_modificators.DragEnter += this.OnDragEnter;
+            this.fg_lv_modificators.DragDrop += this.OnDragDrop;
+            this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader5 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader6 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader7 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader8 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader9 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader10 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader11 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader12 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader13 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader14 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader15 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader16 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader17 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader18 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader19 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader20 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader21 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader22 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader23 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader24 = new System.Windows.Forms.ColumnHeader();
+            this.fg_lv_modificators.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] { this.columnHeader1, this.columnHeader2, this.columnHeader3, this.columnHeader4, this.columnHeader5, this.columnHeader6, this.columnHeader7, this.columnHeader8, this.columnHeader9, this.columnHeader10, this.columnHeader11, this.columnHeader12, this.columnHeader13, this.columnHeader14, this.columnHeader15, this.columnHeader16, this.columnHeader17, this.columnHeader18, this.columnHeader19, this.columnHeader20, this.columnHeader21, this.columnHeader22, this.columnHeader23, this.columnHeader24 });
+            this.groupBox1 = new GroupBox { Name = "groupBox1", Dock = DockStyle.Bottom, Height = 40 };
+            this.button1 = new Button { Name = "button1", Text = "Delete", Location = new Point(6, 10) };
+            this.button1.Click += this.OnDeleteSelectedClick;
+            this.groupBox1.Controls.Add(this.button1);
+            this.button2 = new Button { Name = "button2", Text = "Edit", Location = new Point(86, 10) };
+            this.button2.Click += this.OnEditClick;
+            this.groupBox1.Controls.Add(this.button2);
+            this.button3 = new Button { Name = "button3", Text = "Remove", Location = new Point(166, 10) };
+            this.button3.Click += this.OnRemoveParameterClick;
+            this.groupBox1.Controls.Add(this.button3);
+            this.button4 = new Button { Name = "button4", Text = "OK", Location = new Point(246, 10) };
+            this.button4.Click += this.OnOkClick;
+            this.groupBox1.Controls.Add(this.button4);
+            this.button5 = new Button { Name = "button5", Text = "Cancel", Location = new Point(326, 10) };
+            this.groupBox1.Controls.Add(this.button5);
+            this.Controls.Add(this.fg_lv_modificators);
+            this.Controls.Add(this.groupBox1);
+            this.ClientSize = new Size(480, 360);
+            this.Name = "FormGlobalParameters";
+        }
+
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnDeleteSelectedClick(object a, EventArgs b)

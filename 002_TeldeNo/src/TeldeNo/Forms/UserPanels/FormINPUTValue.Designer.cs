@@ -36,6 +36,7 @@ namespace TeldeNo.Forms.UserPanels
         {
             this._element = elem;
             this._isSelectMod = isSelectMod;
+            this.InitializeComponent();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -80,6 +81,25 @@ namespace TeldeNo.Forms.UserPanels
         protected override void Dispose(bool disposing) => base.Dispose(disposing);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void InitializeComponent() => this.components = new Container();
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            this.listViewMain = new ListViewEx { Name = "listViewMain", View = View.Details, FullRowSelect = true, Dock = DockStyle.Fill };
+            this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader5 = new System.Windows.Forms.ColumnHeader();
+            this.listViewMain.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] { this.columnHeader1, this.columnHeader2, this.columnHeader3, this.columnHeader4, this.columnHeader5 });
+            this.label1 = new Label { Name = "label1", Dock = DockStyle.Top };
+            this.button1 = new Button { Name = "button1", Text = "OK", Dock = DockStyle.Bottom };
+            this.button1.Click += this.OnOkClick;
+            this.button2 = new Button { Name = "button2", Text = "Cancel", Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
+            this.button3 = new Button { Name = "button3", Text = "Add", Dock = DockStyle.Bottom };
+            this.button3.Click += this.OnAddClick;
+            this.Controls.AddRange(new Control[] { this.listViewMain, this.label1, this.button3, this.button2, this.button1 });
+            this.Load += this.OnFormLoad;
+            this.Name = "FormINPUTValue";
+        }
     }
 }

@@ -75,6 +75,21 @@ namespace TeldeNo.Forms.UserPanels
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void InitializeComponent() => this.components = new Container();
+    private void InitializeComponent()
+    {
+      this.components = new Container();
+      this.openFileDialog1 = new OpenFileDialog();
+      this.label1 = new Label { Name = "label1", Text = "Префикс", Location = new System.Drawing.Point(12, 12), AutoSize = true };
+      this.comboBox1 = new ComboBox { Name = "comboBox1", Location = new System.Drawing.Point(12, 32), Width = 260 };
+      this.label2 = new Label { Name = "label2", Text = "Папка", Location = new System.Drawing.Point(12, 62), AutoSize = true };
+      this.textBox1 = new TextBox { Name = "textBox1", Location = new System.Drawing.Point(12, 82), Width = 260, Text = this._path };
+      this.button1 = new Button { Name = "button1", Text = "Вставить", Location = new System.Drawing.Point(12, 115) };
+      this.button1.Click += this.OnInsertClick;
+      this.button2 = new Button { Name = "button2", Text = "Библиотека", Location = new System.Drawing.Point(97, 115) };
+      this.button2.Click += this.OnLibraryClick;
+      this.Controls.AddRange(new Control[] { this.label1, this.comboBox1, this.label2, this.textBox1, this.button1, this.button2 });
+      this.ClientSize = new System.Drawing.Size(290, 150);
+      this.Name = "UP_Insert";
+    }
   }
 }

@@ -1,5 +1,4 @@
 using Autodesk.Revit.DB;
-using TeldeNo.Logger;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -7,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
-using TeldeNo.Data;
 using TeldeNo.Tools;
 
 namespace TeldeNo.Forms.FormParamFormula.ModifForms

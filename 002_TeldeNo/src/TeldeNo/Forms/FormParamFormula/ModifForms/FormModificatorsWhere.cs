@@ -1,9 +1,7 @@
 using Autodesk.Revit.DB;
-using TeldeNo.Logger;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using TeldeNo.Data;
 using TeldeNo.Tools;
 
 namespace TeldeNo.Forms.FormParamFormula.ModifForms

@@ -18,6 +18,8 @@ namespace TeldeNo.Forms.FormParamFormula.ModifForms
     {
         private Element elem_;
 
+        private static readonly ActiveUIApplicationState ActiveUIApplication = new ActiveUIApplicationState();
+
         private List<string> list_parameters_inst = new List<string>();
 
         private List<string> list_parameters_type = new List<string>();
