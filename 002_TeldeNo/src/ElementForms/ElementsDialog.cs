@@ -21,8 +21,8 @@ namespace ElementForms
             // first and the filled grid take the rest.
             base.Controls.Add(this.DataGridView);
             base.Controls.Add(this.button1);
-            // The grid makes its columns from the public properties of the bound items.
-            this.DataGridView.DataSource = jobs;
+            // The grid makes its columns from the public properties of the bound elements.
+            this.DataGridView.DataSource = jobs.Elements;
         }
 
         private void button1_Click(object sender, EventArgs e)

@@ -146,6 +146,69 @@ namespace TeldeNo.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.comboBox1 = new System.Windows.Forms.ComboBox();
+            this.comboBox1.Name = "comboBox1";
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.textBox1.Name = "textBox1";
+            this.button1 = new System.Windows.Forms.Button();
+            this.button1.Name = "button1";
+            this.label1 = new System.Windows.Forms.Label();
+            this.label1.Name = "label1";
+            this.comboBox2 = new System.Windows.Forms.ComboBox();
+            this.comboBox2.Name = "comboBox2";
+            this.comboBox3 = new System.Windows.Forms.ComboBox();
+            this.comboBox3.Name = "comboBox3";
+            this.label2 = new System.Windows.Forms.Label();
+            this.label2.Name = "label2";
+            this.button2 = new System.Windows.Forms.Button();
+            this.button2.Name = "button2";
+            this.button3 = new System.Windows.Forms.Button();
+            this.button3.Name = "button3";
+            this.button4 = new System.Windows.Forms.Button();
+            this.button4.Name = "button4";
+            this.textBox2 = new System.Windows.Forms.TextBox();
+            this.textBox2.Name = "textBox2";
+            this.textBox3 = new System.Windows.Forms.TextBox();
+            this.textBox3.Name = "textBox3";
+            this.comboBox1.Location = new System.Drawing.Point(12, 12);
+            this.Controls.Add(this.comboBox1);
+            this.textBox1.Location = new System.Drawing.Point(12, 40);
+            this.Controls.Add(this.textBox1);
+            this.button1.Text = "button1";
+            this.button1.Location = new System.Drawing.Point(12, 68);
+            this.Controls.Add(this.button1);
+            this.label1.Location = new System.Drawing.Point(12, 96);
+            this.Controls.Add(this.label1);
+            this.comboBox2.Location = new System.Drawing.Point(12, 124);
+            this.Controls.Add(this.comboBox2);
+            this.comboBox3.Location = new System.Drawing.Point(12, 152);
+            this.Controls.Add(this.comboBox3);
+            this.label2.Location = new System.Drawing.Point(12, 180);
+            this.Controls.Add(this.label2);
+            this.button2.Text = "button2";
+            this.button2.Location = new System.Drawing.Point(12, 208);
+            this.Controls.Add(this.button2);
+            this.button3.Text = "button3";
+            this.button3.Location = new System.Drawing.Point(12, 236);
+            this.Controls.Add(this.button3);
+            this.button4.Text = "button4";
+            this.button4.Location = new System.Drawing.Point(12, 264);
+            this.Controls.Add(this.button4);
+            this.textBox2.Location = new System.Drawing.Point(12, 292);
+            this.Controls.Add(this.textBox2);
+            this.textBox3.Location = new System.Drawing.Point(12, 320);
+            this.Controls.Add(this.textBox3);
+            this.button1.Click += this.button1_Click;
+            this.button2.Click += this.button2_Click;
+            this.button3.Click += this.button3_Click;
+            this.comboBox1.SelectedIndexChanged += this.comboBox1_SelectedIndexChanged;
+            this.comboBox2.SelectedIndexChanged += this.comboBox2_SelectedIndexChanged;
+            this.button4.Click += this.button4_Click;
+            this.comboBox3.SelectedIndexChanged += this.comboBox3_SelectedIndexChanged;
+            this.ClientSize = new System.Drawing.Size(400, 368);
+            this.Name = "Form_ComboBox_TextBox";
         }
     }
 }

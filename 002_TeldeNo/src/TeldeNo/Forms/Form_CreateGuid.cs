@@ -27,6 +27,7 @@ namespace TeldeNo.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Form_CreateGuid()
         {
+            this.InitializeComponent();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -57,6 +58,55 @@ namespace TeldeNo.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.label1 = new System.Windows.Forms.Label();
+            this.label1.Name = "label1";
+            this.label2 = new System.Windows.Forms.Label();
+            this.label2.Name = "label2";
+            this.button1 = new System.Windows.Forms.Button();
+            this.button1.Name = "button1";
+            this.button2 = new System.Windows.Forms.Button();
+            this.button2.Name = "button2";
+            this.textBox3 = new System.Windows.Forms.TextBox();
+            this.textBox3.Name = "textBox3";
+            this.label3 = new System.Windows.Forms.Label();
+            this.label3.Name = "label3";
+            this.comboBox1 = new System.Windows.Forms.ComboBox();
+            this.comboBox1.Name = "comboBox1";
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.textBox1.Name = "textBox1";
+            this.textBox2 = new System.Windows.Forms.TextBox();
+            this.textBox2.Name = "textBox2";
+            this.checkBox1 = new System.Windows.Forms.CheckBox();
+            this.checkBox1.Name = "checkBox1";
+            this.label1.Location = new System.Drawing.Point(12, 12);
+            this.Controls.Add(this.label1);
+            this.label2.Location = new System.Drawing.Point(12, 40);
+            this.Controls.Add(this.label2);
+            this.button1.Text = "button1";
+            this.button1.Location = new System.Drawing.Point(12, 68);
+            this.Controls.Add(this.button1);
+            this.button2.Text = "button2";
+            this.button2.Location = new System.Drawing.Point(12, 96);
+            this.Controls.Add(this.button2);
+            this.textBox3.Location = new System.Drawing.Point(12, 124);
+            this.Controls.Add(this.textBox3);
+            this.label3.Location = new System.Drawing.Point(12, 152);
+            this.Controls.Add(this.label3);
+            this.comboBox1.Location = new System.Drawing.Point(12, 180);
+            this.Controls.Add(this.comboBox1);
+            this.textBox1.Location = new System.Drawing.Point(12, 208);
+            this.Controls.Add(this.textBox1);
+            this.textBox2.Location = new System.Drawing.Point(12, 236);
+            this.Controls.Add(this.textBox2);
+            this.checkBox1.Text = "checkBox1";
+            this.checkBox1.Location = new System.Drawing.Point(12, 264);
+            this.Controls.Add(this.checkBox1);
+            this.button1.Click += this.button1_Click;
+            this.comboBox1.SelectedIndexChanged += this.comboBox1_SelectedIndexChanged;
+            this.button2.Click += this.button2_Click;
+            this.ClientSize = new System.Drawing.Size(400, 312);
+            this.Name = "Form_CreateGuid";
         }
     }
 }

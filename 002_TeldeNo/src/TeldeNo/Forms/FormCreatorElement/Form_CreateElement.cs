@@ -146,6 +146,8 @@ public class Form_CreateElement : System.Windows.Forms.Form
 				list3.Add(item3.Definition.Name);
 			}
 		}
+		_lst_params_inst = list2;
+		_lst_params_type = list3;
 		comboBox2.Items.Clear();
 		comboBox2.Items.AddRange(list.ToArray());
 		comboBox1.Items.Clear();
@@ -714,6 +716,31 @@ public class Form_CreateElement : System.Windows.Forms.Form
 		groupBox1.Controls.Add(richTextBox4);
 		groupBox1.Controls.Add(AddBetweenTexts);
 		groupBox1.Controls.Add(richTextBox5);
+		groupBox3.Controls.Add(richTextBox9);
+		groupBox4.Controls.Add(label8);
+		groupBox4.Controls.Add(comboBox2);
+		base.Controls.Add(label2);
+		base.Controls.Add(button1);
+		base.Controls.Add(button3);
+		base.Controls.Add(button4);
+		Minus.CheckedChanged += Minus_CheckedChanged;
+		Mult.CheckedChanged += Mult_CheckedChanged;
+		Minus.MouseMove += Minus_MouseMove;
+		Mult.MouseMove += Mult_MouseMove;
+		Constant.CheckedChanged += Constant_CheckedChanged;
+		If.CheckedChanged += If_CheckedChanged;
+		IfElse.CheckedChanged += IfElse_CheckedChanged;
+		button2.Click += BuildCondition_Click;
+		button1.Click += button1_Click;
+		button3.Click += button3_Click;
+		button4.Click += button4_Click;
+		comboBox1.SelectedIndexChanged += comboBox1_SelectedIndexChanged;
+		comboBox2.SelectedIndexChanged += comboBox2_SelectedIndexChanged;
+		richTextBox1.KeyPress += richTextBox1_KeyPress;
+		richTextBox1.KeyDown += richTextBox1_PlusKeyDown;
+		richTextBox1.KeyDown += richTextBox1_MinusKeyDown;
+		richTextBox1.TextChanged += richTextBox1_TextChanged;
+		textBox_ParamCreateName.Leave += textBox_ParamCreateName_Leave;
 		base.AutoScaleDimensions = new System.Drawing.SizeF(8f, 16f);
 		base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		base.ClientSize = new System.Drawing.Size(459, 323);

@@ -177,6 +177,7 @@ namespace TeldeNo.Forms.McUApp
         /// </summary>
         private void SetLanguageGerman(object a, EventArgs b)
         {
+            cb_German.Checked = true;
             // The choice is kept twice: as a decimal string in Language (here "1") and as
             // LanguageKey on the project settings. Anything that reads Language back must use the
             // same code-to-LanguageType pairing as these handlers, so change both together.
@@ -191,7 +192,7 @@ namespace TeldeNo.Forms.McUApp
 
         private void SetLanguageSpanish(object a, EventArgs b)
         {
-            cb_German.Checked = true;
+            cb_Spanish.Checked = true;
             Properties.Settings.Default.Language = 2.ToString();
             B_ProjSettings clsR_ProjSettings_Svc = McUApp.ClsParallel.ClsR_ProjSettings_Svc;
             B_ProjSettings bPSettings = clsR_ProjSettings_Svc;
@@ -211,7 +212,7 @@ namespace TeldeNo.Forms.McUApp
 
         private void SetLanguageItalian(object a, EventArgs b)
         {
-            cb_Czech.Checked = true;
+            cb_Italian.Checked = true;
             Properties.Settings.Default.Language = 4.ToString();
             B_ProjSettings clsR_ProjSettings_Svc = McUApp.ClsParallel.ClsR_ProjSettings_Svc;
             B_ProjSettings bPSettings = clsR_ProjSettings_Svc;
@@ -221,7 +222,7 @@ namespace TeldeNo.Forms.McUApp
 
         private void SetLanguageDutch(object a, EventArgs b)
         {
-            cb_Polish.Checked = true;
+            cb_Dutch.Checked = true;
             Properties.Settings.Default.Language = 5.ToString();
             B_ProjSettings clsR_ProjSettings_Svc = McUApp.ClsParallel.ClsR_ProjSettings_Svc;
             B_ProjSettings bPSettings = clsR_ProjSettings_Svc;
@@ -231,7 +232,7 @@ namespace TeldeNo.Forms.McUApp
 
         private void SetLanguageChineseSimplified(object a, EventArgs b)
         {
-            cb_Hungarian.Checked = true;
+            cb_Chinese_Simplified.Checked = true;
             Properties.Settings.Default.Language = 6.ToString();
             B_ProjSettings clsR_ProjSettings_Svc = McUApp.ClsParallel.ClsR_ProjSettings_Svc;
             B_ProjSettings bPSettings = clsR_ProjSettings_Svc;
@@ -241,7 +242,7 @@ namespace TeldeNo.Forms.McUApp
 
         private void SetLanguageChineseTraditional(object a, EventArgs b)
         {
-            cb_Dutch.Checked = true;
+            cb_Chinese_Traditional.Checked = true;
             Properties.Settings.Default.Language = 7.ToString();
             B_ProjSettings clsR_ProjSettings_Svc = McUApp.ClsParallel.ClsR_ProjSettings_Svc;
             B_ProjSettings bPSettings = clsR_ProjSettings_Svc;
@@ -261,7 +262,7 @@ namespace TeldeNo.Forms.McUApp
 
         private void SetLanguageKorean(object a, EventArgs b)
         {
-            cb_Italian.Checked = true;
+            cb_Korean.Checked = true;
             Properties.Settings.Default.Language = 9.ToString();
             B_ProjSettings clsR_ProjSettings_Svc = McUApp.ClsParallel.ClsR_ProjSettings_Svc;
             B_ProjSettings bPSettings = clsR_ProjSettings_Svc;
@@ -271,7 +272,7 @@ namespace TeldeNo.Forms.McUApp
 
         private void SetLanguageRussian(object a, EventArgs b)
         {
-            cb_Korean.Checked = true;
+            cb_Russian.Checked = true;
             Properties.Settings.Default.Language = 10.ToString();
             B_ProjSettings clsR_ProjSettings_Svc = McUApp.ClsParallel.ClsR_ProjSettings_Svc;
             B_ProjSettings bPSettings = clsR_ProjSettings_Svc;
@@ -281,7 +282,7 @@ namespace TeldeNo.Forms.McUApp
 
         private void SetLanguageCzech(object a, EventArgs b)
         {
-            cb_Brazilian_Portuguese.Checked = true;
+            cb_Czech.Checked = true;
             Properties.Settings.Default.Language = 11.ToString();
             B_ProjSettings clsR_ProjSettings_Svc = McUApp.ClsParallel.ClsR_ProjSettings_Svc;
             B_ProjSettings bPSettings = clsR_ProjSettings_Svc;
@@ -291,7 +292,7 @@ namespace TeldeNo.Forms.McUApp
 
         private void SetLanguagePolish(object a, EventArgs b)
         {
-            cb_Chinese_Simplified.Checked = true;
+            cb_Polish.Checked = true;
             Properties.Settings.Default.Language = 12.ToString();
             B_ProjSettings clsR_ProjSettings_Svc = McUApp.ClsParallel.ClsR_ProjSettings_Svc;
             B_ProjSettings bPSettings = clsR_ProjSettings_Svc;
@@ -301,7 +302,7 @@ namespace TeldeNo.Forms.McUApp
 
         private void SetLanguageHungarian(object a, EventArgs b)
         {
-            cb_Chinese_Traditional.Checked = true;
+            cb_Hungarian.Checked = true;
             Properties.Settings.Default.Language = 13.ToString();
             B_ProjSettings clsR_ProjSettings_Svc = McUApp.ClsParallel.ClsR_ProjSettings_Svc;
             B_ProjSettings bPSettings = clsR_ProjSettings_Svc;
@@ -311,7 +312,7 @@ namespace TeldeNo.Forms.McUApp
 
         private void SetLanguageBrazilianPortuguese(object a, EventArgs b)
         {
-            cb_Spanish.Checked = true;
+            cb_Brazilian_Portuguese.Checked = true;
             Properties.Settings.Default.Language = 14.ToString();
             B_ProjSettings clsR_ProjSettings_Svc = McUApp.ClsParallel.ClsR_ProjSettings_Svc;
             B_ProjSettings bPSettings = clsR_ProjSettings_Svc;
@@ -839,6 +840,37 @@ namespace TeldeNo.Forms.McUApp
             AutoScaleDimensions = new SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(522, 458);
+            cb_German.CheckedChanged += SetLanguageGerman;
+            cb_Spanish.CheckedChanged += SetLanguageSpanish;
+            cb_French.CheckedChanged += SetLanguageFrench;
+            cb_Italian.CheckedChanged += SetLanguageItalian;
+            cb_Dutch.CheckedChanged += SetLanguageDutch;
+            cb_Chinese_Simplified.CheckedChanged += SetLanguageChineseSimplified;
+            cb_Chinese_Traditional.CheckedChanged += SetLanguageChineseTraditional;
+            cb_Japanese.CheckedChanged += SetLanguageJapanese;
+            cb_Korean.CheckedChanged += SetLanguageKorean;
+            cb_Russian.CheckedChanged += SetLanguageRussian;
+            cb_Czech.CheckedChanged += SetLanguageCzech;
+            cb_Polish.CheckedChanged += SetLanguagePolish;
+            cb_Hungarian.CheckedChanged += SetLanguageHungarian;
+            cb_Brazilian_Portuguese.CheckedChanged += SetLanguageBrazilianPortuguese;
+            cb_English_GB.CheckedChanged += SetLanguageEnglishGB;
+            but_browse_English_USA.Click += but_browse_English_USA_Click;
+            but_browse_German.Click += but_browse_German_Click;
+            but_browse_French.Click += but_browse_French_Click;
+            but_browse_Czech.Click += but_browse_Czech_Click;
+            but_browse_Polish.Click += but_browse_Polish_Click;
+            but_browse_Hungarian.Click += but_browse_Hungarian_Click;
+            but_browse_Dutch.Click += but_browse_Dutch_Click;
+            but_browse_Italian.Click += but_browse_Italian_Click;
+            but_browse_Spanish.Click += but_browse_Spanish_Click;
+            but_browse_Russian.Click += but_browse_Russian_Click;
+            but_browse_Japanese.Click += but_browse_Japanese_Click;
+            but_browse_Korean.Click += but_browse_Korean_Click;
+            but_browse_Brazilian_Portuguese.Click += but_browse_Brazilian_Portuguese_Click;
+            but_browse_Chinese_Simplified.Click += but_browse_Chinese_Simplified_Click;
+            but_browse_Chinese_Traditional.Click += but_browse_Chinese_Traditional_Click;
+            groupBoxLanguages.Controls.AddRange(new Control[] { cb_Russian, cb_English_USA, cb_German, cb_French, cb_Czech, cb_Polish, cb_Hungarian, cb_Dutch, cb_Japanese, cb_Italian, cb_Korean, cb_Brazilian_Portuguese, cb_Chinese_Simplified, cb_Chinese_Traditional, cb_Spanish, cb_English_GB, but_browse_Russian, but_browse_English_USA, but_browse_German, but_browse_French, but_browse_Czech, but_browse_Polish, but_browse_Hungarian, but_browse_Dutch, but_browse_Italian, but_browse_Spanish, but_browse_Japanese, but_browse_Korean, but_browse_Brazilian_Portuguese, but_browse_Chinese_Simplified, but_browse_Chinese_Traditional, but_browse_English_GB, textBoxM, tb_Russian, tb_English_USA, tb_German, tb_French, tb_Czech, tb_Polish, tb_Hungarian, tb_Dutch, tb_Italian, tb_Spanish, tb_Japanese, tb_Korean, tb_Brazilian_Portuguese, tb_Chinese_Simplified, tb_Chinese_Traditional });
             Controls.Add(groupBoxLanguages);
             Controls.Add(button1);
             FormBorderStyle = FormBorderStyle.Fixed3D;
