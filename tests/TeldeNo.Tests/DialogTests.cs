@@ -191,6 +191,15 @@ namespace TeldeNo.Tests
             });
             Assert.Single(opened);
             Assert.Equal("KeyB", group.Text);
+
+            // The .NET DLL list deletes the files that are checked when approved.
+            string dll = Path.Combine(Hosts.Dir, "unused.dll");
+            File.WriteAllText(dll, "");
+            var dlls = new Mc_UApp_NETdll();
+            dlls.Show();
+            Get<CheckedListBox>(dlls, "checkedListBox1").Items.Add(dll, true);
+            Get<Button>(dlls, "button1").PerformClick();
+            Assert.False(File.Exists(dll));
         }
 
         [Fact]
@@ -234,6 +243,122 @@ namespace TeldeNo.Tests
             rule.fg_lv_modificators.Items[0].Selected = true; // built-in parameters
             Get<Button>(rule, "button1").PerformClick();
             Assert.Equal("cancelled", rule.status_text);
+        }
+
+        [Fact]
+        public void Small_dialogs_check_their_input_and_return_it()
+        {
+            var text = new FormTextBox("Name", "Wall", new List<string> { "Door" }, "/\\");
+            text.Show();
+            TextBox box = Get<TextBox>(text, "textBox1");
+            box.Text = "Wall/1";
+            Assert.Single(Modal(() => Get<Button>(text, "button1").PerformClick()), m => m.Contains("'/\\' are prohibited"));
+            box.Text = "Door";
+            Assert.Single(Modal(() => Get<Button>(text, "button1").PerformClick()), m => m.StartsWith("FormError: [TextErrorUniqueName]"));
+            Assert.Equal("", text._text);
+            box.Text = "Window";
+            Get<Button>(text, "button1").PerformClick();
+            Assert.Equal("Window", text._text);
+
+            var animation = new Form_ComboBox_TextBox("Animation", new List<string> { "", "Crane" }, new List<string> { "", "crane text" }, "");
+            animation.Show();
+            Get<TextBox>(animation, "textBox1").Text = "crane";
+            Assert.Single(Modal(() => Get<Button>(animation, "button1").PerformClick()), m => m.Contains("[crane] is not unique"));
+            Get<TextBox>(animation, "textBox1").Text = "Lift";
+            Assert.Single(Modal(() => Get<Button>(animation, "button1").PerformClick()), m => m.Contains("at least one animation object"));
+            Get<ComboBox>(animation, "comboBox3").SelectedItem = "crane text";
+            Get<Button>(animation, "button1").PerformClick();
+            Assert.Equal("Lift", animation.This_Text);
+
+            var combo = new FormTextBoxComboBox("Link", "abc", "Links", new List<string> { "L1", "L2" }, "L2");
+            combo.Show();
+            Get<Button>(combo, "button1").PerformClick();
+            Assert.Equal("abc", combo._text);
+            Assert.Equal("L2", combo._text_Combo);
+
+            var yesNo = new FormYesNo("Delete?");
+            yesNo.Show();
+            Get<Button>(yesNo, "button1").PerformClick();
+            Assert.Equal(DialogResult.OK, yesNo.DialogResult);
+
+            var guid = new Form_CreateGuid();
+            guid.Show();
+            Get<Button>(guid, "button2").PerformClick();
+            Assert.True(Guid.TryParse(guid.textBox3.Text, out _));
+
+            Host host = Model();
+            Element wallType = host.Document.GetElement(new ElementId(21));
+            var select = new FormSelect(host.Document, host.UIApplication.ActiveUIDocument, new List<string> { "Generic", "Missing" }, typeof(WallType), BuiltInCategory.OST_Walls, true,
+                new Dictionary<string, List<Element>> { ["Generic"] = new List<Element> { wallType } });
+            select.Show();
+            select.listBox1.SelectedIndices.Add(0);
+            select.listBox1.SelectedIndices.Add(1);
+            Get<Button>(select, "button1").PerformClick();
+            Assert.Equal(new[] { wallType }, select.lstelemsFormSelect);
+            select.listBox1.ClearSelected();
+            select.listBox1.SelectedIndex = 1;
+            Assert.Single(Modal(() => Get<Button>(select, "button1").PerformClick()), m => m.StartsWith("FormErrorText: [Missing]"));
+        }
+
+        [Fact]
+        public void Parameter_dialogs_fill_their_boxes_and_confirm()
+        {
+            var toId = new TeldeNo.Forms.FormParamFormula.ModifForms.Form_ConvertToID("Host");
+            toId.Show();
+            Assert.Equal("Параметр \"Host\" будет преобразован из текстового типа к типу \"ID\"", Get<Label>(toId, "label1").Text);
+            Get<Button>(toId, "button1").PerformClick();
+            Assert.Equal(DialogResult.OK, toId.DialogResult);
+
+            var inOut = new TeldeNo.Forms.FormParamFormula.PropertiesOther.FormInOut("Ext", "hint");
+            inOut.Show();
+            Assert.Equal("Ext", inOut.textBox1.Text);
+            Get<Button>(inOut, "button_tip").PerformClick();
+            Assert.Equal(DialogResult.OK, inOut.DialogResult);
+
+            var outParam = new TeldeNo.Forms.FormParamFormula.PropertiesOther.FormOutParam("Ext", "hint", new List<string> { "1", "2" });
+            Assert.Equal(2, outParam.comboBox1.Items.Count);
+
+            Host host = Model();
+            var cell = new TeldeNo.Forms.FormParamFormula.Form_Modificator_CellKey(host.Document.GetElement(new ElementId(20)), new List<string> { "Mark" }, new List<string> { "Width" });
+            cell.Show();
+            cell.comboBox2.Text = "v1";
+            Raise(cell.comboBox2, "OnKeyPress", new KeyPressEventArgs((char)Keys.Enter));
+            Assert.Equal(new object[] { "v1" }, cell.comboBox2.Items.Cast<object>());
+            cell.comboBox2.SelectedIndex = 0;
+            Raise(cell.comboBox2, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+            Assert.Empty(cell.comboBox2.Items);
+            cell.comboBox3.SelectedItem = "Width";
+            Get<Button>(cell, "button_add_param").PerformClick();
+            Assert.Equal("Width", cell._ColumnName);
+            Assert.Equal(new object[] { "Width" }, cell.comboBox4.Items.Cast<object>());
+        }
+
+        [Fact]
+        public void Elements_dialog_shows_the_elements_and_the_path_tree_nests_paths()
+        {
+            var elements = new McProcessorNew.Mcp_Elements(null, "", new List<object>())
+            {
+                Elements = new List<McProcessorNew.Mcp_Element> { new McProcessorNew.Mcp_Element("a", null, null), new McProcessorNew.Mcp_Element("b", null, null) }
+            };
+            var dialog = new ElementForms.ElementsDialog(elements);
+            dialog.Show();
+            Assert.Equal(2, Get<DataGridView>(dialog, "DataGridView").Rows.Count);
+            dialog.Close();
+
+            var paths = new List<string> { "A", "A/B", "A/B/C", "A/D" };
+            var tree = new TreeViewListStr("Paths", "A", paths, '/', true, paths.ToDictionary(p => p, p => new List<ElementLink>()));
+            TreeNode root = tree.treeView1.Nodes.Cast<TreeNode>().Single();
+            Assert.Equal("A", root.Text);
+            Assert.Equal(new[] { "B", "D" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal("C", root.Nodes[0].Nodes[0].Text);
+        }
+
+        [Fact]
+        public void Licence_gated_dialog_is_refused()
+        {
+            Exception error = Record.Exception(() => new global::TeldeNo.Forms.FormParamFormula.FormCreatorProjElem(null, null, null, null, "", ""));
+            Assert.IsType<TypeInitializationException>(error);
+            Assert.IsType<System.ComponentModel.LicenseException>(error.InnerException);
         }
 }
 }

@@ -203,7 +203,7 @@ namespace TeldeNo.Forms
             this.button1.Click += this.button1_Click;
             this.button2.Click += this.button2_Click;
             this.button3.Click += this.button3_Click;
-            this.comboBox1.SelectedIndexChanged += this.comboBox1_SelectedIndexChanged;
+            this.comboBox1.SelectionChangeCommitted += this.comboBox1_SelectedIndexChanged;
             this.comboBox2.SelectedIndexChanged += this.comboBox2_SelectedIndexChanged;
             this.button4.Click += this.button4_Click;
             this.comboBox3.SelectedIndexChanged += this.comboBox3_SelectedIndexChanged;

@@ -63,6 +63,7 @@ namespace TeldeNo.Forms.McUApp
 			button1.TabIndex = 7;
 			button1.Text = "Schválit vybrané k vymazání";
 			button1.UseVisualStyleBackColor = false;
+			button1.Click += ApproveButton_Click;
 			button2.BackColor = Color.Coral;
 			button2.FlatStyle = FlatStyle.Flat;
 			button2.Font = new Font("Microsoft Sans Serif", 7.8f, FontStyle.Bold, GraphicsUnit.Point, 0);
