@@ -76,6 +76,15 @@ namespace TeldeNo.Tests
             Raise(form.richTextBox1, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.V));
             Assert.Equal("Length\nWidth\n", form.richTextBox1.Text);
             Assert.Equal("@Length\n@Width\n", form.richTextBox2.Text);
+
+            // The test button evaluates the condition lines on the selected elements; no match is reported.
+            host.Pick(new long[] { 20 });
+            form.Show();
+            form.richTextBox1.Text = "Length > 10\nHeight = 3";
+            Assert.Empty(Modal(() => Get<Button>(form, "button3").PerformClick()));
+            form.richTextBox1.Text = "Length > 10\nMark = 'W2'";
+            Assert.Single(Modal(() => Get<Button>(form, "button3").PerformClick()), m => m.StartsWith("MessageBoxForm"));
+            form.Close();
         }
 
         [Fact]
@@ -360,5 +369,5 @@ namespace TeldeNo.Tests
             Assert.IsType<TypeInitializationException>(error);
             Assert.IsType<System.ComponentModel.LicenseException>(error.InnerException);
         }
-}
+    }
 }
