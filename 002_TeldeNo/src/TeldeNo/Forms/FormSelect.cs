@@ -114,25 +114,11 @@ namespace TeldeNo.Forms
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.button1 = new System.Windows.Forms.Button();
-            this.button1.Name = "button1";
-            this.button2 = new System.Windows.Forms.Button();
-            this.button2.Name = "button2";
-            this.listBox1 = new System.Windows.Forms.ListBox();
-            this.listBox1.Name = "listBox1";
-            this.button3 = new System.Windows.Forms.Button();
-            this.button3.Name = "button3";
-            this.button1.Text = "button1";
-            this.button1.Location = new System.Drawing.Point(12, 12);
-            this.Controls.Add(this.button1);
-            this.button2.Text = "button2";
-            this.button2.Location = new System.Drawing.Point(12, 40);
-            this.Controls.Add(this.button2);
-            this.listBox1.Location = new System.Drawing.Point(12, 68);
-            this.Controls.Add(this.listBox1);
-            this.button3.Text = "button3";
-            this.button3.Location = new System.Drawing.Point(12, 96);
-            this.Controls.Add(this.button3);
+            this.button1 = new System.Windows.Forms.Button { Name = "button1", Text = "button1", Location = new System.Drawing.Point(12, 12) };
+            this.button2 = new System.Windows.Forms.Button { Name = "button2", Text = "button2", Location = new System.Drawing.Point(12, 40) };
+            this.listBox1 = new System.Windows.Forms.ListBox { Name = "listBox1", Location = new System.Drawing.Point(12, 68) };
+            this.button3 = new System.Windows.Forms.Button { Name = "button3", Text = "button3", Location = new System.Drawing.Point(12, 96) };
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.button1, this.button2, this.listBox1, this.button3 });
             this.button1.Click += this.button1_Click;
             this.button2.Click += this.button2_Click;
             this.button3.Click += this.button3_Click;

@@ -50,22 +50,10 @@ namespace TeldeNo.Forms
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.button1 = new System.Windows.Forms.Button();
-            this.button1.Name = "button1";
-            this.button2 = new System.Windows.Forms.Button();
-            this.button2.Name = "button2";
-            this.listBox1 = new System.Windows.Forms.ListBox();
-            this.listBox1.Name = "listBox1";
-            this.button1.Text = "button1";
-            this.button1.Location = new System.Drawing.Point(12, 12);
-            this.Controls.Add(this.button1);
-            this.button2.Text = "button2";
-            this.button2.Location = new System.Drawing.Point(12, 40);
-            this.Controls.Add(this.button2);
-            this.listBox1.Location = new System.Drawing.Point(12, 68);
-            this.Controls.Add(this.listBox1);
-            this.button1.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.button2.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.button1 = new System.Windows.Forms.Button { Name = "button1", Text = "button1", DialogResult = System.Windows.Forms.DialogResult.OK, Location = new System.Drawing.Point(12, 12) };
+            this.button2 = new System.Windows.Forms.Button { Name = "button2", Text = "button2", DialogResult = System.Windows.Forms.DialogResult.Cancel, Location = new System.Drawing.Point(12, 40) };
+            this.listBox1 = new System.Windows.Forms.ListBox { Name = "listBox1", Location = new System.Drawing.Point(12, 68) };
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.button1, this.button2, this.listBox1 });
             this.listBox1.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
             this.ClientSize = new System.Drawing.Size(400, 116);
             this.Name = "FormSelectLst";

@@ -91,15 +91,9 @@ namespace TeldeNo.Forms
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.textBox1 = new System.Windows.Forms.TextBox();
-            this.textBox1.Name = "textBox1";
-            this.button1 = new System.Windows.Forms.Button();
-            this.button1.Name = "button1";
-            this.textBox1.Location = new System.Drawing.Point(12, 12);
-            this.Controls.Add(this.textBox1);
-            this.button1.Text = "button1";
-            this.button1.Location = new System.Drawing.Point(12, 40);
-            this.Controls.Add(this.button1);
+            this.textBox1 = new System.Windows.Forms.TextBox { Name = "textBox1", Location = new System.Drawing.Point(12, 12) };
+            this.button1 = new System.Windows.Forms.Button { Name = "button1", Text = "button1", Location = new System.Drawing.Point(12, 40) };
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.textBox1, this.button1 });
             this.button1.Click += this.button1_Click;
             this.ClientSize = new System.Drawing.Size(400, 88);
             this.Name = "FormTextBox";

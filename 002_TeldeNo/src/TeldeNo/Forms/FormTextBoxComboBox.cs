@@ -80,23 +80,11 @@ namespace TeldeNo.Forms
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.textBox1 = new System.Windows.Forms.TextBox();
-            this.textBox1.Name = "textBox1";
-            this.button1 = new System.Windows.Forms.Button();
-            this.button1.Name = "button1";
-            this.label1 = new System.Windows.Forms.Label();
-            this.label1.Name = "label1";
-            this.comboBox1 = new System.Windows.Forms.ComboBox();
-            this.comboBox1.Name = "comboBox1";
-            this.textBox1.Location = new System.Drawing.Point(12, 12);
-            this.Controls.Add(this.textBox1);
-            this.button1.Text = "button1";
-            this.button1.Location = new System.Drawing.Point(12, 40);
-            this.Controls.Add(this.button1);
-            this.label1.Location = new System.Drawing.Point(12, 68);
-            this.Controls.Add(this.label1);
-            this.comboBox1.Location = new System.Drawing.Point(12, 96);
-            this.Controls.Add(this.comboBox1);
+            this.textBox1 = new System.Windows.Forms.TextBox { Name = "textBox1", Location = new System.Drawing.Point(12, 12) };
+            this.button1 = new System.Windows.Forms.Button { Name = "button1", Text = "button1", Location = new System.Drawing.Point(12, 40) };
+            this.label1 = new System.Windows.Forms.Label { Name = "label1", Location = new System.Drawing.Point(12, 68) };
+            this.comboBox1 = new System.Windows.Forms.ComboBox { Name = "comboBox1", Location = new System.Drawing.Point(12, 96) };
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.textBox1, this.button1, this.label1, this.comboBox1 });
             this.button1.Click += this.button1_Click;
             this.textBox1.TextChanged += this.textBox1_TextChanged;
             this.ClientSize = new System.Drawing.Size(400, 144);

@@ -37,18 +37,16 @@ namespace TeldeNo.Forms
     }
 
     /// <summary>Shows an error text in a read-only box that can be copied.</summary>
-    public class FormErrorText : Form
+    public class FormErrorText : FormError
     {
         public readonly TextBox textBox = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, Name = "textBox" };
 
-        public FormErrorText(string text)
+        public FormErrorText(string text) : base(text)
         {
-            Text = "Error";
+            label.Visible = false;
             textBox.Text = text;
-            var ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
             Controls.Add(textBox);
-            Controls.Add(ok);
-            AcceptButton = ok;
+            textBox.BringToFront();
         }
     }
 }

@@ -198,20 +198,7 @@ namespace TeldeNo.Forms.UserPanels
         {
             this.components = new Container();
             this.toolTip1 = new ToolTip(this.components);
-            this.fg_lv_modificators = new System.Windows.Forms.ListView { Name = "fg_lv_modificators", View = View.Details, FullRowSelect = true, AllowDrop = true, Dock = DockStyle.Fill };
-            this.fg_lv_modificators.ItemDrag += this.OnItemDrag;
-            this.fg_lv_modificators.DragEnter += this.OnDragEnter;
-            this.fg_lv_modificators.DragDrop += this.OnDragDrop;
-            this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader5 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader6 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader7 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader8 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader9 = new System.Windows.Forms.ColumnHeader();
-            this.fg_lv_modificators.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] { this.columnHeader1, this.columnHeader2, this.columnHeader3, this.columnHeader4, this.columnHeader5, this.columnHeader6, this.columnHeader7, this.columnHeader8, this.columnHeader9 });
+            this.fg_lv_modificators = ListEditorLayout.List(this, this.OnItemDrag, this.OnDragEnter, this.OnDragDrop);
             this.fg_lv_modificators.SelectedIndexChanged += this.OnSelectionChanged;
             this.fg_lv_modificators.Click += this.OnListClick;
             foreach (string tag in new[] { "rb_builtin", "rb_shared", "rb_line", "rb_pipe", "rb_duct", "rb_ductfitting", "rb_pipefitting", "rb_ductaccessory", "rb_pipeaccessory", "rb_pipecurves", "rb_other" })
@@ -219,25 +206,7 @@ namespace TeldeNo.Forms.UserPanels
             this.label1 = new Label { Name = "label1", Dock = DockStyle.Top };
             this.Controls.Add(this.label1);
             this.Load += this.OnFormLoad;
-            this.groupBox1 = new GroupBox { Name = "groupBox1", Dock = DockStyle.Bottom, Height = 40 };
-            this.button1 = new Button { Name = "button1", Text = "OK", Location = new Point(6, 10) };
-            this.button1.Click += this.OnOkClick;
-            this.groupBox1.Controls.Add(this.button1);
-            this.button2 = new Button { Name = "button2", Text = "Cancel", Location = new Point(86, 10) };
-            this.button2.Click += this.OnCancelClick;
-            this.groupBox1.Controls.Add(this.button2);
-            this.button3 = new Button { Name = "button3", Text = "Preview", Location = new Point(166, 10) };
-            this.button3.Click += this.OnPreviewClick;
-            this.groupBox1.Controls.Add(this.button3);
-            this.button4 = new Button { Name = "button4", Text = "", Location = new Point(246, 10) };
-            this.groupBox1.Controls.Add(this.button4);
-            this.button5 = new Button { Name = "button5", Text = "", Location = new Point(326, 10) };
-            this.groupBox1.Controls.Add(this.button5);
-            this.button6 = new Button { Name = "button6", Text = "", Location = new Point(406, 10) };
-            this.groupBox1.Controls.Add(this.button6);
-            this.Controls.Add(this.fg_lv_modificators);
-            this.Controls.Add(this.groupBox1);
-            this.ClientSize = new Size(480, 360);
+            this.groupBox1 = ListEditorLayout.Buttons(this, this.button1 = ListEditorLayout.Button("OK", this.OnOkClick), this.button2 = ListEditorLayout.Button("Cancel", this.OnCancelClick), this.button3 = ListEditorLayout.Button("Preview", this.OnPreviewClick), this.button4 = ListEditorLayout.Button(""), this.button5 = ListEditorLayout.Button(""), this.button6 = ListEditorLayout.Button(""));
             this.Name = "FormFiltersRule";
         }
     }

@@ -38,30 +38,9 @@ namespace TeldeNo.Forms.UserPanels
         {
             this.components = new Container();
             this.toolTip1 = new ToolTip(this.components);
-            this.fg_lv_modificators = new System.Windows.Forms.ListView { Name = "fg_lv_modificators", View = View.Details, FullRowSelect = true, AllowDrop = true, Dock = DockStyle.Fill };
-            this.fg_lv_modificators.ItemDrag += this.OnItemDrag;
-            this.fg_lv_modificators.DragEnter += this.OnDragEnter;
-            this.fg_lv_modificators.DragDrop += this.OnDragDrop;
-            this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
-            this.fg_lv_modificators.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] { this.columnHeader1, this.columnHeader2 });
+            this.fg_lv_modificators = ListEditorLayout.List(this, this.OnItemDrag, this.OnDragEnter, this.OnDragDrop);
             this.Load += this.OnFormLoad;
-            this.groupBox1 = new GroupBox { Name = "groupBox1", Dock = DockStyle.Bottom, Height = 40 };
-            this.button1 = new Button { Name = "button1", Text = "Delete", Location = new Point(6, 10) };
-            this.button1.Click += this.OnDeleteClick;
-            this.groupBox1.Controls.Add(this.button1);
-            this.button2 = new Button { Name = "button2", Text = "Up", Location = new Point(86, 10) };
-            this.button2.Click += this.OnMoveUpClick;
-            this.groupBox1.Controls.Add(this.button2);
-            this.button3 = new Button { Name = "button3", Text = "Down", Location = new Point(166, 10) };
-            this.button3.Click += this.OnMoveDownClick;
-            this.groupBox1.Controls.Add(this.button3);
-            this.button4 = new Button { Name = "button4", Text = "OK", Location = new Point(246, 10) };
-            this.button4.Click += this.OnOkClick;
-            this.groupBox1.Controls.Add(this.button4);
-            this.Controls.Add(this.fg_lv_modificators);
-            this.Controls.Add(this.groupBox1);
-            this.ClientSize = new Size(480, 360);
+            this.groupBox1 = ListEditorLayout.Buttons(this, this.button1 = ListEditorLayout.Button("Delete", this.OnDeleteClick), this.button2 = ListEditorLayout.Button("Up", this.OnMoveUpClick), this.button3 = ListEditorLayout.Button("Down", this.OnMoveDownClick), this.button4 = ListEditorLayout.Button("OK", this.OnOkClick));
             this.Name = "FormFiltersRuleName";
         }
 

@@ -35,6 +35,43 @@ namespace TeldeNo.Forms.Util
         }
     }
 
+    /// <summary>The layout the user-panel list editors share: the draggable list above a row of buttons.</summary>
+    public static class ListEditorLayout
+    {
+        public static ListView List(Form form, ItemDragEventHandler drag, DragEventHandler enter, DragEventHandler drop)
+        {
+            var list = new ListView { Name = "fg_lv_modificators", View = View.Details, FullRowSelect = true, AllowDrop = true, Dock = DockStyle.Fill };
+            list.Columns.Add("", 300);
+            list.ItemDrag += drag;
+            list.DragEnter += enter;
+            list.DragDrop += drop;
+            form.Controls.Add(list);
+            return list;
+        }
+
+        public static GroupBox Buttons(Form form, params Button[] buttons)
+        {
+            var box = new GroupBox { Name = "groupBox1", Dock = DockStyle.Bottom, Height = 40 };
+            for (int i = 0; i < buttons.Length; i++)
+            {
+                buttons[i].Name = "button" + (i + 1);
+                buttons[i].Location = new System.Drawing.Point(6 + i * 80, 10);
+                box.Controls.Add(buttons[i]);
+            }
+            form.Controls.Add(box);
+            form.ClientSize = new System.Drawing.Size(480, 360);
+            return box;
+        }
+
+        public static Button Button(string text, EventHandler click = null)
+        {
+            var button = new Button { Text = text };
+            if (click != null)
+                button.Click += click;
+            return button;
+        }
+    }
+
     /// <summary>A one-line text entry; Value holds the text when it closes with OK.</summary>
     public class FormInputText : Form
     {
