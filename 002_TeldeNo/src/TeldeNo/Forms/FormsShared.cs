@@ -62,7 +62,7 @@ namespace TeldeNo.Forms.McUApp
         public LanguageType LanguageKey { get; set; } = LanguageType.English_USA;
     }
 
-    public static class ClsParallel
+    public static partial class ClsParallel
     {
         public static B_ProjSettings ClsR_ProjSettings_Svc { get; } = new B_ProjSettings();
 
