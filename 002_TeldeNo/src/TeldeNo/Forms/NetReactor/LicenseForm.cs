@@ -43,7 +43,7 @@ public partial class LicenseForm : Window
 	/// </summary>
 	private void LicenseForm_SourceInitialized(object sender, EventArgs e)
 	{
-		TextBox.Cursor = System.Windows.Input.Cursors.Wait;
+		Cursor = System.Windows.Input.Cursors.Wait;
 		IntPtr intPtr = new WindowInteropHelper(this).Handle;
 		IntPtr p = GetSystemMenu(intPtr, 0);
 		int i = GetMenuItemCount(p) - 1;
@@ -53,7 +53,7 @@ public partial class LicenseForm : Window
 		}
 		// Redraws the title bar so the emptied system menu takes effect.
 		DrawMenuBar(intPtr);
-		TextBox.Cursor = System.Windows.Input.Cursors.Arrow;
+		Cursor = System.Windows.Input.Cursors.Arrow;
 	}
 
 	/// <summary>

@@ -1,12 +1,8 @@
 using System.ComponentModel;
-using TeldeNo.WPForm.Library;
-using TeldeNo.WPForm.Models;
 using System.Windows;
 using System.Windows.Controls;
 using Autodesk.Revit.DB;
 using System.Windows.Threading;
-using Microsoft.WindowsAPICodePack.Shell;
-using Microsoft.WindowsAPICodePack.Shell.PropertySystem;
 
 
 namespace TeldeNo.WPForm.Forms

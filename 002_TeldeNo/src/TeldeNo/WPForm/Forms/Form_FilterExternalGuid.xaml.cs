@@ -1,5 +1,4 @@
 using System.Windows;
-using TeldeNo.WPForm.Library;
 using Autodesk.Revit.DB;
 
 

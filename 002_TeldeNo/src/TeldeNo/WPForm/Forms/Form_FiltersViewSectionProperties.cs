@@ -10,6 +10,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Markup;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
+using WeldeLia;
 
 namespace TeldeNo.WPForm.Forms
 {

@@ -42,6 +42,8 @@ namespace TeldeNo.WPForm.Forms
             LST_CHECKED = lstchecked;
             _isMulti = IsMulti;
             Lst_ParameterFilterElement = lst_ParameterFilterElement;
+            foreach (var filter in lst_ParameterFilterElement)
+                checkedListBox1.Items.Add(new ItemXViewModel(filter.Name, filter.Id.ToString(), false, filter.GetCategories().Select(c => c.IntegerValue).ToArray()));
 
 
             // Preselects items whose Name appears in lstcheck; a null lstcheck preselects nothing.
