@@ -1,7 +1,5 @@
 using Autodesk.Revit.DB;
-using GlobalDefinitions;
 using Quavevia.Revit.DB;
-using Quavevia.Revit.DB.Geometry;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System.Collections.Generic;
@@ -56,14 +54,14 @@ namespace Quavevia.Revit.DB
         /// <param name="mcelem">A wrapped revit element.</param>
         public JsElement(McElement mcelem)
         {
-            Element el = mcelem.RevitElement;
+            Element el = mcelem.Element;
 
             // The runtime class name of the element, such as a wall or family instance, not its
             // model type.
             Type = el.GetType().ToString();
             Id = el.Id.IntegerValue;
-            if(mcelem.RevitLinkInstance != null)
-                revitLinkInstance = mcelem.RevitLinkInstance.Id;
+            if(mcelem.LinkElement != null)
+                revitLinkInstance = mcelem.LinkElement.Id;
             Name = el.Name;
             // Some elements have no category; BuiltInCategory then keeps its default value and
             // Category stays null.
@@ -74,7 +72,7 @@ namespace Quavevia.Revit.DB
                 BuiltInCategory = (BuiltInCategory)el.Category.Id.IntegerValue;
                 Category = el.Category.Name;
             }
-            Location = new JsLocation(el.Location);
+            Location = new JsLocation(mcelem);
 
             // Parameters stays null when the element exposes no parameter set, so null and an
             // empty list mean different things.
@@ -85,11 +83,11 @@ namespace Quavevia.Revit.DB
                     Parameters.Add(new JsParameter(el, p));
             }
             // Ids with no target are still wrapped, so these four properties are never null.
-            ElementTypeId = new JsElementId(el.GetTypeId());
-            CreatedPhaseId = new JsElementId(el.CreatedPhaseId);
-            DemolishedPhaseId = new JsElementId(el.DemolishedPhaseId);
-            Level = new JsElementId(el.LevelId);
-            Solid = new JsSolid(mcelem.Solid);
+            ElementTypeId = new JsElementId(el.GetTypeId(), el.Document);
+            CreatedPhaseId = new JsElementId(el.CreatedPhaseId, el.Document);
+            DemolishedPhaseId = new JsElementId(el.DemolishedPhaseId, el.Document);
+            Level = new JsElementId(el.LevelId, el.Document);
+            Solid = new JsSolid(mcelem.Solid, mcelem);
         }
     }
 }

@@ -3,7 +3,6 @@ using Autodesk.Revit.DB;
 
 
 
-using Autodesk.Revit.DB.Electrical;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;

@@ -1,9 +1,7 @@
 using System.Windows.Controls;
 using System.Windows.Media.Media3D;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.ExternalService;
 using Autodesk.Revit.DB.Structure;
-using MaterialDesignThemes.Wpf;
 using Quavevia;
 
 namespace Quavevia.Revit.DB

@@ -1,4 +1,3 @@
-using Microsoft.Toolkit.Uwp.Notifications;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -22,9 +21,6 @@ using MessageBox = System.Windows.MessageBox;
 using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
 using MessageBoxDefaultButton = System.Windows.Forms.MessageBoxDefaultButton;
 using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
-using Quavevia.Revit.Tools;
-using Quavevia.Exchange;
-using Quavevia.Excel;
 
 namespace Quavevia.Revit.DB {
     /// <summary>

@@ -1,4 +1,3 @@
-using Quavevia.Standard.Extensions;
 using System.ComponentModel;
 using System.Windows;
 using Quavevia.Standard.Parameters;

@@ -10,6 +10,10 @@ namespace Quavevia.Revit.DB
         public List<McCell> Cells { get; set; }
         public string Separator { get; set; }
         /// <summary>
+        /// The element the row was read from; left out of the JSON export.
+        /// </summary>
+        public McElement TheRelementInfo { get; set; }
+        /// <summary>
         /// Each string becomes a cell whose index is its position, so "a","b" turn into cells 0 and
         /// 1.
         /// </summary>
@@ -29,6 +33,22 @@ namespace Quavevia.Revit.DB
         public McRow(List<McCell> lst_string)
         {
             this.Cells = lst_string;
+        }
+        /// <summary>
+        /// Splits a text line into cells; every separator's first character splits.
+        /// </summary>
+        public McRow(string line, List<string> lst_separator) : this(line.Split(lst_separator))
+        {
+            Separator = lst_separator.Count > 0 ? lst_separator[0] : null;
+        }
+        public int Count() => Cells.Count;
+        /// <summary>
+        /// Pads the row with empty cells up to count.
+        /// </summary>
+        public void ResetCount(int count)
+        {
+            for (int i = Cells.Count; i < count; i++)
+                Cells.Add(CreateCell(string.Empty, i));
         }
         private McCell CreateCell(string text, int index)
         {

@@ -2,6 +2,7 @@ using Autodesk.Revit.DB;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using FaceType = TeldeNo.Mc_BoundingBox.FaceType;
 
 using Autodesk.Revit.DB;
 using System;
@@ -282,10 +283,7 @@ namespace Quavevia.Revit.DB
             }
             foreach (var item in mcelem.Faces.Select(a => a.Tessellate()))
             {
-                foreach (var i in item)
-                {
-                    result.AddRange(i);
-                }
+                result.AddRange(item);
 
             }
             foreach (var item in mcelem.Solids.Select(a => a.Tessellate()))
@@ -312,10 +310,7 @@ namespace Quavevia.Revit.DB
                 }
                 foreach (var item in mcelem.Faces.Select(a => a.Tessellate()))
                 {
-                    foreach (var i in item)
-                    {
-                        result.AddRange(i);
-                    }
+                    result.AddRange(item);
 
                 }
                 foreach (var item in mcelem.Solids.Select(a => a.Tessellate()))

@@ -1,6 +1,5 @@
 using System;
 using Autodesk.Revit.DB;
-using Quavevia.Revit.UI.Selection;
 using System.Collections.Generic;
 
 namespace Quavevia.Revit.DB

@@ -275,13 +275,15 @@ namespace Quavevia.Revit.DB
                 return Autodesk.Revit.DB.SubfaceType.Side;
             }
 
-            // Only planar faces carry their own subface classification, so theirs is passed
-            // through as-is rather than forced to Side.
+            // A planar face is Top or Bottom when its normal points straight up or down, else
+            // Side.
             if (faceType == typeof(PlanarFace))
             {
                 // Casting cannot fail here, because the exact type was checked on the line above.
                 PlanarFace planarFace = (PlanarFace)face;
-                return planarFace.SubfaceType;
+                return planarFace.FaceNormal.IsAlmostEqualTo(XYZ.BasisZ) ? Autodesk.Revit.DB.SubfaceType.Top
+                    : planarFace.FaceNormal.IsAlmostEqualTo(-XYZ.BasisZ) ? Autodesk.Revit.DB.SubfaceType.Bottom
+                    : Autodesk.Revit.DB.SubfaceType.Side;
             }
 
             if (faceType == typeof(ConicalFace))

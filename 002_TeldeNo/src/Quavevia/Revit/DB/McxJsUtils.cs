@@ -6,7 +6,6 @@ using Autodesk.Revit.Attributes;
 using Autodesk.Revit.UI;
 
 
-using Autodesk.Revit.DB.Electrical;
 
 using Autodesk.Revit.UI.Selection;
 using uiF = System.Windows.Forms;
@@ -66,13 +65,11 @@ namespace Quavevia.Revit.DB
             get => _Z;
             set => _Z = value;
         }
-        /// <summary>
-        /// The fields keep their default of zero until set through the properties, since this
-        /// constructor assigns nothing.
-        /// </summary>
         public JsXYZ(XYZ pt)
         {
-
+            _X = pt.X;
+            _Y = pt.Y;
+            _Z = pt.Z;
         }
     }
 }

@@ -3,7 +3,6 @@ using Quavevia.Revit.DB;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TG1hT33gDkKnQqnvXP2;
 
 namespace Quavevia.Revit.DB
 {
@@ -21,7 +20,7 @@ namespace Quavevia.Revit.DB
             if (filter == null || rlink == null) return null;
             // Elements are collected from the linked document, not the host, so returned elements
             // belong to the link's model.
-            IEnumerable<McElement> result = rlink.GetDocument().GetElements(filter);
+            IEnumerable<McElement> result = rlink.GetLinkDocument().GetElements(filter);
             return result;
         }
 
@@ -66,8 +65,8 @@ namespace Quavevia.Revit.DB
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static List<ParameterFilterElement> GetParameterFilterElements(this Document doc)
         {
-            // The static lookup returns ids only; each id is resolved to its element below.
-            ICollection<ElementId> ids = ParameterFilterElement.GetParameterFilterElements(doc);
+            // The collector returns ids only; each id is resolved to its element below.
+            ICollection<ElementId> ids = new FilteredElementCollector(doc).OfClass(typeof(ParameterFilterElement)).ToElementIds();
             // The typed lookup yields the filters in the order the ids came back; the list is
             // empty when the document has no filters.
             List<ParameterFilterElement> result = ids.Select(x => doc.GetElementById<ParameterFilterElement>(x)).ToList();

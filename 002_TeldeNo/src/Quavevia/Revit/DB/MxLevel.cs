@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Autodesk.Revit.DB;
 
 namespace Quavevia.Revit.DB
@@ -18,7 +19,12 @@ namespace Quavevia.Revit.DB
 
         public JsSolid(Solid solid, McElement mcelem)
         {
-
+            if (solid == null) return;
+            Id = solid.Id;
+            UniqueId = solid.GetHashCode();
+            Volume = solid.Volume;
+            SurfaceArea = solid.SurfaceArea;
+            Faces = solid.Faces.Cast<Face>().Select(f => new JsFace(f, mcelem)).ToList();
         }
     }
 
@@ -34,6 +40,11 @@ namespace Quavevia.Revit.DB
 
         public JsLocation(McElement mcelem)
         {
+            Location location = mcelem.Element.Location;
+            if (location is LocationCurve lc)
+                Curve = new JsCurve(lc.Curve);
+            if (location is LocationPoint lp)
+                Point = new JsXYZ(lp.Point);
         }
     }
 
@@ -63,8 +74,16 @@ namespace Quavevia.Revit.DB
         public string Name { get; set; }
         public List<JsParameter> Parameters { get; set; }
 
+        /// <summary>
+        /// Stands for a face with no material.
+        /// </summary>
+        public static JsMaterial Default => new JsMaterial(null);
+
         public JsMaterial(Material mat)
         {
+            Id = mat?.Id.IntegerValue ?? -1;
+            Name = mat?.Name;
+            Parameters = mat?.Parameters.Cast<Parameter>().Select(p => new JsParameter(mat, p)).ToList() ?? new List<JsParameter>();
         }
     }
 
@@ -78,7 +97,18 @@ namespace Quavevia.Revit.DB
 
         public JsElementId(Element elem)
         {
+            Id = elem.Id.IntegerValue;
+            Name = elem.Name;
+        }
 
+        /// <summary>
+        /// An id whose element is looked up in doc; an id with no element keeps its value and a
+        /// null name.
+        /// </summary>
+        public JsElementId(ElementId id, Document doc)
+        {
+            Id = id.IntegerValue;
+            Name = doc?.GetElement(id)?.Name;
         }
     }
 

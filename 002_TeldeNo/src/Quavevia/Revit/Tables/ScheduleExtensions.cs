@@ -48,7 +48,7 @@ namespace Quavevia.Revit.Tables
             var lst_ = from aa in rows
                        where
                        (from bb in aa.Cells
-                        where bb.Contents == a
+                        where Equals(bb.Contents, a)
                         select aa).Count() > 0
                        select aa;
             found = lst_.ToList().Count > 0;
@@ -68,7 +68,7 @@ namespace Quavevia.Revit.Tables
                        where
                        (from bb in aa.Cells
                         from pp in bb.TextParams
-                        where pp.Contents == b
+                        where Equals(pp.Contents, b)
                         select aa).Count() > 0
                        select aa;
 
