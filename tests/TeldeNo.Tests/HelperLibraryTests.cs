@@ -168,6 +168,23 @@ namespace TeldeNo.Tests
         }
 
         [Fact]
+        public void SharedParameterGuidsAndFamilyIdsAreReadFromTheCurrentDocument()
+        {
+            var doc = Model();
+            ExtSolution.Document = doc;
+            try
+            {
+                Assert.Equal(new Guid("6f1d3f2a-4b1e-4c8a-9a47-2f0d7c1b5e10"), "ArtikulU".GetGuid());
+                Assert.Equal(Guid.Empty, "artikulu".GetGuid());
+                // with no binding the parameter counts as a type parameter
+                Assert.Equal(Guid.Empty, "ArtikulU".GetGuid(ParameterType.Text, true));
+                Assert.Equal("ArtikulU".GetGuid(), "ArtikulU".GetGuid(ParameterType.Text, false));
+                Assert.Equal("ChairAB12", new McElement(doc.GetElement(new ElementId(31))).FamilyID());
+            }
+            finally { ExtSolution.Document = null; }
+        }
+
+        [Fact]
         public void LanguagesMapToTheirCulturesAndOthersToEnglish()
         {
             var items = McLanguage.GetMcLanguageItems().ToList();
