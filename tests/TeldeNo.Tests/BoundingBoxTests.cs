@@ -1,12 +1,14 @@
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
-using Quavevia.Revit.DB;
 using Xunit;
 using FaceType = TeldeNo.Mc_BoundingBox.FaceType;
 
 namespace TeldeNo.Tests
 {
+    // inside the namespace, so these helpers come before any of the same name in TeldeNo
+    using Quavevia.Revit.DB;
+
     /// <summary>McxBoundingBox on known geometry (issue 7; builds once Mc_BoundingBox does).</summary>
     public class BoundingBoxTests
     {

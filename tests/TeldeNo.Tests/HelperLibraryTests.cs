@@ -7,12 +7,14 @@ using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using Newtonsoft.Json.Linq;
-using Quavevia.Revit.DB;
-using Quavevia.Revit.Tables;
 using Xunit;
 
 namespace TeldeNo.Tests
 {
+    // inside the namespace, so these helpers come before any of the same name in TeldeNo
+    using Quavevia.Revit.DB;
+    using Quavevia.Revit.Tables;
+
     /// <summary>The Quavevia.Revit.* helper library on the host stand-in (issue 7).</summary>
     public class HelperLibraryTests
     {

@@ -97,8 +97,7 @@ namespace Quavevia.Revit.DB
 
         public JsElementId(Element elem)
         {
-            Id = elem.Id.IntegerValue;
-            Name = elem.Name;
+
         }
 
         /// <summary>

@@ -39,8 +39,7 @@ namespace Quavevia.Revit.Tables
         #endregion
         #region HasMatchingRow
         /// <summary>
-        /// Contents is compared with == against an object, so it is a reference comparison unless
-        /// Contents has a type with its own == operator; b is not read.
+        /// True when a cell's Contents equals a (by value); b is not read.
         /// </summary>
         public static bool HasMatchingRow(this List<McRow> rows, object a, object b)
         {
@@ -58,7 +57,7 @@ namespace Quavevia.Revit.Tables
         #endregion
         #region AnyRowMatches
         /// <summary>
-        /// Checks the TextParams of every cell against b by the same == comparison; a is not read,
+        /// Checks the TextParams of every cell against b by the same comparison; a is not read,
         /// and an empty row list gives false.
         /// </summary>
         public static bool AnyRowMatches(this List<McRow> rows, object a, object b)
