@@ -122,7 +122,15 @@ namespace TeldeNo.Tests
             Assert.Contains(commands[0], McxRevit.GetText(tab).Split(';'));
             Assert.Equal("Err: No Tab selected!", McxRevit.GetText("", "Commands", 0));
             Assert.StartsWith("Err: ", McxRevit.GetText("No such tab", "Commands", 0));
-            Assert.Equal(commands.Count, McxRevit.GetPanels(tab).Single(p => p.Source.Title == "Commands").GetRibbonItems().Count);
+            var panel = McxRevit.GetPanels(tab).Single(p => p.Source.Title == "Commands");
+            Assert.Equal(commands.Count, panel.GetRibbonItems().Count);
+
+            // a split button gives its own text, or with the sub-index overload its first item's
+            var split = new Autodesk.Windows.RibbonSplitButton { Text = "Split" };
+            split.Items.Add(new Autodesk.Windows.RibbonButton { Text = "First" });
+            panel.Source.Items.Add(split);
+            Assert.Equal("Split", McxRevit.GetText(tab, "Commands", commands.Count));
+            Assert.Equal("First", McxRevit.GetText(tab, "Commands", commands.Count, 0));
         }
 
         [Fact]
