@@ -87,7 +87,6 @@ namespace Autodesk.Revit.DB
         public override bool PassesFilter(Element e) => rule.Passes(e) != Inverted;
     }
 
-    public partial class DataStorage { }
 }
 
 namespace Autodesk.Revit.DB.ExtensibleStorage

@@ -18,10 +18,6 @@ namespace Autodesk.Windows
         public IEnumerable<RibbonItem> Items => Panels.SelectMany(p => p.Source.Items);
     }
 
-    public partial class RibbonSplitButton : RibbonButton
-    {
-        public ObservableCollection<RibbonItem> Items { get; } = new ObservableCollection<RibbonItem>();
-    }
 }
 
 namespace Autodesk.Revit.UI

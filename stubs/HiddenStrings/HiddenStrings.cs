@@ -1,0 +1,23 @@
+// Stand-in for the hidden strings the code calls but does not hold (see GUIDE.md, "Hidden
+// strings"): the numbered lookup returns a placeholder built from its number, e.g. "[19648]", and
+// the scrambled members return a placeholder built from their own name. Nothing is decoded.
+namespace Quavevia.Revit.DB
+{
+    /// <summary>The options McFile's open and save dialogs read.</summary>
+    public class McFileExt
+    {
+        /// <summary>A placeholder description with a pattern matching every file.</summary>
+        public string MsFilter() => "[MsFilter]|*.*";
+        public string ssgGPPvfNwI() => "[ssgGPPvfNwI]";
+        public string RrfhbIZef4() => "[RrfhbIZef4]";
+        public string dVobdxcImD() => "[dVobdxcImD]";
+    }
+}
+
+namespace Bootstrap
+{
+    public static class Base64Decoder
+    {
+        public static string ResolveString(int id) => "[" + id + "]";
+    }
+}
