@@ -5,7 +5,6 @@ using System.Collections.Concurrent;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Architecture;
 using Autodesk.Revit.DB.Structure;
-using Autodesk.Revit.DB.Mechanical;
 using System.Reflection.Emit;
 using Autodesk.Revit.DB.ExtensibleStorage;
 using Autodesk.Revit.UI;

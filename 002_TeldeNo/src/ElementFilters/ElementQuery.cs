@@ -3,13 +3,11 @@ using System.Linq;
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Architecture;
-using Autodesk.Revit.DB.Mechanical;
-using Autodesk.Revit.DB.Plumbing;
-using Autodesk.Revit.DB.Electrical;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
 using System.Windows.Forms;
 using System.ComponentModel;
+using ElementCollectors;
 #endregion
 
 namespace ElementFilters
@@ -39,9 +37,8 @@ namespace ElementFilters
 
         public static bool IsElementOfType<T>(object doc) where T : Element
         {
-            // Relies on an Elements extension defined elsewhere for object; true only when at
-            // least one element of T is found.
-            List<T> elements = doc.Elements<T>();
+            // True only when at least one element of T is found.
+            List<T> elements = doc.EnumerateElements<T>().ToList();
 
             return  elements.Count > 0;
         }
