@@ -73,7 +73,7 @@ namespace TeldeNo.Tests
         }
 
         [Fact]
-        public void ExcelAndElementQueryAreRefusedByTheLicence()
+        public void ExcelElementQueryAndLinkRegistryAreRefusedByTheLicence()
         {
             var book = Table(new[] { "10", null, "Walls", "m2" });
 
@@ -81,6 +81,8 @@ namespace TeldeNo.Tests
             Assert.IsType<LicenseException>(excel.InnerException);
             var query = Assert.Throws<TypeInitializationException>(() => ElementFilters.ElementQuery.IsElementOfType<Autodesk.Revit.DB.Wall>(null));
             Assert.IsType<LicenseException>(query.InnerException);
+            var links = Assert.Throws<TypeInitializationException>(() => ElementLinking.ElementLinkRegistry.Links.Count);
+            Assert.IsType<LicenseException>(links.InnerException);
         }
     }
 }
