@@ -4,16 +4,9 @@ using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
-    public abstract partial class FilterElement : Element { }
-
-    // A view filter keeps its categories and its element filter.
-    public partial class ParameterFilterElement : FilterElement
+    // A view filter's element filter can be replaced.
+    public partial class ParameterFilterElement
     {
-        private List<ElementId> categories = new List<ElementId>();
-        private ElementFilter filter;
-
-        public ICollection<ElementId> GetCategories() => categories.ToList();
-
         public bool SetElementFilter(ElementFilter elementFilter)
         {
             Document.EnsureModifiable();

@@ -44,7 +44,6 @@ namespace Autodesk.Revit.DB
             Name = name; GUID = guid; ParameterType = type; OwnerGroup = owner; Visible = visible; Description = description; UserModifiable = userModifiable;
         }
         public Guid GUID { get; }
-        public ParameterType ParameterType { get; }
         public DefinitionGroup OwnerGroup { get; }
         public bool Visible { get; }
         public string Description { get; }
@@ -136,8 +135,10 @@ namespace Autodesk.Revit.DB
     public partial class SharedParameterElement : Element
     {
         private ExternalDefinition definition;
-        public Guid GuidValue => definition.GUID;
-        public Definition GetDefinition() => definition;
+        private Guid guid;
+        /// <summary>The definition's GUID (a model file may give it for an element without one).</summary>
+        public Guid GuidValue { get => definition?.GUID ?? guid; set => guid = value; }
+        public Definition GetDefinition() => (Definition)definition ?? new InternalDefinition(Name);
         public static SharedParameterElement Lookup(Document doc, Guid guid) =>
             new FilteredElementCollector(doc).OfType<SharedParameterElement>().FirstOrDefault(s => s.GuidValue == guid);
         public static SharedParameterElement Create(Document doc, ExternalDefinition definition)

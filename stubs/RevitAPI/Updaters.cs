@@ -66,7 +66,6 @@ namespace Autodesk.Revit.DB
 
     public partial class Part : Element { }
 
-    public partial class DataStorage { }
 }
 
 namespace Autodesk.Revit.DB.ExtensibleStorage

@@ -39,8 +39,7 @@ namespace Quavevia.Revit.Tables
         #endregion
         #region HasMatchingRow
         /// <summary>
-        /// Contents is compared with == against an object, so it is a reference comparison unless
-        /// Contents has a type with its own == operator; b is not read.
+        /// True when a cell's Contents equals a (by value); b is not read.
         /// </summary>
         public static bool HasMatchingRow(this List<McRow> rows, object a, object b)
         {
@@ -48,7 +47,7 @@ namespace Quavevia.Revit.Tables
             var lst_ = from aa in rows
                        where
                        (from bb in aa.Cells
-                        where bb.Contents == a
+                        where Equals(bb.Contents, a)
                         select aa).Count() > 0
                        select aa;
             found = lst_.ToList().Count > 0;
@@ -58,7 +57,7 @@ namespace Quavevia.Revit.Tables
         #endregion
         #region AnyRowMatches
         /// <summary>
-        /// Checks the TextParams of every cell against b by the same == comparison; a is not read,
+        /// Checks the TextParams of every cell against b by the same comparison; a is not read,
         /// and an empty row list gives false.
         /// </summary>
         public static bool AnyRowMatches(this List<McRow> rows, object a, object b)
@@ -68,7 +67,7 @@ namespace Quavevia.Revit.Tables
                        where
                        (from bb in aa.Cells
                         from pp in bb.TextParams
-                        where pp.Contents == b
+                        where Equals(pp.Contents, b)
                         select aa).Count() > 0
                        select aa;
 
