@@ -9,7 +9,7 @@ using Autodesk.Revit.UI;
 using LANDATEC;
 using ElementLinking;
 using Licensing4;
-using ParameterItemModels;
+using ParameterItem = TeldeNo.Forms.ParViewModel;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -28,7 +28,6 @@ namespace TeldeNo.Forms.Filters
             this.number_filter = number_filter;
 
 
-            Mc_Parameters_collection collection;
             // Panel 2 maps to button type "1", panel 0 to "0", any other panel to "B_null";
             // Enum.Parse throws if RevitButtonType lacks the name.
             if (number_panel == 2)
