@@ -257,7 +257,6 @@ namespace Autodesk.Revit.DB
     {
         public ElementId CategoryId { get; set; } = ElementId.InvalidElementId;
         public bool IsKeySchedule { get; set; }
-        public int GetFieldCount() => 0;
     }
 
     public partial class ScheduleSheetInstance : Element

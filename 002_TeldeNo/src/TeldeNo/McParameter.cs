@@ -22,6 +22,11 @@ namespace TeldeNo
 		/// </summary>
 		/// <value>Tooltip.</value>
 		public string ToolTip { get; set; }
+		/// <summary>
+		/// Gets or sets the unit (filter templates keep "name;unit" pairs).
+		/// </summary>
+		/// <value>Unit.</value>
+		public string Unit { get; set; }
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="McParameter"/> class.
@@ -34,6 +39,16 @@ namespace TeldeNo
 			Host = _Host;
 			Name = _Name;
 			ToolTip = _ToolTip;
+		}
+
+		/// <summary>
+		/// Initializes a new instance of the <see cref="McParameter"/> class from a filter template's name and unit.
+		/// </summary>
+		public McParameter(string _Name, string _Unit)
+		{
+			Name = _Name;
+			Unit = _Unit;
+			ToolTip = "";
 		}
 
 		/// <summary>

@@ -6,8 +6,6 @@ using System.Text;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Architecture;
 using Autodesk.Revit.UI;
-using Autodesk.Revit.DB.Plumbing;
-using Autodesk.Revit.DB.Mechanical;
 using System.Data;
 using System.Text.RegularExpressions;
 
@@ -69,7 +67,7 @@ namespace TeldeNo
 
         // Rename Schedule Name from Filters
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string RenameFromFilters(ViewSchedule schedule)
+        public static string RenameFromFilters(this ViewSchedule schedule)
         {
             try
             {

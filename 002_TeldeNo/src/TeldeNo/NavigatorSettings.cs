@@ -32,5 +32,16 @@ namespace TeldeNo
         public bool ShowDialogCommenting { get { return showCommenting; } set { showCommenting = value; } }
 
         #endregion
+
+        /// <summary>
+        /// Writes the settings to the file as XML (the property names are the element names).
+        /// </summary>
+        public static void SaveToFile(NavigatorSettings settings, string path)
+        {
+            using (var writer = new System.IO.StreamWriter(path))
+            {
+                new XmlSerializer(typeof(NavigatorSettings)).Serialize(writer, settings);
+            }
+        }
     }
 }

@@ -6,7 +6,7 @@ namespace TeldeNo
     /// Pairs an element with the link instance it was read through; LinkElement stays null when
     /// built from a host element alone.
     /// </summary>
-    public class ElementLink
+    public partial class ElementLink
     {
         private RevitLinkInstance _linkInstance;
         private Element _element;

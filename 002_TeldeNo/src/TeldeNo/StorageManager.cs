@@ -15,7 +15,6 @@ using NLog;
 using NLog.Targets;
 using static TeldeNo.MxStaticRevitElement;
 using static TeldeNo.McAppOptions;
-using static TeldeNo.McFilter;
 using System.Windows.Media;
 using Autodesk.Revit.DB.Architecture;
 using System.Windows.Controls.Primitives;
@@ -653,7 +652,7 @@ namespace TeldeNo
                             if (schedule.GetScheduledParameters().Where(a => a as BuiltInParameter? == BuiltInParameter.SHEET_GUID).Any() &&
                                 schedule.GetFilters().SelectMany(a => a.GetValues()).ToList().Contains(guidexternal))
                             {
-                                Grid grid;
+                                System.Windows.Controls.Grid grid;
                                 System.Windows.Controls.Primitives.ScrollBar scrollbar;
                                 var schema = new List<string>();
 
