@@ -19,7 +19,8 @@ namespace TeldeNo
         public static bool GetEnvironment() => false;
 
         /// <summary>The theme the windows set; null until one is set, and callers then use a default dictionary.</summary>
-        public static ThemeResourceDictionary Theme { get; set; }
+        public static ThemeResourceDictionary Theme { get => (ThemeResourceDictionary)theme; set => theme = value; }
+        private static object theme;
 
         public static ThemeResourceDictionary GetThemaResourceDictionary() => Theme;
 

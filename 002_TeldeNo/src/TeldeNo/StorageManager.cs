@@ -88,6 +88,9 @@ namespace TeldeNo
                             schemaBuilder.AddSimpleField("Props", typeof(string));
                             schemaBuilder.AddSimpleField("Tooltip", typeof(string));
                             schemaBuilder.AddSimpleField("Date", typeof(string));
+                            schemaBuilder.AddSimpleField("Values", typeof(string));
+                            schemaBuilder.AddSimpleField("ElementLink", typeof(ElementLink));
+                            schemaBuilder.AddSimpleField("Keys", typeof(string));
 
                             return schemaBuilder.Finish();
                         }
@@ -124,6 +127,9 @@ namespace TeldeNo
                         schemaBuilder.AddSimpleField("Props", typeof(string));
                         schemaBuilder.AddSimpleField("Tooltip", typeof(string));
                         schemaBuilder.AddSimpleField("Date", typeof(string));
+                        schemaBuilder.AddSimpleField("Values", typeof(string));
+                        schemaBuilder.AddSimpleField("ElementLink", typeof(ElementLink));
+                        schemaBuilder.AddSimpleField("Keys", typeof(string));
 
                         return schemaBuilder.Finish();
                 }
@@ -242,7 +248,7 @@ namespace TeldeNo
                 ElementLink = entity.Get<ElementLink>(schema.GetField("ElementLink"));
                 Name = entity.Get<string>(schema.GetField("Name"));
 
-                ToolTip = entity.Get<string>(schema.GetField("ToolTip"));
+                ToolTip = entity.Get<string>(schema.GetField("Tooltip"));
                 Date = entity.Get<string>(schema.GetField("Date"));
                 ParameterType = McAppOptions.UIStringType(entity.Get<string>(schema.GetField("Type")));
                 Group = entity.Get<string>(schema.GetField("Group"));
@@ -554,8 +560,10 @@ namespace TeldeNo
             public string FilterExternal { get; set; }
             public bool IsParameterFilterElement { get; set; }
             public FilterTemplate Template { get; set; }
-            public System.Windows.Media.ImageSource Image { get; set; }
-            public System.Windows.Media.ImageSource LargeImage { get; set; }
+            // Images are kept untyped, so the class also loads where no WPF is present.
+            object image, largeImage;
+            public System.Windows.Media.ImageSource Image { get => (System.Windows.Media.ImageSource)image; set => image = value; }
+            public System.Windows.Media.ImageSource LargeImage { get => (System.Windows.Media.ImageSource)largeImage; set => largeImage = value; }
             public bool UseParameter { get; set; }
             
             /// <summary>
@@ -900,6 +908,7 @@ namespace TeldeNo
                 sb.AddSimpleField("Type", typeof(string));
                 sb.AddSimpleField("Group", typeof(string));
                 sb.AddSimpleField("Tooltip", typeof(string));
+                sb.AddSimpleField("Date", typeof(string));
 
                 sb.SetSchemaName(nameschema);
                 schema = sb.Finish();
@@ -919,6 +928,13 @@ namespace TeldeNo
 
                         dbds.SetEntity(entity);
 
+                        // The new schema's GUID is appended to the list Get() reads.
+                        var listschema = Schema.Lookup(ParameterListGuid) ?? CreateParameterListSchema();
+                        var list = dbds.GetEntity(listschema);
+                        if (!list.IsValid()) list = new Entity(listschema);
+                        list.Set("Values", list.Get<string>("Values") + schema.GUID.ToString() + ";");
+                        dbds.SetEntity(list);
+
                         trans.Commit();
                         trans.RollBack();
                     }
@@ -930,6 +946,22 @@ namespace TeldeNo
                 }
 
                 return Get(BuiltInCategory.OST_Rooms).Where(a => a.ParameterType == type && a.Name == Name).First();
+            }
+
+            static readonly Guid ParameterListGuid = new Guid("{FB1DC969-8FB8-473B-B788-C788AAEB2143}");
+
+            /// <summary>
+            /// The schema holding the list of parameter schemas: one "Values" text field.
+            /// </summary>
+            static Schema CreateParameterListSchema()
+            {
+                var sb = new SchemaBuilder(ParameterListGuid);
+                sb.SetSchemaName("ARC_Parameters");
+                sb.SetVendorId("Quavevia");
+                sb.SetReadAccessLevel(AccessLevel.Public);
+                sb.SetWriteAccessLevel(AccessLevel.Public);
+                sb.AddSimpleField("Values", typeof(string));
+                return sb.Finish();
             }
 
             public static ParameterX GetParameter(Schema schema)
@@ -945,6 +977,8 @@ namespace TeldeNo
             {
                 var lst_schema = new List<Schema>();
                 var dbds = GetStorageByDSSchema(DBType.ExtParameters);
+                if (Schema.Lookup(ParameterListGuid) == null || !dbds.GetEntity(Schema.Lookup(ParameterListGuid)).IsValid())
+                    return new List<ParameterX>();
 
                 var lst_ps = dbds.GetEntity(Schema.Lookup(new Guid("{FB1DC969-8FB8-473B-B788-C788AAEB2143}"))).Get<string>(dbds.GetEntity(Schema.Lookup(new Guid("{FB1DC969-8FB8-473B-B788-C788AAEB2143}"))).Schema.GetField("Values")).Split(';');
                 foreach (var item in lst_ps.Where(a => a != ""))
@@ -1154,11 +1188,19 @@ namespace TeldeNo
                     a.Group == McAppOptions.GetFilterGroupString(StorageManager.Filters.GroupType.Temp)).ToList();
             }
 
+            /// <summary>
+            /// Appends the key/title pair to the stored list as "key;title|".
+            /// </summary>
             public static void Add(string Key, string Value)
             {
+                if (!GetEnvironment())
+                {
+                    dbds = GetStorageByDSSchema(DBType.DataBase);
+                }
+
                 var entityck2 = dbds.GetEntity(Schema.Lookup(new Guid("{30784118-3808-40DA-8DA2-0F6A4FE08B61}")));
                 entityck2.Set(entityck2.Schema.GetField("Name"), Key);
-                entityck2.Set(entityck2.Schema.GetField("Values"), Value);
+                entityck2.Set(entityck2.Schema.GetField("Values"), entityck2.Get<string>("Values") + Key + ";" + Value + "|");
 
                 dbds.SetEntity(entityck2);
             }
@@ -1184,6 +1226,10 @@ namespace TeldeNo
             public static List<Filter> Get()
             {
                 bool ismain = true;
+                if (!GetEnvironment())
+                {
+                    dbds = GetStorageByDSSchema(DBType.DataBase);
+                }
                 Entity entityck = dbds.GetEntity(Schema.Lookup(new Guid("{30784118-3808-40DA-8DA2-0F6A4FE08B61}")));
 
                 if (entityck == null) 
@@ -1192,7 +1238,9 @@ namespace TeldeNo
                 string backcalc = null;
                 GetInterpolate(ismain, entityck, ref backcalc);
 
-                return new List<Filter>();
+                // Each "key;title|" pair Add wrote becomes one key/value filter.
+                return (backcalc ?? "").Split('|').Where(a => a.Contains(";"))
+                    .Select(a => new Filter(a.Substring(0, a.IndexOf(';')), a.Substring(a.IndexOf(';') + 1))).ToList();
             }
 
             public static List<string> GetFilterText(Filter flt)

@@ -227,7 +227,10 @@ namespace TeldeNo
 				Polish = values[Type.Column++];
 				Chinese_Simplified = values[Type.Column++];
 				Japanese = values[Type.Column++];
-				Type = values[Type.Column++].ToUParameterType();
+				// The type read here replaces Type, so the read cursor is carried over to it.
+				var column = Type.Column;
+				Type = values[column++].ToUParameterType();
+				Type.Column = column;
 				language1 = values[Type.Column++];
 				language2 = values[Type.Column++];
 				language3 = values[Type.Column++];

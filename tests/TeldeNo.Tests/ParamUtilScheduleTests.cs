@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading.Tasks;
+using Autodesk.Revit.DB;
+using RevitHost;
+using Xunit;
+using TeldeNo;
+
+namespace TeldeNo.Tests
+{
+    /// <summary>Issue 10: shared parameters by Mc_ParamUtil, and the schedule helpers of Mc_Schedule.</summary>
+    public class ParamUtilScheduleTests
+    {
+        private static string SharedFile(Host host)
+        {
+            var path = Path.GetTempFileName();
+            host.Application.SharedParametersFilename = path;
+            return path;
+        }
+
+        private static List<Mc_ParamUtil> Bind(Host host)
+        {
+            var pars = new List<Mc_ParamUtil>
+            {
+                new Mc_ParamUtil("McText", BuiltInCategory.OST_Walls, ParameterType.Text, true, BuiltInParameterGroup.PG_TEXT, true, "text"),
+                new Mc_ParamUtil("McCount", BuiltInCategory.OST_Walls, ParameterType.Integer, true, BuiltInParameterGroup.PG_DATA, true, "count"),
+                new Mc_ParamUtil("McLength", BuiltInCategory.OST_Walls, ParameterType.Length, true, BuiltInParameterGroup.PG_GENERAL, false, "length"),
+            };
+            Mc_ParamUtil.Create(pars, true);
+            return pars;
+        }
+
+        [Fact]
+        public void ParamUtilWritesMissingDefinitionsToMcGroupAndBindsThem()
+        {
+            var host = StorageTests.Open();
+            var file = SharedFile(host);
+            var pars = Bind(host);
+
+            var lines = File.ReadAllLines(file);
+            Assert.Contains("GROUP\t1\tMcGroup", lines);
+            foreach (var p in pars)
+            {
+                Assert.Contains(lines, l => l.StartsWith("PARAM\t" + p._Guid + "\t" + p.Name + "\t"));
+                var def = host.Application.OpenSharedParameterFile().Groups.get_Item("McGroup").Definitions.get_Item(p.Name);
+                var binding = (InstanceBinding)host.Document.ParameterBindings.get_Item(def);
+                Assert.Equal(new[] { "Walls" }, binding.Categories.Cast<Category>().Select(c => c.Name));
+                Assert.Equal(p.Group.ToString(), SharedParameterElement.Lookup(host.Document, p._Guid).GetDefinition().GetGroupTypeId().TypeId);
+            }
+            Assert.Equal(3, host.Document.ParameterBindings.Size);
+
+            // A second run finds the names in the file: no new definitions, the bindings are replaced.
+            var again = Bind(host);
+            Assert.Equal(pars.Select(p => p._Guid), again.Select(p => p._Guid));
+            Assert.Equal(3, File.ReadAllLines(file).Count(l => l.StartsWith("PARAM\t")));
+            Assert.Equal(3, host.Document.ParameterBindings.Size);
+        }
+
+        [Fact]
+        public void ParamUtilBindsTheInspectionCategoryToProjectInformationOnly()
+        {
+            var host = StorageTests.Open();
+            SharedFile(host);
+            Category.GetCategory(host.Document, BuiltInCategory.OST_GenericModel).Name = "INX_Inspecties";
+            var par = new Mc_ParamUtil("McInspection", BuiltInCategory.OST_GenericModel, ParameterType.Text, true, BuiltInParameterGroup.PG_TEXT, true, "");
+            Mc_ParamUtil.Create(new List<Mc_ParamUtil> { par }, true);
+            var def = host.Application.OpenSharedParameterFile().Groups.get_Item("McGroup").Definitions.get_Item("McInspection");
+            var binding = (InstanceBinding)host.Document.ParameterBindings.get_Item(def);
+            Assert.Equal(new[] { "ProjectInformation" }, binding.Categories.Cast<Category>().Select(c => c.Name));
+        }
+
+        private static ViewSchedule WallSchedule(Host host, List<Mc_ParamUtil> pars)
+        {
+            var vs = ViewSchedule.CreateSchedule(host.Document, new ElementId(BuiltInCategory.OST_Walls));
+            foreach (var p in pars)
+                vs.Definition.AddField(ScheduleFieldType.Instance, SharedParameterElement.Lookup(host.Document, p._Guid).Id);
+            return vs;
+        }
+
+        [Fact]
+        public void ScheduleFiltersAddedRenameTheScheduleAfterTheThird()
+        {
+            var host = StorageTests.Open();
+            SharedFile(host);
+            var pars = Bind(host);
+            using (var t = new Transaction(host.Document, "schedule"))
+            {
+                t.Start();
+                var vs = WallSchedule(host, pars);
+                Assert.False(vs.AddFilter("NoSuchParameter", ScheduleFilterType.Equal, "A", false));
+                Assert.True(vs.AddFilter("McText", ScheduleFilterType.Equal, "A \"x\"", false));
+                Assert.True(vs.AddFilter("McCount", ScheduleFilterType.Equal, 2, false));
+                Assert.Equal("Walls Schedule", vs.Name);
+                Assert.True(vs.AddFilter("McLength", ScheduleFilterType.Equal, 1.0, false));
+                Assert.Equal("#A \"x\" #2 #1", vs.Name);
+                Assert.Equal("2", vs.GetFilterByName("McCount").GetValueString());
+                Assert.Equal("A \"x\"", vs.GetFilterByName("Other").GetValueString());
+                Assert.Equal(new[] { "A \"x\"", "2", "1" }, vs.ScheduleGetRowText(0));
+                t.Commit();
+            }
+        }
+
+        [Fact]
+        public void KeyRowsAreCreatedAndDeleted()
+        {
+            var host = StorageTests.Open();
+            ViewSchedule vs;
+            using (var t = new Transaction(host.Document, "key schedule"))
+            {
+                t.Start();
+                vs = ViewSchedule.CreateKeySchedule(host.Document, new ElementId(BuiltInCategory.OST_KeynoteTags));
+                t.Commit();
+            }
+            vs.DeleteRow("K1");
+            Assert.Null(host.Document.GetElement(new ElementId(41)));
+
+            var row = vs.CreateRow();
+            var keyed = vs.CreateRow("K2");
+            Assert.IsType<FamilyInstance>(row);
+            Assert.Equal(40, row.GetTypeId().IntegerValue);
+            Assert.NotNull(host.Document.GetElement(keyed.Id));
+            vs.DeleteRow(row);
+            vs.DeleteRows(new List<Element> { keyed });
+            Assert.Empty(new FilteredElementCollector(host.Document).OfCategory(BuiltInCategory.OST_KeynoteTags).WhereElementIsNotElementType());
+        }
+
+        [Fact]
+        public void ToGoogleExcelPostsTheSortedTableAsJsonRows()
+        {
+            var host = StorageTests.Open();
+            SharedFile(host);
+            var pars = Bind(host);
+            var port = new Random().Next(20000, 40000);
+            var url = "http://127.0.0.1:" + port + "/sheet/";
+            string body = null, method = null;
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add(url);
+                listener.Start();
+                var served = Task.Run(() =>
+                {
+                    var ctx = listener.GetContext();
+                    method = ctx.Request.HttpMethod;
+                    using (var r = new StreamReader(ctx.Request.InputStream, Encoding.UTF8)) body = r.ReadToEnd();
+                    ctx.Response.StatusCode = 200;
+                    ctx.Response.Close();
+                });
+                string error;
+                using (var t = new Transaction(host.Document, "export"))
+                {
+                    t.Start();
+                    var vs = WallSchedule(host, pars.Take(2).ToList());
+                    error = vs.ToGoogleExcel(null, url, false, false, true);
+                    t.Commit();
+                }
+                served.Wait(10000);
+                Assert.Null(error);
+            }
+            Assert.Equal("POST", method);
+            Assert.Equal("[[\"A \\\"x\\\"\",\"3\"],[\"A \\\"x\\\"\",\"2\"],[\"B\",\"2\"]]", body);
+        }
+
+        [Fact]
+        public void ToGoogleExcelReturnsTheErrorWhenNothingListens()
+        {
+            var host = StorageTests.Open();
+            SharedFile(host);
+            var pars = Bind(host);
+            using (var t = new Transaction(host.Document, "export"))
+            {
+                t.Start();
+                var error = WallSchedule(host, pars).ToGoogleExcel(null, "http://127.0.0.1:1/none/", false, false, true);
+                Assert.Contains("WebException", error);
+                t.RollBack();
+            }
+        }
+    }
+}

@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Autodesk.Revit.DB;
+using RevitHost;
+using Xunit;
+using TeldeNo;
+using Filters = TeldeNo.StorageManager.Filters;
+using Parameters = TeldeNo.StorageManager.Parameters;
+
+namespace TeldeNo.Tests
+{
+    /// <summary>Issue 10: the filter and parameter database kept in extensible storage.</summary>
+    public class StorageTests
+    {
+        internal static Host Open()
+        {
+            var host = Hosts.TeldeNo("Models/storage-model.json");
+            C.AC = host.UIApplication.ActiveUIDocument;
+            return host;
+        }
+
+        /// <summary>Runs the action while answering the message box it shows with the given button.</summary>
+        internal static void Answering(DialogResult answer, Action action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal) { timer.Stop(); f.DialogResult = answer; }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        private static List<StorageManager.Filter> TwoFilters() => new List<StorageManager.Filter>
+        {
+            new StorageManager.Filter("guid-1", "Storage") { DocumentTitle = "Storage" },
+            new StorageManager.Filter("guid-2", "Linked") { DocumentTitle = "Linked" },
+        };
+
+        [Fact]
+        public void FiltersSavedAfterYesAreReadBackAndNoLeavesTheDatabase()
+        {
+            var host = Open();
+            using (var t = new Transaction(host.Document, "save filters"))
+            {
+                t.Start();
+                Answering(DialogResult.Yes, () => Filters.Set(TwoFilters()));
+                t.Commit();
+            }
+            var read = Filters.Get();
+            Assert.Equal(new[] { "guid-1", "guid-2" }, read.Select(f => f.FilterExternal));
+            Assert.Equal(new[] { "Storage", "Linked" }, read.Select(f => f.DocIdTitle));
+            Assert.Single(new FilteredElementCollector(host.Document).OfClass(typeof(DataStorage)));
+
+            using (var t = new Transaction(host.Document, "save nothing"))
+            {
+                t.Start();
+                Answering(DialogResult.No, () => Filters.Set(new List<StorageManager.Filter>()));
+                t.Commit();
+            }
+            Assert.Equal(2, Filters.Get().Count);
+        }
+
+        [Fact]
+        public void FilterTemplateAndItsParametersAreStoredAndParsed()
+        {
+            var host = Open();
+            using (var t = new Transaction(host.Document, "template"))
+            {
+                t.Start();
+                Filters.SetTemplate(new StorageManager.FilterTemplate("Finishes", ""),
+                    new List<McParameter> { new McParameter("Area", "m2"), new McParameter("Volume", "m3") });
+                t.Commit();
+            }
+            var template = Filters.GetTemplates().Single();
+            Assert.Equal("Finishes", template.Name);
+            Assert.Equal(new[] { "Area;m2", "Volume;m3" }, template.Parameters.Select(p => p.Name + ";" + p.Unit));
+        }
+
+        [Fact]
+        public void ParameterSchemaCreatedIsListedOnceAndReadBack()
+        {
+            var host = Open();
+            var created = Parameters.Create("Finish", Parameters.Type.ComboBox, "Floor finish");
+            Assert.Equal("Finish", created.Name);
+            Assert.Equal("Floor finish", created.ToolTip);
+            Assert.Equal(Parameters.Type.ComboBox, created.ParameterType);
+            Assert.Equal("undifined", created.AsString());
+            Assert.Equal("Common", created.Group);
+
+            var again = Parameters.Create("Finish", Parameters.Type.ComboBox, "other");
+            Parameters.Create("Checked", Parameters.Type.CheckBox, "");
+            Assert.Equal(created.GUID, again.GUID);
+            Assert.Equal(new[] { "Finish", "Checked" }, Parameters.Get().Select(p => p.Name));
+            Assert.Equal("", Parameters.Get().Last().AsString());
+        }
+    }
+}
