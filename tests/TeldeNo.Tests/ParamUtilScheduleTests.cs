@@ -52,6 +52,10 @@ namespace TeldeNo.Tests
                 Assert.Equal(p.Group.ToString(), SharedParameterElement.Lookup(host.Document, p._Guid).GetDefinition().GetGroupTypeId().TypeId);
             }
             Assert.Equal(3, host.Document.ParameterBindings.Size);
+            Assert.Equal(new[] { "McText", "McCount", "McLength" },
+                StorageManager.ParameterX.GetSharedParameterFiltered(host.Document, typeof(Category), BuiltInCategory.OST_Walls).Select(p => p.mName));
+            Assert.Empty(StorageManager.ParameterX.GetSharedParameterFiltered(host.Document, typeof(Category), BuiltInCategory.OST_Doors));
+            Assert.Equal(3, StorageManager.ParameterX.InitAllCurrentSharedParameterFile().Count);
 
             // A second run finds the names in the file: no new definitions, the bindings are replaced.
             var again = Bind(host);

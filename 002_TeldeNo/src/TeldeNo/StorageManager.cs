@@ -24,7 +24,7 @@ using System.Windows.Controls.Primitives;
 
 namespace TeldeNo
 {
-    public class StorageManager
+    public partial class StorageManager
     {
         public enum DBType
         {
@@ -218,7 +218,7 @@ namespace TeldeNo
         #endregion
 
         #region Extensible Storage 
-        public class ParameterX
+        public partial class ParameterX
         {
             #region Revit Extensible Storage           
             public ElementLink ElementLink { get; set; }
@@ -543,7 +543,7 @@ namespace TeldeNo
             }
         }
 
-        public class Filter 
+        public partial class Filter
         {
             public string Name { get; set; }
             public string ToolTip { get; set; }
