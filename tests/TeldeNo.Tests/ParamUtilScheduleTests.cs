@@ -56,6 +56,8 @@ namespace TeldeNo.Tests
                 StorageManager.ParameterX.GetSharedParameterFiltered(host.Document, typeof(Category), BuiltInCategory.OST_Walls).Select(p => p.mName));
             Assert.Empty(StorageManager.ParameterX.GetSharedParameterFiltered(host.Document, typeof(Category), BuiltInCategory.OST_Doors));
             Assert.Equal(3, StorageManager.ParameterX.InitAllCurrentSharedParameterFile().Count);
+            Assert.Equal(new[] { "Text", "Integer", "Length" },
+                pars.Select(p => host.Application.OpenSharedParameterFile().Groups.get_Item("McGroup").Definitions.get_Item(p.Name).GetParameterType().ToString()));
 
             // A second run finds the names in the file: no new definitions, the bindings are replaced.
             var again = Bind(host);

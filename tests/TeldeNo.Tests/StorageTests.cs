@@ -82,6 +82,27 @@ namespace TeldeNo.Tests
         }
 
         [Fact]
+        public void CommentHistoryTakesTheNewestCommentAndAccessListsIgnoreCase()
+        {
+            var host = Open();
+            var wall = host.Document.GetElement(new ElementId(30));
+            var history = new List<StorageManager.ChartItem> { new StorageManager.ChartItem("ann", "old"), new StorageManager.ChartItem("bob", "new") };
+            typeof(StorageManager.ChartItem).GetField("createdAt", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(history[0], "2020/01/02 10:00");
+            var item = new StorageManager.ExtensionItem(wall, "McCount", host.Document, history);
+            Assert.Equal("new", item.ValueString);
+            Assert.Equal(Parameters.Type.CheckBox, item.Parameter.ParameterType);
+            Assert.Equal("Storage", item.FileShort);
+            Assert.Equal(wall.UniqueId, item.Element);
+
+            var access = new StorageManager.AccessItem("Storage.rvt");
+            Assert.True(access.IsAllUsers);
+            access.AddUser("Ann");
+            access.AddUser("ANN");
+            Assert.Equal(new[] { "Ann" }, access.Authors);
+            Assert.False(access.IsAllUsers);
+        }
+
+        [Fact]
         public void ParameterSchemaCreatedIsListedOnceAndReadBack()
         {
             var host = Open();
