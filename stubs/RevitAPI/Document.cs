@@ -102,7 +102,8 @@ namespace Autodesk.Revit.DB
         public bool Save() { IsModified = false; return true; }
         public void SaveAs(string path) { PathName = path; Title = System.IO.Path.GetFileNameWithoutExtension(path); IsModified = false; }
         public bool Close(bool saveModified = true) => true;
-        public FamilyManager FamilyManager => IsFamilyDocument ? new FamilyManager() : null;
+        private FamilyManager familyManager;
+        public FamilyManager FamilyManager => IsFamilyDocument ? familyManager ?? (familyManager = new FamilyManager()) : null;
         public Units GetUnits() => new Units(UnitSystem.Metric);
         public void Dispose() { }
         public override int GetHashCode() => base.GetHashCode();
@@ -111,7 +112,7 @@ namespace Autodesk.Revit.DB
     public partial class FamilyManager
     {
         public FamilyType CurrentType => null;
-        public IList<FamilyParameter> GetParameters() => new List<FamilyParameter>();
+        public IList<FamilyParameter> GetParameters() => familyParameters.ToList();
     }
 
     public partial class FamilyType : APIObject { public string Name => ""; }

@@ -79,6 +79,20 @@ namespace TeldeNo.Tests
             Assert.Equal(new[] { "ProjectInformation" }, binding.Categories.Cast<Category>().Select(c => c.Name));
         }
 
+        [Fact]
+        public void ParamUtilAddsFamilyParametersInAFamily()
+        {
+            var host = StorageTests.Open();
+            SharedFile(host);
+            host.Document.IsFamilyDocument = true;
+            var pars = Bind(host);
+            var fm = host.Document.FamilyManager;
+            Assert.Equal(new[] { "McText", "McCount", "McLength" }, fm.GetParameters().Select(p => p.Definition.Name));
+            Assert.All(fm.GetParameters(), p => Assert.True(p.IsInstance));
+            Assert.All(pars, p => Assert.Equal(((ExternalDefinition)fm.get_Parameter(p.Name).Definition).GUID, p._Guid));
+            Assert.Equal(0, host.Document.ParameterBindings.Size);
+        }
+
         private static ViewSchedule WallSchedule(Host host, List<Mc_ParamUtil> pars)
         {
             var vs = ViewSchedule.CreateSchedule(host.Document, new ElementId(BuiltInCategory.OST_Walls));
