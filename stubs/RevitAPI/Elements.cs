@@ -249,7 +249,8 @@ namespace Autodesk.Revit.DB
     {
         public bool IsTitleblockRevisionSchedule { get; set; }
         public bool IsInternalKeynoteSchedule { get; set; }
-        public ScheduleDefinition Definition { get; } = new ScheduleDefinition();
+        private ScheduleDefinition definition;
+        public ScheduleDefinition Definition => definition ?? (definition = new ScheduleDefinition { Owner = this });
         public bool KeyScheduleParameterName => false;
     }
 

@@ -179,7 +179,6 @@ namespace Autodesk.Revit.DB
             doc.EnsureModifiable();
             var v = new ViewSchedule { ViewType = ViewType.Schedule, Category = Category.GetCategory(doc, BuiltInCategory.OST_Schedules) };
             v.Definition.CategoryId = categoryId;
-            v.Definition.Owner = v;
             v.Name = (Category.GetCategory(doc, categoryId)?.Name ?? "") + " Schedule";
             doc.AddElement(v);
             return v;
@@ -190,7 +189,7 @@ namespace Autodesk.Revit.DB
             v.Definition.IsKeySchedule = true;
             return v;
         }
-        public TableData GetTableData() { Definition.Owner = this; return new TableData(this); }
+        public TableData GetTableData() => new TableData(this);
         public string GetCellText(SectionType section, int row, int column) => GetTableData().GetSectionData(section).GetCellText(row, column);
 
         internal string Text(SectionType section, int row, int column)
