@@ -7,27 +7,14 @@ using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
-    public abstract partial class Definition
-    {
-        /// <summary>The parameter's value type: Text unless the definition says otherwise.</summary>
-        public virtual ParameterType ParameterType { get; protected set; } = ParameterType.Text;
-    }
-
     public partial class GlobalParameter : Element { }
 
     public static partial class UnitUtils { }
 
     public enum ScheduleSortOrder { Ascending = 0, Descending = 1 }
 
-    public partial class ScheduleField
-    {
-        private readonly string name;
-        public ScheduleField(string name) { this.name = name; }
-        public string GetName() => name;
-    }
-
     // View filters: a filter element keeps its categories and its element filter.
-    public partial class ParameterFilterElement : Element
+    public partial class ParameterFilterElement
     {
         private List<ElementId> categories = new List<ElementId>();
         private ElementFilter filter;
@@ -132,8 +119,6 @@ namespace Autodesk.Revit.DB
 
     public partial class SpatialElementGeometryCalculator
     {
-        private readonly Document document;
-        public SpatialElementGeometryCalculator(Document document) { this.document = document; }
         public SpatialElementGeometryResults CalculateSpatialElementGeometry(SpatialElement spatialElement) => new SpatialElementGeometryResults();
     }
 
