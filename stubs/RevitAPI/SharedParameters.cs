@@ -1,178 +1,265 @@
-// Stand-in for the host's API: shared parameters. The application reads and writes a real
-// shared-parameter text file (tab-separated *META/*GROUP/*PARAM sections); binding a shared
-// definition puts a SharedParameterElement into the document.
+// Stand-in for the host's API: the shared-parameter file (read and written as the host's tab-separated text file),
+// external definitions, shared parameter elements and parameter groups.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Autodesk.Revit.DB;
-
-namespace Autodesk.Revit.DB
-{
-    public enum ParameterType
-    {
-        Invalid, Text, Integer, Number, Length, Area, Volume, Angle, URL, Material, YesNo, Force, LinearForce, AreaForce, Moment,
-        NumberOfPoles, FixtureUnit, FamilyType, LoadClassification, Image, MultilineText, MassDensity, Currency, ElectricalApparentPower,
-        ElectricalCurrent, ElectricalEfficacy, ElectricalLuminance, ElectricalLuminousFlux, ElectricalPotential, ElectricalPower,
-        ElectricalPowerDensity, ElectricalTemperature, Mass, MassPerUnitArea, MassPerUnitLength, MomentOfInertia, PipingFlow,
-        PipingFriction, PipingMass, PipingPressure, PipingTemperature, PipingVelocity, PipingViscosity, Slope, Speed, Stress, TimeInterval
-    }
-
-    public enum BuiltInParameterGroup { INVALID = -1, PG_DATA = -5000001, PG_GENERAL = -5000002, PG_TEXT = -5000003 }
-
-    public abstract partial class Definition
-    {
-        public BuiltInParameterGroup ParameterGroup { get; internal set; } = BuiltInParameterGroup.INVALID;
-    }
-
-    public partial class ExternalDefinitionCreationOptions
-    {
-        public ExternalDefinitionCreationOptions(string name, ParameterType type) { Name = name; Type = type; }
-        public string Name { get; set; }
-        public ParameterType Type { get; set; }
-        public Guid GUID { get; set; } = Guid.Empty;
-        public bool UserModifiable { get; set; } = true;
-        public bool Visible { get; set; } = true;
-        public string Description { get; set; } = "";
-    }
-
-    public partial class ExternalDefinition : Definition
-    {
-        internal ExternalDefinition(string name, Guid guid, ParameterType type, DefinitionGroup owner, bool visible, string description, bool userModifiable)
-        {
-            Name = name; GUID = guid; ParameterType = type; OwnerGroup = owner; Visible = visible; Description = description; UserModifiable = userModifiable;
-        }
-        public Guid GUID { get; }
-        public DefinitionGroup OwnerGroup { get; }
-        public bool Visible { get; }
-        public string Description { get; }
-        public bool UserModifiable { get; }
-    }
-
-    public partial class Definitions : IEnumerable
-    {
-        private readonly DefinitionGroup group;
-        internal readonly List<ExternalDefinition> Items = new List<ExternalDefinition>();
-        internal Definitions(DefinitionGroup group) { this.group = group; }
-        public int Size => Items.Count;
-        public bool IsEmpty => Items.Count == 0;
-        public Definition get_Item(string name) => Items.FirstOrDefault(d => d.Name == name);
-        public Definition Create(ExternalDefinitionCreationOptions o)
-        {
-            if (get_Item(o.Name) != null || group.File.Groups.Cast<DefinitionGroup>().Any(g => g.Definitions.Items.Any(d => d.GUID == o.GUID && o.GUID != Guid.Empty)))
-                throw new Autodesk.Revit.Exceptions.ArgumentException("A definition with this name or GUID already exists.");
-            var d = new ExternalDefinition(o.Name, o.GUID == Guid.Empty ? Guid.NewGuid() : o.GUID, o.Type, group, o.Visible, o.Description ?? "", o.UserModifiable);
-            Items.Add(d);
-            group.File.Save();
-            return d;
-        }
-        public IEnumerator GetEnumerator() => Items.GetEnumerator();
-    }
-
-    public partial class DefinitionGroup
-    {
-        internal DefinitionGroup(DefinitionFile file, int id, string name) { File = file; Id = id; Name = name; Definitions = new Definitions(this); }
-        internal DefinitionFile File { get; }
-        internal int Id { get; }
-        public string Name { get; }
-        public Definitions Definitions { get; }
-    }
-
-    public partial class DefinitionGroups : IEnumerable
-    {
-        private readonly DefinitionFile file;
-        internal readonly List<DefinitionGroup> Items = new List<DefinitionGroup>();
-        internal DefinitionGroups(DefinitionFile file) { this.file = file; }
-        public int Size => Items.Count;
-        public bool IsEmpty => Items.Count == 0;
-        public DefinitionGroup get_Item(string name) => Items.FirstOrDefault(g => g.Name == name);
-        public DefinitionGroup Create(string name)
-        {
-            if (get_Item(name) != null) throw new Autodesk.Revit.Exceptions.ArgumentException("A group with this name already exists.");
-            var g = new DefinitionGroup(file, Items.Count == 0 ? 1 : Items.Max(x => x.Id) + 1, name);
-            Items.Add(g);
-            file.Save();
-            return g;
-        }
-        public IEnumerator GetEnumerator() => Items.GetEnumerator();
-    }
-
-    /// <summary>A shared-parameter text file, read when opened and written back on each change.</summary>
-    public partial class DefinitionFile
-    {
-        internal DefinitionFile(string filename)
-        {
-            Filename = filename; Groups = new DefinitionGroups(this);
-            var groups = new Dictionary<string, DefinitionGroup>();
-            foreach (var f in File.ReadAllLines(filename).Select(l => l.Split('\t')))
-            {
-                if (f[0] == "GROUP" && f.Length > 2) { var g = new DefinitionGroup(this, int.Parse(f[1]), f[2]); Groups.Items.Add(g); groups[f[1]] = g; }
-                else if (f[0] == "PARAM" && f.Length > 6 && groups.TryGetValue(f[5], out var owner))
-                    owner.Definitions.Items.Add(new ExternalDefinition(f[2], Guid.Parse(f[1]), DataTypes.TryGetValue(f[3], out var t) ? t : ParameterType.Text,
-                        owner, f[6] == "1", f.Length > 7 ? f[7] : "", f.Length <= 8 || f[8] != "0"));
-            }
-        }
-        public string Filename { get; }
-        public DefinitionGroups Groups { get; }
-
-        private static readonly Dictionary<string, ParameterType> DataTypes = Enum.GetValues(typeof(ParameterType)).Cast<ParameterType>()
-            .GroupBy(t => t.ToString().ToUpperInvariant()).ToDictionary(g => g.Key, g => g.First());
-
-        internal void Save()
-        {
-            var lines = new List<string> { "# This is a Revit shared parameter file.", "# Do not edit manually.",
-                "*META\tVERSION\tMINVERSION", "META\t2\t1", "*GROUP\tID\tNAME" };
-            lines.AddRange(Groups.Items.Select(g => "GROUP\t" + g.Id + "\t" + g.Name));
-            lines.Add("*PARAM\tGUID\tNAME\tDATATYPE\tDATACATEGORY\tGROUP\tVISIBLE\tDESCRIPTION\tUSERMODIFIABLE");
-            lines.AddRange(Groups.Items.SelectMany(g => g.Definitions.Items.Select(d => string.Join("\t", "PARAM", d.GUID.ToString("D"), d.Name,
-                d.ParameterType.ToString().ToUpperInvariant(), "", g.Id.ToString(), d.Visible ? "1" : "0", d.Description, d.UserModifiable ? "1" : "0"))));
-            File.WriteAllLines(Filename, lines);
-        }
-    }
-
-    /// <summary>The element a shared parameter leaves in a document once it is bound there.</summary>
-    public partial class SharedParameterElement : Element
-    {
-        private ExternalDefinition definition;
-        private Guid guid;
-        /// <summary>The definition's GUID (a model file may give it for an element without one).</summary>
-        public Guid GuidValue { get => definition?.GUID ?? guid; set => guid = value; }
-        public Definition GetDefinition() => (Definition)definition ?? new InternalDefinition(Name);
-        public static SharedParameterElement Lookup(Document doc, Guid guid) =>
-            new FilteredElementCollector(doc).OfType<SharedParameterElement>().FirstOrDefault(s => s.GuidValue == guid);
-        public static SharedParameterElement Create(Document doc, ExternalDefinition definition)
-        {
-            doc.EnsureModifiable();
-            var s = new SharedParameterElement { definition = definition };
-            doc.AddElement(s);
-            s.Name = definition.Name;
-            return s;
-        }
-    }
-
-    public partial class BindingMap
-    {
-        public bool Insert(Definition d, Binding b, BuiltInParameterGroup group) => Shared(d, group, Insert(d, b));
-        public bool ReInsert(Definition d, Binding b, BuiltInParameterGroup group) => Shared(d, group, ReInsert(d, b));
-
-        private bool Shared(Definition d, BuiltInParameterGroup group, bool bound)
-        {
-            if (!bound) return false;
-            d.ParameterGroup = group;
-            if (d is ExternalDefinition e && SharedParameterElement.Lookup(doc, e.GUID) == null) SharedParameterElement.Create(doc, e);
-            return true;
-        }
-    }
-}
+using System.Text;
 
 namespace Autodesk.Revit.ApplicationServices
 {
     public partial class Application
     {
-        /// <summary>The file SharedParametersFilename names, or null when it is unset or missing.</summary>
-        public DefinitionFile OpenSharedParameterFile() =>
-            string.IsNullOrEmpty(SharedParametersFilename) || !File.Exists(SharedParametersFilename) ? null : new DefinitionFile(SharedParametersFilename);
+        /// <summary>Opens the file named by SharedParametersFilename; null when none is set or it does not exist.</summary>
+        public Autodesk.Revit.DB.DefinitionFile OpenSharedParameterFile() =>
+            string.IsNullOrEmpty(SharedParametersFilename) || !File.Exists(SharedParametersFilename) ? null : new Autodesk.Revit.DB.DefinitionFile(SharedParametersFilename);
+    }
+}
+
+namespace Autodesk.Revit.DB
+{
+    public static partial class SpecTypeId
+    {
+        public static ForgeTypeId Length => new ForgeTypeId("autodesk.spec.aec:length-2.0.0");
+        public static ForgeTypeId Area => new ForgeTypeId("autodesk.spec.aec:area-2.0.0");
+        public static ForgeTypeId Volume => new ForgeTypeId("autodesk.spec.aec:volume-2.0.0");
+        public static ForgeTypeId Angle => new ForgeTypeId("autodesk.spec.aec:angle-2.0.0");
+        public static ForgeTypeId Number => new ForgeTypeId("autodesk.spec:spec.double-2.0.0");
+        public static ForgeTypeId Custom => new ForgeTypeId("autodesk.spec:custom-1.0.0");
+        public static partial class String { public static ForgeTypeId Text => new ForgeTypeId("autodesk.spec:spec.string-2.0.0"); }
+        public static partial class Int { public static ForgeTypeId Integer => new ForgeTypeId("autodesk.spec:spec.int64-2.0.0"); }
+        public static partial class Boolean { public static ForgeTypeId YesNo => new ForgeTypeId("autodesk.spec:spec.bool-1.0.0"); }
+    }
+
+    public abstract partial class Definition
+    {
+        public BuiltInParameterGroup ParameterGroup { get; internal set; } = BuiltInParameterGroup.INVALID;
+        public virtual ParameterType ParameterType => ParameterType.Text;
+        public ForgeTypeId GetSpecTypeId() => GetDataType();
+    }
+
+    public partial class InternalDefinition
+    {
+        private ForgeTypeId groupTypeId;
+        private bool varies;
+        public override ForgeTypeId GetGroupTypeId() => groupTypeId ?? base.GetGroupTypeId();
+        public void SetGroupTypeId(ForgeTypeId id) => groupTypeId = id;
+        public bool GetAllowVaryBetweenGroups(Document doc) => varies;
+        public void SetAllowVaryBetweenGroups(Document doc, bool allow) { doc.EnsureModifiable(); varies = allow; }
+    }
+
+    public partial class ExternalDefinitionOptions
+    {
+        public ExternalDefinitionOptions(string name, ParameterType type) { Name = name; Type = type; }
+        public string Name { get; set; }
+        public ParameterType Type { get; set; }
+        public Guid? GUID { get; set; }
+        public bool Visible { get; set; } = true;
+        public bool UserModifiable { get; set; } = true;
+        public string Description { get; set; } = "";
+        public bool HideWhenNoValue { get; set; }
+    }
+
+    public partial class ExternalDefinitionCreationOptions : ExternalDefinitionOptions
+    {
+        public ExternalDefinitionCreationOptions(string name, ParameterType type) : base(name, type) { }
+    }
+
+    public partial class ExternalDefinition : Definition
+    {
+        internal ExternalDefinition(DefinitionGroup group, string name, ParameterType type, Guid guid, bool visible, string description, bool userModifiable, bool hideWhenNoValue)
+        {
+            OwnerGroup = group; Name = name; type_ = type; GUID = guid; Visible = visible; Description = description; UserModifiable = userModifiable; HideWhenNoValue = hideWhenNoValue;
+        }
+        private readonly ParameterType type_;
+        public override ParameterType ParameterType => type_;
+        public DefinitionGroup OwnerGroup { get; }
+        public Guid GUID { get; }
+        public bool Visible { get; }
+        public string Description { get; }
+        public bool UserModifiable { get; }
+        public bool HideWhenNoValue { get; }
+        public override ForgeTypeId GetDataType()
+        {
+            switch (type_)
+            {
+                case ParameterType.Text: case ParameterType.MultilineText: case ParameterType.URL: return SpecTypeId.String.Text;
+                case ParameterType.Integer: return SpecTypeId.Int.Integer;
+                case ParameterType.YesNo: return SpecTypeId.Boolean.YesNo;
+                case ParameterType.Number: return SpecTypeId.Number;
+                case ParameterType.Length: return SpecTypeId.Length;
+                case ParameterType.Area: return SpecTypeId.Area;
+                case ParameterType.Volume: return SpecTypeId.Volume;
+                case ParameterType.Angle: return SpecTypeId.Angle;
+                default: return SpecTypeId.Custom;
+            }
+        }
+    }
+
+    /// <summary>The shared-parameter file; every change is written back to the file at once.</summary>
+    public partial class DefinitionFile
+    {
+        internal readonly List<DefinitionGroup> groups = new List<DefinitionGroup>();
+        internal DefinitionFile(string path)
+        {
+            Filename = path;
+            Groups = new DefinitionGroups(this);
+            var groupById = new Dictionary<string, DefinitionGroup>();
+            foreach (var line in File.ReadAllLines(path))
+            {
+                var c = line.Split('\t');
+                if (c[0] == "GROUP" && c.Length > 2) { var g = new DefinitionGroup(this, c[2]); groups.Add(g); groupById[c[1]] = g; }
+                else if (c[0] == "PARAM" && c.Length > 9 && groupById.TryGetValue(c[5], out var g))
+                    g.Definitions.items.Add(new ExternalDefinition(g, c[2], ParseType(c[3]), new Guid(c[1]), c[6] == "1", c[7], c[8] == "1", c[9] == "1"));
+            }
+        }
+        public string Filename { get; }
+        public DefinitionGroups Groups { get; }
+
+        private static ParameterType ParseType(string s) =>
+            s == "YESNO" ? ParameterType.YesNo : s == "MULTILINETEXT" ? ParameterType.MultilineText :
+            Enum.GetNames(typeof(ParameterType)).FirstOrDefault(n => n.ToUpperInvariant() == s) is string n2 ? (ParameterType)Enum.Parse(typeof(ParameterType), n2) : ParameterType.Text;
+
+        internal void Save()
+        {
+            var sb = new StringBuilder();
+            sb.Append("# This is a Revit shared parameter file.\r\n# Do not edit manually.\r\n*META\tVERSION\tMINVERSION\r\nMETA\t2\t1\r\n*GROUP\tID\tNAME\r\n");
+            for (int i = 0; i < groups.Count; i++) sb.Append("GROUP\t" + (i + 1) + "\t" + groups[i].Name + "\r\n");
+            sb.Append("*PARAM\tGUID\tNAME\tDATATYPE\tDATACATEGORY\tGROUP\tVISIBLE\tDESCRIPTION\tUSERMODIFIABLE\tHIDEWHENNOVALUE\r\n");
+            for (int i = 0; i < groups.Count; i++)
+                foreach (ExternalDefinition d in groups[i].Definitions.items)
+                    sb.Append("PARAM\t" + d.GUID + "\t" + d.Name + "\t" + d.ParameterType.ToString().ToUpperInvariant() + "\t\t" + (i + 1) + "\t" + (d.Visible ? 1 : 0)
+                        + "\t" + d.Description + "\t" + (d.UserModifiable ? 1 : 0) + "\t" + (d.HideWhenNoValue ? 1 : 0) + "\r\n");
+            File.WriteAllText(Filename, sb.ToString(), Encoding.Unicode);
+        }
+    }
+
+    public partial class DefinitionGroups : IEnumerable<DefinitionGroup>
+    {
+        private readonly DefinitionFile file;
+        internal DefinitionGroups(DefinitionFile file) { this.file = file; }
+        public int Size => file.groups.Count;
+        public bool IsEmpty => file.groups.Count == 0;
+        public DefinitionGroup get_Item(string name) => file.groups.FirstOrDefault(g => g.Name == name);
+        public DefinitionGroup Create(string name)
+        {
+            if (get_Item(name) != null) throw new Autodesk.Revit.Exceptions.ArgumentException("A group with this name already exists.");
+            var g = new DefinitionGroup(file, name);
+            file.groups.Add(g);
+            file.Save();
+            return g;
+        }
+        public IEnumerator<DefinitionGroup> GetEnumerator() => file.groups.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public partial class DefinitionGroup
+    {
+        internal DefinitionGroup(DefinitionFile file, string name) { Name = name; Definitions = new Definitions(file, this); }
+        public string Name { get; }
+        public Definitions Definitions { get; }
+    }
+
+    public partial class Definitions : IEnumerable<Definition>
+    {
+        internal readonly List<Definition> items = new List<Definition>();
+        private readonly DefinitionFile file;
+        private readonly DefinitionGroup group;
+        internal Definitions(DefinitionFile file, DefinitionGroup group) { this.file = file; this.group = group; }
+        public int Size => items.Count;
+        public bool IsEmpty => items.Count == 0;
+        public Definition get_Item(string name) => items.FirstOrDefault(d => d.Name == name);
+        public bool Contains(Definition d) => items.Contains(d);
+        public Definition Create(ExternalDefinitionOptions o)
+        {
+            if (file.groups.Any(g => g.Definitions.get_Item(o.Name) != null)) throw new Autodesk.Revit.Exceptions.ArgumentException("A definition with this name already exists in the file.");
+            var d = new ExternalDefinition(group, o.Name, o.Type, o.GUID ?? Guid.NewGuid(), o.Visible, o.Description, o.UserModifiable, o.HideWhenNoValue);
+            items.Add(d);
+            file.Save();
+            return d;
+        }
+        public IEnumerator<Definition> GetEnumerator() => items.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public partial class ParameterElement : Element
+    {
+        internal InternalDefinition definition;
+        public InternalDefinition GetDefinition() => definition ?? new InternalDefinition(Name);
+    }
+
+    public partial class SharedParameterElement : ParameterElement
+    {
+        public Guid GuidValue { get; internal set; }
+
+        /// <summary>The shared parameter element of a bound definition: found in the document, or added the first time it is asked for.</summary>
+        public static SharedParameterElement Lookup(Document doc, Guid guid)
+        {
+            var found = doc.AllElements.OfType<SharedParameterElement>().FirstOrDefault(e => e.GuidValue == guid);
+            if (found != null) return found;
+            var it = doc.ParameterBindings.ForwardIterator();
+            while (it.MoveNext())
+                if (it.Key is ExternalDefinition d && d.GUID == guid) return Create(doc, d);
+            return null;
+        }
+
+        public static SharedParameterElement Create(Document doc, ExternalDefinition d)
+        {
+            var e = new SharedParameterElement { GuidValue = d.GUID, definition = new InternalDefinition(d.Name) };
+            e.Name = d.Name;
+            doc.AddElement(e);
+            return e;
+        }
+    }
+
+    public partial class BindingMap
+    {
+        public bool Insert(Definition d, Binding b, BuiltInParameterGroup group) => Grouped(d, group, Insert(d, b, ParameterUtils.GetParameterGroupTypeId(group)));
+        public bool ReInsert(Definition d, Binding b, BuiltInParameterGroup group) => Grouped(d, group, ReInsert(d, b, ParameterUtils.GetParameterGroupTypeId(group)));
+
+        private static bool Grouped(Definition d, BuiltInParameterGroup group, bool bound)
+        {
+            if (bound) d.ParameterGroup = group;
+            return bound;
+        }
+    }
+
+    public partial class FamilyManager
+    {
+        private readonly List<FamilyParameter> familyParameters = new List<FamilyParameter>();
+        public FamilyParameter get_Parameter(Definition d) => familyParameters.FirstOrDefault(p => p.Definition?.Name == d?.Name);
+        public FamilyParameter get_Parameter(string name) => familyParameters.FirstOrDefault(p => p.Definition?.Name == name);
+        public FamilyParameter AddParameter(ExternalDefinition d, BuiltInParameterGroup group, bool isInstance)
+        {
+            if (get_Parameter(d) != null) throw new Autodesk.Revit.Exceptions.ArgumentException("The family already has this parameter.");
+            var p = new FamilyParameter { Definition = d, IsInstance = isInstance };
+            familyParameters.Add(p);
+            return p;
+        }
+        public void Set(FamilyParameter p, string value) => CurrentType?.values.Add(p, value);
+    }
+
+    public partial class FamilyParameter { public bool IsInstance { get; internal set; } }
+
+    public partial class FamilyType
+    {
+        internal readonly Dictionary<FamilyParameter, object> values = new Dictionary<FamilyParameter, object>();
+        public string AsString(FamilyParameter p) => values.TryGetValue(p, out var v) ? v as string : null;
+    }
+
+    public static partial class LabelUtils
+    {
+        public static string GetLabelFor(BuiltInParameter bip) => bip.ToString();
+        public static string GetLabelFor(BuiltInParameterGroup g) => g.ToString();
+    }
+}
+
+namespace Autodesk.Revit.DB
+{
+    public static partial class ParameterUtils
+    {
+        public static ForgeTypeId GetParameterGroupTypeId(BuiltInParameterGroup group) => new ForgeTypeId(group.ToString());
     }
 }
 
