@@ -21,3 +21,19 @@ namespace Bootstrap
         public static string ResolveString(int id) => "[" + id + "]";
     }
 }
+
+namespace ResourceLookup
+{
+    /// <summary>The numbered texts of the filter selection window.</summary>
+    public static class TypeHandleResolver
+    {
+        public static string ru9LdJQmEOGtiZjQvGe(int id) => "[" + id + "]";
+        public static string rujLdkCcBpIjvdf41PY(int id) => "[" + id + "]";
+    }
+}
+
+/// <summary>The numbered element names of the filter selection window: a name must be an identifier, so the placeholder is "_" and the number.</summary>
+public static class yvZM6mpLZocSFt5GBON
+{
+    public static string QJWcHIJvhuU10xHePxS(int id) => "_" + id;
+}

@@ -44,8 +44,7 @@ namespace TeldeNo.WPForm
             this.CancelButton.Click += this.OnAssignClick;
             this.SelectAllButton.Click += this.OnCancelClick;
             this.ParameterListView.SelectionChanged += this.OnParameterSelectionChanged;
-            // The load runs on Loaded, so the named controls exist by then. The path passed in is
-            // still null at that point.
+            // The load runs on Loaded, so the named controls exist by then.
             base.Loaded += (sender, e) => this.LoadParameters(this.pathFileExParam);
         }
 
@@ -80,7 +79,8 @@ namespace TeldeNo.WPForm
             {
                 this.parameters = ParameterX.GetParameterBinded(SessionData.document, SessionData.categorySet);
             }
-            ExcelLib.CreateExportGetFile(SessionData.document);
+            // The workbook of the document's extended parameters, unless one was browsed to.
+            this.pathFileExParam = this.pathFileExParam ?? ExcelLib.CreateExportGetFile(SessionData.document);
             // Close() here does not return, so the code below still runs on a closing window.
             // GetFileNameWithoutExtension(null) returns null, which skips the list filling.
             if (this.pathFileExParam == null)

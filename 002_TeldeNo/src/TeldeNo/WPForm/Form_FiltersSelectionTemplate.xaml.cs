@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Autodesk.Revit.DB;
+using TeldeNo.WPForm.Forms.QuaveviaSettings;
 using Filter = TeldeNo.StorageManager.Filter;
 
 namespace TeldeNo.WPForm
@@ -16,12 +17,12 @@ namespace TeldeNo.WPForm
         private bool isReady;
 
         /// <summary>
-        /// templates starts empty and is bound as it is. A List raises no change notification, so
-        /// later additions will not show up in the view.
+        /// The templates listed are the session's filters that carry a template name. A List raises
+        /// no change notification, so later additions will not show up in the view.
         /// </summary>
         public Form_FiltersSelectionTemplate(Filter filter, bool isnewname)
         {
-            this.templates = new List<Filter>();
+            this.templates = SessionData.filters.Where(f => !string.IsNullOrEmpty(f.pTemplateName)).ToList();
             this.isReady = false;
             this.InitializeComponent();
             this.filter = filter;
