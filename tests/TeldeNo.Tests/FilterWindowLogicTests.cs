@@ -5,6 +5,8 @@ using System.Linq;
 using Autodesk.Revit.DB;
 using LANDATEC;
 using TeldeNo.Forms.Filters;
+using TeldeNo.WPForm;
+using TeldeNo.WPForm.Forms.QuaveviaSettings;
 using WeldeLia;
 using Xunit;
 
@@ -142,6 +144,45 @@ namespace TeldeNo.Tests
             autodeskDocuments.Instance = host.UIApplication;
             try { Assert.Same(host.Document, global::McUApp.ClsParallel.g_doc); }
             finally { autodeskDocuments.Instance = null; }
+        }
+
+        [Fact]
+        public void ExtendedParameterWorkbookIsExportedBesideTheModelAndReadByList()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "teldeno-extparam-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                string model = Path.Combine(dir, "model.json");
+                File.WriteAllText(model, "{ \"title\": \"Proj.rvt\", \"path\": \"" + dir + "/Proj.rvt\", \"elements\": [" +
+                    "{ \"id\": 35, \"class\": \"SharedParameterElement\", \"name\": \"AB_12\" }," +
+                    "{ \"id\": 36, \"class\": \"SharedParameterElement\", \"name\": \"Plain\" }," +
+                    "{ \"id\": 37, \"class\": \"ParameterFilterElement\", \"name\": \"Doors template\" } ] }");
+                var doc = Hosts.TeldeNo(model).Document;
+
+                string workbook = ExcelLib.CreateExportGetFile(doc);
+                Assert.Equal(Path.Combine(dir, "Proj_ExtParameters.xlsx"), workbook);
+                Assert.Equal(new[] { "Parameters" }, ExcelLib.ReadAllParamListInFile(workbook).Select(r => r.List));
+                var row = ExcelLib.ReadAllParamListInFile("Proj_ExtParameters").Single();
+                Assert.Equal(("AB", "12"), (row.pKnAcronymGroup, row.pKnAcronym));
+                Assert.Equal("Parameters", ExcelLib.GetStatusKomareks("Parameters"));
+                Assert.Null(ExcelLib.GetStatusKomareks("Walls"));
+                Assert.Empty(ExcelLib.ReadAllParamListInFile("Walls"));
+
+                // the template window finds the model by its folder and file, and deletes a template's filter element
+                Assert.Same(doc, FiltersLib.Get_Doc_By_Path3(doc, dir, "Proj.rvt"));
+                Assert.Null(FiltersLib.Get_Doc_By_Path3(doc, dir, "Other.rvt"));
+                Assert.IsAssignableFrom<ParameterFilterElement>(doc.GetElement(new ElementId(37)));
+                FiltersLib.LocalFilterRemoveTemplate(doc, "Doors template");
+                Assert.Null(doc.GetElement(new ElementId(37)));
+            }
+            finally { Directory.Delete(dir, true); }
+        }
+
+        [Fact]
+        public void ParameterWindowNeedsASavedModel()
+        {
+            Assert.Null(ExcelLib.CreateExportGetFile(Hosts.TeldeNo("Models/helper-library.json").Document));
         }
     }
 }
