@@ -19,7 +19,7 @@ namespace TeldeNo.Tests
     /// </summary>
     public class FilterWindowLogicTests : IDisposable
     {
-        private static readonly string[] Files = { StaticMethods.DefaultsPath.Replace('\\', '/'), SettingsManager.FilePath.Replace('\\', '/') };
+        private static readonly string[] Files = { SettingsManager.FilePath.Replace('\\', '/') };
 
         public FilterWindowLogicTests()
         {

@@ -1,49 +1,25 @@
-using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using Autodesk.Revit.DB;
-using Newtonsoft.Json;
 using TeldeNo;
+using TeldeNo.Forms.Filters;
 
 namespace WeldeLia
 {
-    /// <summary>
-    /// The parameter database: values of the session, over the defaults kept in
-    /// C:\ProgramData\TeldeNo\WeldeLia.json (a JSON object of names and values).
-    /// </summary>
+    /// <summary>The parameter database: values of the session, over the defaults saved in TeldeNo's settings.</summary>
     public static class StaticMethods
     {
-        public const string DefaultsPath = @"C:\ProgramData\TeldeNo\WeldeLia.json";
         private static readonly Dictionary<string, string> session = new Dictionary<string, string>();
-
-        private static Dictionary<string, string> Defaults()
-        {
-            try
-            {
-                return JsonConvert.DeserializeObject<Dictionary<string, string>>(File.ReadAllText(DefaultsPath)) ?? new Dictionary<string, string>();
-            }
-            catch (IOException)
-            {
-                return new Dictionary<string, string>();
-            }
-        }
 
         /// <summary>The value of the session, else the saved default, else null.</summary>
         public static string getParameterDb(string name) =>
-            session.TryGetValue(name, out var value) || Defaults().TryGetValue(name, out value) ? value : null;
+            session.TryGetValue(name, out var value) ? value : SettingsManager.ReadSetting(name);
 
         public static void setParameterDb(string name, string value) => session[name] = value;
 
-        public static void SaveDefaultParameter(string name, string value)
-        {
-            var defaults = Defaults();
-            defaults[name] = value;
-            Directory.CreateDirectory(Path.GetDirectoryName(DefaultsPath));
-            File.WriteAllText(DefaultsPath, JsonConvert.SerializeObject(defaults, Formatting.Indented));
-        }
+        public static void SaveDefaultParameter(string name, string value) => SettingsManager.WriteSetting(name, value);
 
         /// <summary>The "DesiredOpacity" value; 0 when none is set or it is no number.</summary>
         public static double getDesiredOpacity() =>
