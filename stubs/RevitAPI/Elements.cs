@@ -240,7 +240,8 @@ namespace Autodesk.Revit.DB
             set => (LookupParameter("Sheet Number") ?? AddParameter("Sheet Number", StorageType.String, "")).Set(value);
         }
         public bool IsPlaceholder { get; set; }
-        public ISet<ElementId> GetAllPlacedViews() => new HashSet<ElementId>();
+        public ISet<ElementId> GetAllPlacedViews() =>
+            new HashSet<ElementId>(Document.AllElements.OfType<Viewport>().Where(v => v.SheetId == Id).Select(v => v.ViewId));
     }
 
     public partial class TableView : View { }

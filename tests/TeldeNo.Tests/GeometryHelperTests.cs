@@ -23,12 +23,31 @@ namespace TeldeNo.Tests
         }
 
         [Fact]
-        public void PolygonCleanUpDropsNearDuplicatePoints()
+        public void PolygonCleanUpAndListDeduplication()
         {
-            var pts = new List<XYZ> { new XYZ(0, 0, 0), new XYZ(1e-12, 0, 0), new XYZ(5, 0, 0), new XYZ(5, 5, 0), new XYZ(5, 5, 1e-11) };
+            XYZ P(double x, double y) => new XYZ(x, y, 0);
+            var square = new List<XYZ> { P(0, 0), P(10, 0), P(10, 10), P(0, 10) };
+            var bow = new List<XYZ> { P(0, 0), P(10, 10), P(10, 0), P(0, 10) };
+            Assert.False(square.IsSelfIntersect());
+            Assert.True(bow.IsSelfIntersect());
+            // A simple outline stays; a crossing one loses the middle one of three points in a line.
+            Assert.Equal(square, new List<XYZ>(square).Removeloopback());
+            XYZ c = P(10, 6), d = P(10, 3), e = P(10, 0);
+            var cleaned = new List<XYZ> { P(0, 0), P(10, 10), c, d, e, P(0, 10) }.Removeloopback();
+            Assert.DoesNotContain(d, cleaned);
+            Assert.Contains(c, cleaned);
+            Assert.Contains(e, cleaned);
+            // A crossing list keeps only its first and last points; an empty one gives null.
+            Assert.Equal(new[] { bow[0], bow[3] }, new List<XYZ>(bow).RemoveInOneLine());
+            Assert.Null(new List<XYZ>().RemoveInOneLine());
+
+            var pts = new List<XYZ> { P(0, 0), P(1e-12, 0), P(5, 0), P(5, 5), new XYZ(5, 5, 1e-11) };
             var clean = pts.NoDuplicate();
             Assert.Equal(3, clean.Count);
-            Assert.True(clean[1].IsAlmostEqualTo(new XYZ(5, 0, 0)));
+            Assert.True(clean[1].IsAlmostEqualTo(P(5, 0)));
+            var names = new List<string> { "b", "a", null, "b", "", "c" };
+            Assert.Equal(new[] { "a", "b", "c" }, names.SortNoDuplicateAndNull());
+            Assert.Equal(new[] { "b", "a", "", "c" }, names.NoDuplicateAndNull());
         }
 
         [Fact]
@@ -53,6 +72,33 @@ namespace TeldeNo.Tests
             var found = all.FilterElementCollector(true, false, null, new List<BuiltInCategory> { BuiltInCategory.OST_Doors, BuiltInCategory.OST_Windows },
                 true, "Single-Flush", false, null, false, null, false, 0);
             Assert.Equal(new long[] { 31 }, found.Select(e => e.Element.Id.Value).ToArray());
+        }
+
+        [Fact]
+        public void CollectorTypesOverTheModel()
+        {
+            var host = Rooms();
+            var doc = host.Document;
+            Assert.Equal(new[] { "Generic - 200mm", "Lining - 3mm" }, doc.WallTypes().Select(t => t.Name));
+            Assert.Equal(new[] { "Slab 200" }, doc.FloorTypes().Select(t => t.Name));
+            Assert.Equal(new long[] { 10, 11 }, doc.GetTypes("Walls").Select(t => t.Id.Value));
+            var family = (Family)doc.GetElement(new ElementId(12));
+            Assert.Equal(new[] { "815 x 2134mm", "915 x 2134mm" }, family.GetSymbols().Select(s => s.Name));
+            var wallType = doc.GetElement(new ElementId(10));
+            Assert.Equal("Width", wallType.get_Parameter("width").Definition.Name);
+            Assert.Null(wallType.get_ParameterX("width"));
+            Assert.Equal(new long[] { 20 }, ((ViewSheet)doc.GetElement(new ElementId(21))).Views().Select(v => v.Id.Value));
+            var drafting = doc.CreateNewViewDrafting();
+            Assert.Equal(new ElementId(19), drafting.GetTypeId());
+            Assert.Same(drafting, doc.GetElement(drafting.Id));
+
+            host.Application.SharedParametersFilename = System.IO.Path.GetTempFileName();
+            var defs = host.Application.OpenSharedParameterFile().Groups.Create("G").Definitions;
+            var guid = System.Guid.Empty;
+            Assert.Null(defs.CreateDF("{x}", ParameterType.Text, false, true, ref guid, true, "", false));
+            var def = (ExternalDefinition)defs.CreateDF("McType", ParameterType.Text, false, true, ref guid, true, "tip", true);
+            Assert.Equal(def.GUID, guid);
+            Assert.True(def.HideWhenNoValue);
         }
 
         [Fact]
