@@ -26,5 +26,12 @@ namespace TeldeNo.WPForm
 			this.NameTextBox.Focus();
 			this.NameTextBox.SelectAll();
 		}
+
+		/// <summary>The filter takes the name typed.</summary>
+		private void SaveButton_Click(object sender, RoutedEventArgs e)
+		{
+			this.filter.Name = this.NameTextBox.Text;
+			base.DialogResult = true;
+		}
 	}
 }
