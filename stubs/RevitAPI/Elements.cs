@@ -240,7 +240,8 @@ namespace Autodesk.Revit.DB
             set => (LookupParameter("Sheet Number") ?? AddParameter("Sheet Number", StorageType.String, "")).Set(value);
         }
         public bool IsPlaceholder { get; set; }
-        public ISet<ElementId> GetAllPlacedViews() => new HashSet<ElementId>();
+        public ISet<ElementId> GetAllPlacedViews() =>
+            new HashSet<ElementId>(Document.AllElements.OfType<Viewport>().Where(v => v.SheetId == Id).Select(v => v.ViewId));
     }
 
     public partial class TableView : View { }
@@ -249,7 +250,8 @@ namespace Autodesk.Revit.DB
     {
         public bool IsTitleblockRevisionSchedule { get; set; }
         public bool IsInternalKeynoteSchedule { get; set; }
-        public ScheduleDefinition Definition { get; } = new ScheduleDefinition();
+        private ScheduleDefinition definition;
+        public ScheduleDefinition Definition => definition ?? (definition = new ScheduleDefinition { Owner = this });
         public bool KeyScheduleParameterName => false;
     }
 
@@ -257,7 +259,6 @@ namespace Autodesk.Revit.DB
     {
         public ElementId CategoryId { get; set; } = ElementId.InvalidElementId;
         public bool IsKeySchedule { get; set; }
-        public int GetFieldCount() => 0;
     }
 
     public partial class ScheduleSheetInstance : Element

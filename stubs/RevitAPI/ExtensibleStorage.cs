@@ -154,7 +154,10 @@ namespace Autodesk.Revit.DB
                 foreach (var w in withEntities) if (w.TryGetTarget(out var e)) e.entities.Remove(guid);
         }
     }
+}
 
+namespace Autodesk.Revit.DB.ExtensibleStorage
+{
     public partial class DataStorage : Element
     {
         public static DataStorage Create(Document doc)

@@ -10,7 +10,6 @@ namespace Autodesk.Revit.DB
     public partial class CeilingType : HostObjAttributes { }
     public partial class RoofType : HostObjAttributes { }
     public partial class ScheduleField { }
-    public enum UnitType { UT_Undefined = -2, UT_Custom = -1, UT_Length = 0, UT_Area = 1, UT_Volume = 2, UT_Angle = 3 }
     public enum TessellatedShapeBuilderTarget { AnyGeometry, Solid, Mesh }
     public enum TessellatedShapeBuilderFallback { Mesh, Abort, Salvage }
     public partial class TessellatedShapeBuilder

@@ -13,6 +13,7 @@ namespace TeldeNo.Tests
 
         internal static Host Start(string manifest, string model = "example-model.json")
         {
+            global::TeldeNo.C.AC = null; // a new host session has no active document yet
             var host = new Host();
             host.Start(Path.Combine(Dir, manifest));
             if (model != null) host.LoadModel(Path.Combine(Dir, model));

@@ -62,7 +62,12 @@ namespace TeldeNo.Forms.McUApp
         public LanguageType LanguageKey { get; set; } = LanguageType.English_USA;
     }
 
-    public static partial class ClsParallel
+    /// <summary>
+    /// The language dialog's part of the user-application services: the dialog names
+    /// <c>McUApp.ClsParallel</c> from inside this namespace, which finds this class, not the global
+    /// <c>McUApp.ClsParallel</c> (the document and message box the selector window uses).
+    /// </summary>
+    public static class ClsParallel
     {
         public static B_ProjSettings ClsR_ProjSettings_Svc { get; } = new B_ProjSettings();
 

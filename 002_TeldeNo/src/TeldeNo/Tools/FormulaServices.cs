@@ -14,7 +14,7 @@ namespace TeldeNo.Tools
         {
             /// <summary>The document's first DataStorage element, or null when it has none.</summary>
             public static Element GetDataStorage(Document doc) =>
-                new FilteredElementCollector(doc).OfClass(typeof(DataStorage)).FirstOrDefault();
+                new FilteredElementCollector(doc).OfClass(typeof(Autodesk.Revit.DB.ExtensibleStorage.DataStorage)).FirstOrDefault();
         }
     }
 
