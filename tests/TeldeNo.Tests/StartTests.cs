@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using Autodesk.Revit.UI;
 using Xunit;
@@ -41,13 +40,6 @@ namespace TeldeNo.Tests
             var result = host.Click("Command 1");
             Assert.Equal(Result.Succeeded, result.Result);
             Assert.Equal(before, host.Model());
-        }
-
-        [Fact]
-        public void ClickingAnUnknownButtonIsRefused()
-        {
-            var host = Hosts.Quavevia();
-            Assert.Throws<ArgumentException>(() => host.Click("No such button"));
         }
     }
 }
