@@ -12,9 +12,6 @@ namespace Autodesk.Revit.ApplicationServices
     public partial class Application
     {
         public string VersionNumber { get; set; } = "2024";
-        public string VersionName => "Autodesk Revit " + VersionNumber;
-        public string VersionBuild => VersionNumber + "0000";
-        public string SubVersionNumber => VersionNumber + ".0";
         public string Username { get; set; } = Environment.UserName;
         public LanguageType Language { get; set; } = LanguageType.English_USA;
         public string SharedParametersFilename { get; set; } = "";
@@ -32,8 +29,6 @@ namespace Autodesk.Revit.ApplicationServices
         private readonly Application app;
         public ControlledApplication(Application app) { this.app = app; }
         public string VersionNumber => app.VersionNumber;
-        public string VersionName => app.VersionName;
-        public string VersionBuild => app.VersionBuild;
         public LanguageType Language => app.Language;
         public event EventHandler<Autodesk.Revit.DB.Events.DocumentOpenedEventArgs> DocumentOpened;
         public event EventHandler<Autodesk.Revit.DB.Events.DocumentChangedEventArgs> DocumentChanged;
@@ -51,8 +46,6 @@ namespace Autodesk.Revit.Creation
     {
         public CategorySet NewCategorySet() => new CategorySet();
         public InstanceBinding NewInstanceBinding(CategorySet categories) => new InstanceBinding(categories);
-        public TypeBinding NewTypeBinding(CategorySet categories) => new TypeBinding(categories);
-        public XYZ NewXYZ(double x, double y, double z) => new XYZ(x, y, z);
     }
 }
 
@@ -62,7 +55,6 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<Document> items = new List<Document>();
         public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public void Insert(Document d) { if (!items.Contains(d)) items.Add(d); }
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
@@ -93,7 +85,6 @@ namespace Autodesk.Revit.DB
         private readonly List<KeyValuePair<Definition, Binding>> map = new List<KeyValuePair<Definition, Binding>>();
         internal BindingMap(Document doc) { this.doc = doc; }
         public int Size => map.Count;
-        public bool IsEmpty => map.Count == 0;
         public bool Contains(Definition d) => map.Any(kv => kv.Key.Name == d.Name);
         public Binding get_Item(Definition d) => map.FirstOrDefault(kv => kv.Key.Name == d.Name).Value;
         public bool Insert(Definition d, Binding b) => Insert(d, b, new ForgeTypeId(""));
@@ -146,18 +137,15 @@ namespace Autodesk.Revit.DB.Events
     public partial class DocumentOpenedEventArgs : RevitAPIPostEventArgs { public Document Document { get; set; } }
     public partial class DocumentCreatedEventArgs : RevitAPIPostEventArgs { public Document Document { get; set; } }
     public partial class DocumentClosingEventArgs : RevitAPIPreEventArgs { public Document Document { get; set; } }
-    public partial class DocumentClosedEventArgs : RevitAPIPostEventArgs { public int DocumentId { get; set; } }
+    public partial class DocumentClosedEventArgs : RevitAPIPostEventArgs { }
     public partial class DocumentSavingEventArgs : RevitAPIPreEventArgs { public Document Document { get; set; } }
     public partial class DocumentSavingAsEventArgs : RevitAPIPreEventArgs { public Document Document { get; set; } public string PathName { get; set; } }
     public partial class DocumentSynchronizedWithCentralEventArgs : RevitAPIPostEventArgs { public Document Document { get; set; } }
-    public partial class ProgressChangedEventArgs : RevitAPIEventArgs { public string Caption { get; set; } public int Position { get; set; } public int UpperRange { get; set; } }
+    public partial class ProgressChangedEventArgs : RevitAPIEventArgs { public int Position { get; set; } }
     public partial class DocumentChangedEventArgs : RevitAPIPostEventArgs
     {
         private readonly Document doc;
         public DocumentChangedEventArgs(Document doc) { this.doc = doc; }
         public Document GetDocument() => doc;
-        public ICollection<ElementId> GetAddedElementIds() => new List<ElementId>();
-        public ICollection<ElementId> GetModifiedElementIds() => new List<ElementId>();
-        public ICollection<ElementId> GetDeletedElementIds() => new List<ElementId>();
     }
 }
