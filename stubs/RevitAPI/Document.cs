@@ -30,14 +30,12 @@ namespace Autodesk.Revit.DB
         public string PathName { get; set; } = "";
         public bool IsFamilyDocument { get; set; }
         public bool IsWorkshared { get; set; }
-        public bool IsLinked { get; set; }
         public bool IsReadOnly => false;
         public bool IsModified { get; private set; }
         public bool IsModifiable => undo != null;
         public bool IsValidObject => true;
         public View ActiveView { get; set; }
         public ProjectInfo ProjectInformation => elements.Values.OfType<ProjectInfo>().FirstOrDefault();
-        public string GetCloudModelPath() => PathName;
 
         internal IEnumerable<Element> AllElements => elements.Values.ToList();
         internal bool Contains(ElementId id) => id != null && elements.ContainsKey(id.Value);
@@ -98,13 +96,11 @@ namespace Autodesk.Revit.DB
         }
 
         public void Regenerate() => EnsureModifiable();
-        public void AutoJoinElements() { }
         public bool Save() { IsModified = false; return true; }
         public void SaveAs(string path) { PathName = path; Title = System.IO.Path.GetFileNameWithoutExtension(path); IsModified = false; }
         public bool Close(bool saveModified = true) => true;
         private FamilyManager familyManager;
         public FamilyManager FamilyManager => IsFamilyDocument ? familyManager ?? (familyManager = new FamilyManager()) : null;
-        public Units GetUnits() => new Units(UnitSystem.Metric);
         public void Dispose() { }
         public override int GetHashCode() => base.GetHashCode();
     }
@@ -134,10 +130,9 @@ namespace Autodesk.Revit.DB
     public partial class ProjectInfo : Element
     {
         public string Number { get => LookupParameter("Project Number")?.AsString() ?? ""; }
-        public string Address => LookupParameter("Project Address")?.AsString() ?? "";
     }
 
-    public enum TransactionStatus { Uninitialized = 0, Started = 1, RolledBack = 2, Committed = 3, Pending = 4, Error = 5, Proceed = 6 }
+    public enum TransactionStatus { Uninitialized = 0, Started = 1, RolledBack = 2, Committed = 3, Error = 5 }
 
     public partial class Transaction : IDisposable
     {
@@ -171,8 +166,6 @@ namespace Autodesk.Revit.DB
             return status = TransactionStatus.RolledBack;
         }
         public TransactionStatus GetStatus() => status;
-        public bool HasStarted() => status != TransactionStatus.Uninitialized;
-        public bool HasEnded() => status == TransactionStatus.Committed || status == TransactionStatus.RolledBack;
         public string GetName() => name;
         public void SetName(string n) => name = n;
         public bool IsValidObject => true;
@@ -181,41 +174,14 @@ namespace Autodesk.Revit.DB
         public void Dispose() { if (status == TransactionStatus.Started) RollBack(); }
     }
 
-    public partial class SubTransaction : IDisposable
-    {
-        public SubTransaction(Document document) { }
-        public TransactionStatus Start() => TransactionStatus.Started;
-        public TransactionStatus Commit() => TransactionStatus.Committed;
-        public TransactionStatus RollBack() => TransactionStatus.RolledBack;
-        public void Dispose() { }
-    }
-
-    public partial class TransactionGroup : IDisposable
-    {
-        private TransactionStatus status;
-        public TransactionGroup(Document document) { }
-        public TransactionGroup(Document document, string name) { }
-        public TransactionStatus Start() => status = TransactionStatus.Started;
-        public TransactionStatus Start(string name) => Start();
-        public TransactionStatus Assimilate() => status = TransactionStatus.Committed;
-        public TransactionStatus Commit() => status = TransactionStatus.Committed;
-        public TransactionStatus RollBack() => status = TransactionStatus.RolledBack;
-        public TransactionStatus GetStatus() => status;
-        public bool HasStarted() => status != TransactionStatus.Uninitialized;
-        public void Dispose() { }
-    }
-
     public partial class FailureHandlingOptions
     {
         public IFailuresPreprocessor Preprocessor { get; private set; }
         public FailureHandlingOptions SetFailuresPreprocessor(IFailuresPreprocessor p) { Preprocessor = p; return this; }
-        public FailureHandlingOptions SetClearAfterRollback(bool v) => this;
-        public FailureHandlingOptions SetForcedModalHandling(bool v) => this;
-        public FailureHandlingOptions SetDelayedMiniWarnings(bool v) => this;
     }
 
-    public enum FailureProcessingResult { Continue = 0, ProceedWithCommit = 1, WaitForUserInput = 2, ProceedWithRollBack = 3 }
-    public enum FailureSeverity { None = 0, Warning = 1, Error = 2, DocumentCorruption = 3 }
+    public enum FailureProcessingResult { Continue = 0, ProceedWithCommit = 1 }
+    public enum FailureSeverity { None = 0, Warning = 1, Error = 2 }
 
     public interface IFailuresPreprocessor
     {
@@ -226,16 +192,12 @@ namespace Autodesk.Revit.DB
     {
         public IList<FailureMessageAccessor> GetFailureMessages() => new List<FailureMessageAccessor>();
         public void DeleteWarning(FailureMessageAccessor m) { }
-        public void DeleteAllWarnings() { }
-        public void ResolveFailure(FailureMessageAccessor m) { }
         public Document GetDocument() => null;
     }
 
     public partial class FailureMessageAccessor
     {
         public FailureSeverity GetSeverity() => FailureSeverity.Warning;
-        public string GetDescriptionText() => "";
-        public bool HasResolutions() => false;
     }
 
     public partial class FilteredElementCollector : IEnumerable<Element>
@@ -268,22 +230,16 @@ namespace Autodesk.Revit.DB
 
         public FilteredElementCollector OfClass(Type type) => Where(type.IsInstanceOfType);
         public FilteredElementCollector OfCategory(BuiltInCategory category) => Where(e => e.Category != null && e.Category.Id.IntegerValue == (int)category);
-        public FilteredElementCollector OfCategoryId(ElementId id) => Where(e => e.Category != null && e.Category.Id == id);
         public FilteredElementCollector WhereElementIsElementType() => Where(e => e is ElementType);
         public FilteredElementCollector WhereElementIsNotElementType() => Where(e => !(e is ElementType));
-        public FilteredElementCollector WhereElementIsViewIndependent() => Where(e => !e.ViewSpecific);
         public FilteredElementCollector WherePasses(ElementFilter filter) => Where(filter.PassesFilter);
-        public FilteredElementCollector Excluding(ICollection<ElementId> ids) => Where(e => !ids.Contains(e.Id));
-        public FilteredElementCollector UnionWith(FilteredElementCollector other) { source = source.Union(other.source).ToList(); return this; }
         public FilteredElementCollector IntersectWith(FilteredElementCollector other) { source = source.Intersect(other.source).ToList(); return this; }
         public IList<Element> ToElements() => source.ToList();
         public ICollection<ElementId> ToElementIds() => source.Select(e => e.Id).ToList();
         public Element FirstElement() => source.FirstOrDefault();
         public ElementId FirstElementId() => source.FirstOrDefault()?.Id ?? ElementId.InvalidElementId;
-        public int GetElementCount() => source.Count();
         public IEnumerator<Element> GetEnumerator() => source.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-        public FilteredElementIterator GetElementIterator() => new FilteredElementIterator(source.ToList());
     }
 
     public partial class FilteredElementIterator
@@ -325,74 +281,10 @@ namespace Autodesk.Revit.DB
         public override bool PassesFilter(Element e) => (e.Category != null && categories.Contains(e.Category.Id.Value)) != Inverted;
     }
 
-    public partial class ElementClassFilter : ElementQuickFilter
-    {
-        private readonly Type type;
-        public ElementClassFilter(Type type, bool inverted = false) { this.type = type; Inverted = inverted; }
-        public override bool PassesFilter(Element e) => type.IsInstanceOfType(e) != Inverted;
-    }
-
-    public partial class ElementMulticlassFilter : ElementQuickFilter
-    {
-        private readonly IList<Type> types;
-        public ElementMulticlassFilter(IList<Type> types, bool inverted = false) { this.types = types; Inverted = inverted; }
-        public override bool PassesFilter(Element e) => types.Any(t => t.IsInstanceOfType(e)) != Inverted;
-    }
-
     public partial class ElementIsElementTypeFilter : ElementQuickFilter
     {
         public ElementIsElementTypeFilter(bool inverted = false) { Inverted = inverted; }
         public override bool PassesFilter(Element e) => (e is ElementType) != Inverted;
-    }
-
-    public partial class ElementLevelFilter : ElementQuickFilter
-    {
-        private readonly ElementId level;
-        public ElementLevelFilter(ElementId level, bool inverted = false) { this.level = level; Inverted = inverted; }
-        public override bool PassesFilter(Element e) => (e.LevelId == level) != Inverted;
-    }
-
-    public partial class ElementOwnerViewFilter : ElementQuickFilter
-    {
-        private readonly ElementId view;
-        public ElementOwnerViewFilter(ElementId view, bool inverted = false) { this.view = view; Inverted = inverted; }
-        public override bool PassesFilter(Element e) => (e.OwnerViewId == view) != Inverted;
-    }
-
-    public partial class ExclusionFilter : ElementQuickFilter
-    {
-        private readonly ICollection<ElementId> ids;
-        public ExclusionFilter(ICollection<ElementId> ids) { this.ids = ids; }
-        public override bool PassesFilter(Element e) => !ids.Contains(e.Id);
-    }
-
-    public partial class BoundingBoxIntersectsFilter : ElementQuickFilter
-    {
-        private readonly Outline outline;
-        public BoundingBoxIntersectsFilter(Outline outline, bool inverted = false) { this.outline = outline; Inverted = inverted; }
-        public override bool PassesFilter(Element e)
-        {
-            var b = e.get_BoundingBox(null);
-            return (b != null && outline.Intersects(new Outline(b.Min, b.Max), 0)) != Inverted;
-        }
-    }
-
-    public partial class BoundingBoxIsInsideFilter : ElementQuickFilter
-    {
-        private readonly Outline outline;
-        public BoundingBoxIsInsideFilter(Outline outline, bool inverted = false) { this.outline = outline; Inverted = inverted; }
-        public override bool PassesFilter(Element e)
-        {
-            var b = e.get_BoundingBox(null);
-            return (b != null && outline.Contains(b.Min, 0) && outline.Contains(b.Max, 0)) != Inverted;
-        }
-    }
-
-    public partial class FamilyInstanceFilter : ElementQuickFilter
-    {
-        private readonly ElementId symbol;
-        public FamilyInstanceFilter(Document document, ElementId familySymbolId) { symbol = familySymbolId; }
-        public override bool PassesFilter(Element e) => e is FamilyInstance && e.GetTypeId() == symbol;
     }
 
     public partial class LogicalOrFilter : ElementLogicalFilter
