@@ -94,7 +94,6 @@ namespace Autodesk.Revit.DB
         public bool Set(double v) => Store(StorageType.Double, v);
         public bool Set(int v) => Store(StorageType.Integer, v);
         public bool Set(ElementId v) => Store(StorageType.ElementId, v);
-        public bool SetValueString(string v) => StorageType == StorageType.Double && double.TryParse(v, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var d) && Set(d);
 
         private bool Store(StorageType type, object v)
         {
@@ -116,7 +115,6 @@ namespace Autodesk.Revit.DB
         private readonly List<Parameter> items;
         public ParameterSet(IEnumerable<Parameter> items) { this.items = items.ToList(); }
         public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public IEnumerator GetEnumerator() => items.GetEnumerator();
         public ParameterSetIterator ForwardIterator() => new ParameterSetIterator(items);
     }
@@ -130,7 +128,7 @@ namespace Autodesk.Revit.DB
         public void Reset() => i = -1;
     }
 
-    public enum CategoryType { Invalid = 0, Model = 1, Annotation = 2, Internal = 3, AnalyticalModel = 4 }
+    public enum CategoryType { Invalid = 0, Model = 1, Annotation = 2 }
 
     public partial class Category
     {
@@ -149,22 +147,16 @@ namespace Autodesk.Revit.DB
         public CategoryNameMap SubCategories { get; } = new CategoryNameMap();
         public CategoryType CategoryType { get; }
         public bool AllowsBoundParameters => CategoryType == CategoryType.Model;
-        public bool CanAddSubcategory => CategoryType == CategoryType.Model;
-        public bool IsTagCategory => Name.EndsWith("Tags");
-        public bool IsCuttable => false;
-        public bool HasMaterialQuantities => CategoryType == CategoryType.Model;
         public Color LineColor { get; set; } = new Color(0, 0, 0);
         public Material Material { get; set; }
         public static Category GetCategory(Document doc, BuiltInCategory bic) => doc.Settings.Categories.get_Item(bic);
         public static Category GetCategory(Document doc, ElementId id) => doc.Settings.Categories.Cast<Category>().FirstOrDefault(c => c.Id == id);
-        public bool get_Visible(View view) => view?.GetCategoryHidden(Id) != true;
     }
 
     public partial class CategoryNameMap : IEnumerable
     {
         private readonly Dictionary<string, Category> map = new Dictionary<string, Category>();
         public int Size => map.Count;
-        public bool IsEmpty => map.Count == 0;
         public bool Contains(string name) => map.ContainsKey(name);
         public Category get_Item(string name) => map.TryGetValue(name, out var c) ? c : null;
         public void Insert(string name, Category c) => map[name] = c;
@@ -180,7 +172,6 @@ namespace Autodesk.Revit.DB
                 if (b != BuiltInCategory.INVALID) map[b] = new Category(b);
         }
         public int Size => map.Count;
-        public bool IsEmpty => map.Count == 0;
         public Category get_Item(BuiltInCategory bic) => map.TryGetValue(bic, out var c) ? c : null;
         public Category get_Item(string name) => map.Values.FirstOrDefault(c => c.Name == name);
         public Category NewSubcategory(Category parent, string name)
@@ -196,10 +187,8 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<Category> items = new List<Category>();
         public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public bool Insert(Category c) { if (items.Contains(c)) return false; items.Add(c); return true; }
         public bool Contains(Category c) => items.Contains(c);
-        public bool Erase(Category c) => items.Remove(c);
         public void Clear() => items.Clear();
         public IEnumerator GetEnumerator() => items.GetEnumerator();
         public CategorySetIterator ForwardIterator() => new CategorySetIterator(items);
@@ -220,7 +209,6 @@ namespace Autodesk.Revit.DB
         public byte Green { get; set; }
         public byte Blue { get; set; }
         public bool IsValid => true;
-        public static Color InvalidColorValue => new Color(0, 0, 0);
     }
 
     public partial class Element : IDisposable
@@ -272,16 +260,12 @@ namespace Autodesk.Revit.DB
         public ElementId OwnerViewId { get; set; } = ElementId.InvalidElementId;
         public bool ViewSpecific => OwnerViewId != ElementId.InvalidElementId;
         public ElementId GroupId { get; set; } = ElementId.InvalidElementId;
-        public ElementId AssemblyInstanceId { get; set; } = ElementId.InvalidElementId;
-        public bool Pinned { get; set; }
         public bool IsValidObject => Document != null && Document.Contains(Id);
         public Location Location
         {
             get => location;
             set { location = value; if (value != null) value.Owner = this; }
         }
-        public DesignOption DesignOption => null;
-        public WorksetId WorksetId => WorksetId.InvalidWorksetId;
         public ParameterSet Parameters => new ParameterSet(parameters);
         public IList<Parameter> GetOrderedParameters() => parameters.ToList();
         public Parameter LookupParameter(string name) => parameters.FirstOrDefault(p => p.Definition.Name == name);
@@ -319,7 +303,6 @@ namespace Autodesk.Revit.DB
             var old = typeId; typeId = id; Document?.RecordUndo(() => typeId = old);
             return id;
         }
-        public bool CanHaveTypeAssigned() => !(this is ElementType);
         public virtual BoundingBoxXYZ get_BoundingBox(View view)
         {
             if (Location is LocationPoint lp) return new BoundingBoxXYZ { Min = lp.Point, Max = lp.Point };
@@ -338,20 +321,10 @@ namespace Autodesk.Revit.DB
         public bool IsHidden(View view) => view != null && view.HiddenElementIds.Contains(Id);
         public ICollection<ElementId> GetDependentElements(ElementFilter filter) =>
             Document.AllElements.Where(e => e.HostId == Id && (filter == null || filter.PassesFilter(e))).Select(e => e.Id).ToList();
-        public ICollection<ElementId> GetMaterialIds(bool returnPaintMaterials) => new List<ElementId>();
         public ElementId HostId { get; set; } = ElementId.InvalidElementId;
         public void Dispose() { }
         public override string ToString() => GetType().FullName;
     }
-
-    public partial class WorksetId
-    {
-        public WorksetId(int id) { IntegerValue = id; }
-        public int IntegerValue { get; }
-        public static WorksetId InvalidWorksetId => new WorksetId(-1);
-    }
-
-    public partial class DesignOption : Element { }
 
     public abstract partial class Location : APIObject
     {
@@ -397,14 +370,12 @@ namespace Autodesk.Revit.DB
             Curve = curve.CreateTransformed(Transform.CreateRotationAtPoint(axis.Direction, angle, axis.Origin));
             return true;
         }
-        public ElementArray get_ElementsAtJoin(int end) => new ElementArray();
     }
 
     public partial class ElementArray : IEnumerable
     {
         private readonly List<Element> items = new List<Element>();
         public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public void Append(Element e) => items.Add(e);
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
@@ -413,10 +384,8 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<Element> items = new List<Element>();
         public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public bool Insert(Element e) { if (items.Contains(e)) return false; items.Add(e); return true; }
         public bool Contains(Element e) => items.Contains(e);
-        public bool Erase(Element e) => items.Remove(e);
         public void Clear() => items.Clear();
         public IEnumerator GetEnumerator() => items.GetEnumerator();
         public ElementSetIterator ForwardIterator() => new ElementSetIterator(items);
@@ -433,7 +402,6 @@ namespace Autodesk.Revit.DB
     public partial class ElementType : Element
     {
         public string FamilyName { get; set; } = "";
-        public bool CanBeDeleted => true;
         public virtual ElementType Duplicate(string name)
         {
             Document.EnsureModifiable();
@@ -450,7 +418,6 @@ namespace Autodesk.Revit.DB
     {
         public Color Color { get; set; } = new Color(128, 128, 128);
         public int Transparency { get; set; }
-        public string MaterialClass { get; set; } = "";
         public static ElementId Create(Document doc, string name)
         {
             doc.EnsureModifiable();
