@@ -25,7 +25,7 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public enum WallKind { Unknown = -1, Basic = 0, Curtain = 1, Stacked = 2 }
+    public enum WallKind { Unknown = -1, Basic = 0, Curtain = 1 }
 
     public partial class WallType : HostObjAttributes
     {
@@ -50,14 +50,11 @@ namespace Autodesk.Revit.DB
             Document.AllElements.Where(e => e.HostId == Id).Select(e => e.Id).ToList();
     }
 
-    public enum WallLocationLine { WallCenterline = 0, CoreCenterline = 1, FinishFaceExterior = 2, FinishFaceInterior = 3, CoreExterior = 4, CoreInterior = 5 }
-
     public partial class Wall : HostObject
     {
         public WallType WallType { get => Document?.GetElement(GetTypeId()) as WallType; set => ChangeTypeId(value.Id); }
         public double Width => WallType?.Width ?? 0;
         public bool Flipped { get; private set; }
-        public void Flip() { Document.EnsureModifiable(); Flipped = !Flipped; }
         public bool StructuralUsage { get; set; }
         public XYZ Orientation
         {
@@ -70,7 +67,6 @@ namespace Autodesk.Revit.DB
                 return Flipped ? -o : o;
             }
         }
-        public CurtainGrid CurtainGrid => null;
 
         public static Wall Create(Document doc, Curve curve, ElementId levelId, bool structural)
         {
@@ -95,15 +91,11 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public partial class CurtainGrid : APIObject { }
-
     public partial class Family : Element
     {
         public ISet<ElementId> GetFamilySymbolIds() =>
             new HashSet<ElementId>(Document.AllElements.OfType<FamilySymbol>().Where(s => s.FamilyId == Id).Select(s => s.Id));
         public Category FamilyCategory => Category;
-        public bool IsEditable => true;
-        public bool IsInPlace => false;
     }
 
     public partial class FamilySymbol : ElementType
@@ -120,14 +112,8 @@ namespace Autodesk.Revit.DB
         public Element Host => Document?.GetElement(HostId);
         public bool HandFlipped { get; set; }
         public bool FacingFlipped { get; set; }
-        public bool Mirrored => false;
         public XYZ FacingOrientation { get; set; } = XYZ.BasisY;
-        public XYZ HandOrientation { get; set; } = XYZ.BasisX;
-        public Element SuperComponent => null;
         public Autodesk.Revit.DB.Structure.StructuralType StructuralType { get; set; }
-        public ICollection<ElementId> GetSubComponentIds() => new List<ElementId>();
-        public bool flipHand() { HandFlipped = !HandFlipped; return true; }
-        public bool flipFacing() { FacingFlipped = !FacingFlipped; return true; }
     }
 
     public partial class Instance : Element
@@ -138,15 +124,10 @@ namespace Autodesk.Revit.DB
 
     public partial class ImportInstance : Instance
     {
-        public bool IsLinked { get; set; } = true;
     }
-
-    public partial class CADLinkType : ElementType { }
 
     public partial class RevitLinkType : ElementType
     {
-        public bool IsNestedLink => false;
-        public static bool IsLoaded(Document doc, ElementId typeId) => doc.GetElement(typeId) is RevitLinkType;
     }
 
     public partial class RevitLinkInstance : Instance
@@ -156,10 +137,9 @@ namespace Autodesk.Revit.DB
 
     public enum ViewType
     {
-        Undefined = 0, FloorPlan = 1, CeilingPlan = 2, Elevation = 3, ThreeD = 4, Schedule = 5, DrawingSheet = 6,
-        ProjectBrowser = 7, Report = 8, DraftingView = 10, Legend = 11, SystemBrowser = 12, EngineeringPlan = 115,
-        AreaPlan = 116, Section = 117, Detail = 118, CostReport = 119, LoadsReport = 120, PresureLossReport = 121,
-        ColumnSchedule = 122, PanelSchedule = 123, Walkthrough = 124, Rendering = 125, Internal = 214
+        Undefined = 0, FloorPlan = 1, Elevation = 3, ThreeD = 4, Schedule = 5,
+        Report = 8, Legend = 11,
+        Section = 117, Detail = 118,
     }
 
     public partial class View : Element
@@ -171,45 +151,18 @@ namespace Autodesk.Revit.DB
         public bool IsTemplate { get; set; }
         public int Scale { get; set; } = 100;
         public SketchPlane SketchPlane { get; set; }
-        public Level GenLevel => Document?.GetElement(LevelId) as Level;
-        public ElementId ViewTemplateId { get; set; } = ElementId.InvalidElementId;
         public XYZ ViewDirection { get; set; } = new XYZ(0, 0, -1);
-        public XYZ UpDirection { get; set; } = XYZ.BasisY;
-        public XYZ RightDirection { get; set; } = XYZ.BasisX;
         public XYZ Origin { get; set; } = XYZ.Zero;
-        public bool CanBePrinted => !IsTemplate;
         public BoundingBoxXYZ CropBox { get; set; } = new BoundingBoxXYZ();
-        public bool CropBoxActive { get; set; }
-        public void HideElements(ICollection<ElementId> ids) { Document.EnsureModifiable(); foreach (var i in ids) HiddenElementIds.Add(i); }
-        public void UnhideElements(ICollection<ElementId> ids) { Document.EnsureModifiable(); foreach (var i in ids) HiddenElementIds.Remove(i); }
         public bool GetCategoryHidden(ElementId categoryId) => hiddenCategories.Contains(categoryId);
-        public void SetCategoryHidden(ElementId categoryId, bool hide)
-        {
-            Document.EnsureModifiable();
-            if (hide) hiddenCategories.Add(categoryId); else hiddenCategories.Remove(categoryId);
-        }
         public ICollection<ElementId> GetFilters() => filters.ToList();
         public void AddFilter(ElementId id) { Document.EnsureModifiable(); if (!filters.Contains(id)) filters.Add(id); }
-        public void RemoveFilter(ElementId id) { Document.EnsureModifiable(); filters.Remove(id); }
-        public bool IsFilterApplied(ElementId id) => filters.Contains(id);
-        public bool GetFilterVisibility(ElementId id) => true;
-        public void SetFilterVisibility(ElementId id, bool visible) { }
-        public OverrideGraphicSettings GetFilterOverrides(ElementId id) => new OverrideGraphicSettings();
         public void SetFilterOverrides(ElementId id, OverrideGraphicSettings s) { Document.EnsureModifiable(); }
-        public void SetElementOverrides(ElementId id, OverrideGraphicSettings s) { Document.EnsureModifiable(); }
-        public OverrideGraphicSettings GetElementOverrides(ElementId id) => new OverrideGraphicSettings();
     }
 
     public partial class OverrideGraphicSettings
     {
         public Color ProjectionLineColor { get; private set; }
-        public OverrideGraphicSettings SetProjectionLineColor(Color c) { ProjectionLineColor = c; return this; }
-        public OverrideGraphicSettings SetSurfaceForegroundPatternColor(Color c) => this;
-        public OverrideGraphicSettings SetSurfaceForegroundPatternId(ElementId id) => this;
-        public OverrideGraphicSettings SetCutForegroundPatternColor(Color c) => this;
-        public OverrideGraphicSettings SetCutForegroundPatternId(ElementId id) => this;
-        public OverrideGraphicSettings SetHalftone(bool h) => this;
-        public OverrideGraphicSettings SetSurfaceTransparency(int t) => this;
     }
 
     public partial class ViewPlan : View { }
@@ -218,18 +171,8 @@ namespace Autodesk.Revit.DB
 
     public partial class View3D : View
     {
-        public bool IsPerspective { get; set; }
         public bool IsSectionBoxActive { get; set; }
         private BoundingBoxXYZ sectionBox = new BoundingBoxXYZ();
-        public BoundingBoxXYZ GetSectionBox() => sectionBox;
-        public void SetSectionBox(BoundingBoxXYZ box) { Document.EnsureModifiable(); sectionBox = box; IsSectionBoxActive = true; }
-        public static View3D CreateIsometric(Document doc, ElementId viewFamilyTypeId)
-        {
-            doc.EnsureModifiable();
-            var v = new View3D { ViewType = ViewType.ThreeD, Category = Category.GetCategory(doc, BuiltInCategory.OST_Views) };
-            doc.AddElement(v); v.Name = "{3D}";
-            return v;
-        }
     }
 
     public partial class ViewSheet : View
@@ -239,7 +182,6 @@ namespace Autodesk.Revit.DB
             get => LookupParameter("Sheet Number")?.AsString() ?? "";
             set => (LookupParameter("Sheet Number") ?? AddParameter("Sheet Number", StorageType.String, "")).Set(value);
         }
-        public bool IsPlaceholder { get; set; }
         public ISet<ElementId> GetAllPlacedViews() =>
             new HashSet<ElementId>(Document.AllElements.OfType<Viewport>().Where(v => v.SheetId == Id).Select(v => v.ViewId));
     }
@@ -249,10 +191,8 @@ namespace Autodesk.Revit.DB
     public partial class ViewSchedule : TableView
     {
         public bool IsTitleblockRevisionSchedule { get; set; }
-        public bool IsInternalKeynoteSchedule { get; set; }
         private ScheduleDefinition definition;
         public ScheduleDefinition Definition => definition ?? (definition = new ScheduleDefinition { Owner = this });
-        public bool KeyScheduleParameterName => false;
     }
 
     public partial class ScheduleDefinition
@@ -269,17 +209,12 @@ namespace Autodesk.Revit.DB
 
     public partial class ReferencePlane : Element
     {
-        public XYZ BubbleEnd { get; set; } = XYZ.Zero;
-        public XYZ FreeEnd { get; set; } = XYZ.BasisX;
         public XYZ Normal { get; set; } = XYZ.BasisY;
     }
 
     public partial class Revision : Element
     {
         public string Description { get; set; } = "";
-        public int SequenceNumber { get; set; }
-        public static IList<ElementId> GetAllRevisionIds(Document doc) =>
-            new FilteredElementCollector(doc).OfClass(typeof(Revision)).ToElementIds().ToList();
     }
 
     public partial class SketchPlane : Element
@@ -314,17 +249,13 @@ namespace Autodesk.Revit.DB
 
     public partial class ModelCurve : CurveElement { }
     public partial class DetailCurve : CurveElement { }
-    public partial class ModelLine : ModelCurve { }
-    public partial class DetailLine : DetailCurve { }
 
     public partial class GraphicsStyle : Element
     {
-        public Category GraphicsStyleCategory => Category;
     }
 
     public partial class Group : Element
     {
-        public IList<ElementId> GetMemberIds() => Document.AllElements.Where(e => e.GroupId == Id).Select(e => e.Id).ToList();
         public GroupType GroupType => Document.GetElement(GetTypeId()) as GroupType;
     }
 
@@ -335,16 +266,14 @@ namespace Autodesk.Revit.DB
         public ViewFamily ViewFamily { get; set; }
     }
 
-    public enum ViewFamily { Invalid = 0, ThreeDimensional = 102, FloorPlan = 109, CeilingPlan = 110, Section = 113, Elevation = 114, Schedule = 117, Sheet = 120, Drafting = 108 }
+    public enum ViewFamily { Invalid = 0, FloorPlan = 109, Section = 113, Elevation = 114, Schedule = 117, Sheet = 120, Drafting = 108 }
 
     public partial class Reference
     {
         public Reference(Element element) { ElementId = element.Id; }
         public ElementId ElementId { get; }
-        public ElementId LinkedElementId => ElementId.InvalidElementId;
         public XYZ GlobalPoint { get; set; }
         public UV UVPoint { get; set; }
-        public string ConvertToStableRepresentation(Document doc) => doc.GetElement(ElementId)?.UniqueId ?? "";
     }
 }
 
@@ -367,15 +296,6 @@ namespace Autodesk.Revit.Creation
             return m;
         }
 
-        public DetailCurve NewDetailCurve(View view, Curve curve)
-        {
-            doc.EnsureModifiable();
-            var m = new DetailCurve { Location = new LocationCurve(curve), OwnerViewId = view.Id, Category = Category.GetCategory(doc, BuiltInCategory.OST_Lines) };
-            doc.AddElement(m);
-            m.Name = "Detail Lines";
-            return m;
-        }
-
         public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, Element host, StructuralType structuralType)
         {
             doc.EnsureModifiable();
@@ -395,21 +315,12 @@ namespace Autodesk.Revit.Creation
 
         public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, StructuralType structuralType) =>
             NewFamilyInstance(location, symbol, (Element)null, structuralType);
-
-        public Group NewGroup(ICollection<ElementId> ids)
-        {
-            doc.EnsureModifiable();
-            var g = new Group();
-            doc.AddElement(g);
-            foreach (var id in ids) doc.GetElement(id).GroupId = g.Id;
-            return g;
-        }
     }
 }
 
 namespace Autodesk.Revit.DB.Structure
 {
-    public enum StructuralType { NonStructural = 0, Beam = 1, Brace = 2, Column = 3, Footing = 4, UnknownFraming = 5 }
+    public enum StructuralType { NonStructural = 0, Beam = 1, Column = 3 }
 }
 
 namespace Autodesk.Revit.DB
