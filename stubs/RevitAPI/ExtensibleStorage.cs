@@ -21,11 +21,7 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
         public AccessLevel WriteAccessLevel { get; internal set; } = AccessLevel.Public;
         public bool IsValidObject => registry.ContainsKey(GUID) && registry[GUID] == this;
         public static Schema Lookup(Guid guid) => registry.TryGetValue(guid, out var s) ? s : null;
-        public static IList<Schema> ListSchemas() => registry.Values.ToList();
         public Field GetField(string name) => fields.FirstOrDefault(f => f.FieldName == name);
-        public IList<Field> ListFields() => fields.ToList();
-        public bool ReadAccessGranted() => true;
-        public bool WriteAccessGranted() => true;
         internal static void Register(Schema s)
         {
             if (registry.ContainsKey(s.GUID)) throw new Autodesk.Revit.Exceptions.InvalidOperationException("A schema with this GUID already exists.");
@@ -68,7 +64,6 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
         internal FieldBuilder(Field f) { field = f; }
         public FieldBuilder SetDocumentation(string d) { field.Documentation = d; return this; }
         public FieldBuilder SetUnitType(UnitType u) => this;
-        public FieldBuilder SetSpec(ForgeTypeId spec) => this;
     }
 
     public partial class Field
@@ -137,14 +132,6 @@ namespace Autodesk.Revit.DB
             entities[guid] = entity.Copy();
             lock (withEntities) withEntities.Add(new WeakReference<Element>(this));
             Document?.RecordUndo(() => { if (old == null) entities.Remove(guid); else entities[guid] = old; });
-        }
-        public bool DeleteEntity(Schema schema)
-        {
-            Document?.EnsureModifiable();
-            if (!entities.TryGetValue(schema.GUID, out var old)) return false;
-            entities.Remove(schema.GUID);
-            Document?.RecordUndo(() => entities[schema.GUID] = old);
-            return true;
         }
         public IList<Guid> GetEntitySchemaGuids() => entities.Keys.ToList();
 
