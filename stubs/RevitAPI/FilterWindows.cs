@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public enum TemporaryViewMode { TemporaryHideIsolate = 1, RevealHiddenElements = 2, RevealConstraints = 3, WorksharingDisplay = 4, TemporaryViewProperties = 5 }
+    public enum TemporaryViewMode { TemporaryHideIsolate = 1, TemporaryViewProperties = 5 }
 
     // A view's temporary mode: the elements isolated in it and the template whose properties it shows.
     public partial class View
@@ -44,7 +44,7 @@ namespace Autodesk.Revit.DB
 
 namespace Autodesk.Revit.DB
 {
-    public enum ElementReferenceType { REFERENCE_TYPE_NONE = 0, REFERENCE_TYPE_LINEAR = 1, REFERENCE_TYPE_SURFACE = 2, REFERENCE_TYPE_FOREIGN = 3, REFERENCE_TYPE_INSTANCE = 4, REFERENCE_TYPE_CUT_EDGE = 5, REFERENCE_TYPE_MESH = 6 }
+    public enum ElementReferenceType { REFERENCE_TYPE_NONE = 0 }
 
     // The picks are of whole elements.
     public partial class Reference
