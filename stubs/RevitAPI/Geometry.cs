@@ -21,13 +21,9 @@ namespace Autodesk.Revit.DB
         public static XYZ BasisZ => new XYZ(0, 0, 1);
         public bool IsZeroLength() => GetLength() < 1e-9;
         public double GetLength() => Math.Sqrt(X * X + Y * Y + Z * Z);
-        public bool IsUnitLength() => Math.Abs(GetLength() - 1) < 1e-9;
         public XYZ Normalize() { var l = GetLength(); return l < 1e-12 ? new XYZ(0, 0, 0) : this / l; }
         public XYZ Add(XYZ o) => this + o;
-        public XYZ Subtract(XYZ o) => this - o;
         public XYZ Multiply(double d) => this * d;
-        public XYZ Divide(double d) => this / d;
-        public XYZ Negate() => -this;
         public double DotProduct(XYZ o) => X * o.X + Y * o.Y + Z * o.Z;
         public XYZ CrossProduct(XYZ o) => new XYZ(Y * o.Z - Z * o.Y, Z * o.X - X * o.Z, X * o.Y - Y * o.X);
         public double TripleProduct(XYZ b, XYZ c) => DotProduct(b.CrossProduct(c));
@@ -39,12 +35,6 @@ namespace Autodesk.Revit.DB
             var d = GetLength() * o.GetLength();
             if (d < 1e-12) return 0;
             return Math.Acos(Math.Max(-1, Math.Min(1, DotProduct(o) / d)));
-        }
-        public double AngleOnPlaneTo(XYZ right, XYZ normal)
-        {
-            var a = Math.Atan2(normal.DotProduct(CrossProduct(right)), DotProduct(right));
-            a = -a;
-            return a < 0 ? a + 2 * Math.PI : a;
         }
         public static XYZ operator +(XYZ a, XYZ b) => new XYZ(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
         public static XYZ operator -(XYZ a, XYZ b) => new XYZ(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
@@ -80,25 +70,14 @@ namespace Autodesk.Revit.DB
         public XYZ BasisY { get; set; } = XYZ.BasisY;
         public XYZ BasisZ { get; set; } = XYZ.BasisZ;
         public static Transform Identity => new Transform();
-        public bool IsIdentity => Origin.IsZeroLength() && BasisX.IsAlmostEqualTo(XYZ.BasisX) && BasisY.IsAlmostEqualTo(XYZ.BasisY) && BasisZ.IsAlmostEqualTo(XYZ.BasisZ);
-        public bool IsTranslation => BasisX.IsAlmostEqualTo(XYZ.BasisX) && BasisY.IsAlmostEqualTo(XYZ.BasisY) && BasisZ.IsAlmostEqualTo(XYZ.BasisZ);
         public double Scale => BasisX.GetLength();
         public static Transform CreateTranslation(XYZ v) => new Transform { Origin = v };
-        public static Transform CreateRotation(XYZ axis, double angle) => CreateRotationAtPoint(axis, angle, XYZ.Zero);
         public static Transform CreateRotationAtPoint(XYZ axis, double angle, XYZ origin)
         {
             var a = axis.Normalize();
             XYZ Rot(XYZ v) => v * Math.Cos(angle) + a.CrossProduct(v) * Math.Sin(angle) + a * (a.DotProduct(v) * (1 - Math.Cos(angle)));
             var t = new Transform { BasisX = Rot(XYZ.BasisX), BasisY = Rot(XYZ.BasisY), BasisZ = Rot(XYZ.BasisZ) };
             t.Origin = origin - t.OfVector(origin);
-            return t;
-        }
-        public static Transform CreateReflection(Plane plane)
-        {
-            var n = plane.Normal.Normalize();
-            XYZ Ref(XYZ v) => v - n * (2 * v.DotProduct(n));
-            var t = new Transform { BasisX = Ref(XYZ.BasisX), BasisY = Ref(XYZ.BasisY), BasisZ = Ref(XYZ.BasisZ) };
-            t.Origin = n * (2 * plane.Origin.DotProduct(n));
             return t;
         }
         public XYZ OfVector(XYZ v) => BasisX * v.X + BasisY * v.Y + BasisZ * v.Z;
@@ -147,8 +126,6 @@ namespace Autodesk.Revit.DB
             var x = Math.Abs(n.Z) > 0.9 ? XYZ.BasisX : XYZ.BasisZ.CrossProduct(n).Normalize();
             return new Plane { Origin = origin, Normal = n, XVec = x, YVec = n.CrossProduct(x) };
         }
-        public static Plane CreateByOriginAndBasis(XYZ origin, XYZ basisX, XYZ basisY) =>
-            new Plane { Origin = origin, XVec = basisX.Normalize(), YVec = basisY.Normalize(), Normal = basisX.CrossProduct(basisY).Normalize() };
         public static Plane CreateByThreePoints(XYZ a, XYZ b, XYZ c) => CreateByNormalAndOrigin((b - a).CrossProduct(c - a), a);
         public void Project(XYZ point, out UV uv, out double distance)
         {
@@ -171,7 +148,7 @@ namespace Autodesk.Revit.DB
         public int Id { get; set; }
     }
 
-    public enum SetComparisonResult { Disjoint = 4, Overlap = 8, Subset = 16, Superset = 32, Equal = 64 }
+    public enum SetComparisonResult { Disjoint = 4, Overlap = 8, Equal = 64 }
 
     public abstract partial class Curve : GeometryObject
     {
@@ -192,12 +169,7 @@ namespace Autodesk.Revit.DB
             return CreateTransformed(Transform.CreateTranslation(side));
         }
         public abstract IList<XYZ> Tessellate();
-        public XYZ ComputeDerivatives(double p, bool n) => (GetEndPoint(1) - GetEndPoint(0));
         public Curve Clone() => CreateTransformed(Transform.Identity);
-        public void MakeBound(double start, double end) { }
-        public void MakeUnbound() { IsBound = false; }
-        public double GetEndParameter(int index) => index == 0 ? 0 : Length;
-        public XYZ GetEndPointReference(int index) => GetEndPoint(index);
         public double Distance(XYZ point) => Project(point)?.Distance ?? double.MaxValue;
         public IntersectionResult Project(XYZ point)
         {
@@ -242,7 +214,6 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<IntersectionResult> items = new List<IntersectionResult>();
         public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public void Append(IntersectionResult r) => items.Add(r);
         public IntersectionResult get_Item(int i) => items[i];
         public IEnumerator GetEnumerator() => items.GetEnumerator();
@@ -256,7 +227,6 @@ namespace Autodesk.Revit.DB
             if (a.DistanceTo(b) < 1e-9) throw new Autodesk.Revit.Exceptions.ArgumentException("Curve length is too small.");
             return new Line { p0 = a, p1 = b };
         }
-        public static Line CreateUnbound(XYZ origin, XYZ direction) => new Line { p0 = origin, p1 = origin + direction, IsBound = false };
         public XYZ Origin => p0;
         public XYZ Direction => (p1 - p0).Normalize();
         public override double Length => p0.DistanceTo(p1);
@@ -306,15 +276,10 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<Curve> curves = new List<Curve>();
         public static CurveLoop Create(IList<Curve> curves) { var l = new CurveLoop(); l.curves.AddRange(curves); return l; }
-        public static CurveLoop CreateViaCopy(CurveLoop other) => Create(other.curves.ToList());
-        public static CurveLoop CreateViaTransform(CurveLoop other, Transform t) => Create(other.curves.Select(c => c.CreateTransformed(t)).ToList());
         public void Append(Curve c) => curves.Add(c);
-        public int NumberOfCurves() => curves.Count;
         public double GetExactLength() => curves.Sum(c => c.Length);
         public bool IsOpen() => curves.Count == 0 || !curves[0].GetEndPoint(0).IsAlmostEqualTo(curves[curves.Count - 1].GetEndPoint(1));
         public void Transform(Transform t) { for (int i = 0; i < curves.Count; i++) curves[i] = curves[i].CreateTransformed(t); }
-        public void Flip() { curves.Reverse(); for (int i = 0; i < curves.Count; i++) curves[i] = curves[i].CreateReversed(); }
-        public IEnumerator<Curve> GetCurveLoopIterator() => curves.GetEnumerator();
         public IEnumerator<Curve> GetEnumerator() => curves.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => curves.GetEnumerator();
     }
@@ -323,18 +288,8 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<Curve> items = new List<Curve>();
         public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public void Append(Curve c) => items.Add(c);
         public Curve get_Item(int i) => items[i];
-        public IEnumerator GetEnumerator() => items.GetEnumerator();
-    }
-
-    public partial class CurveArrArray : IEnumerable
-    {
-        private readonly List<CurveArray> items = new List<CurveArray>();
-        public int Size => items.Count;
-        public void Append(CurveArray c) => items.Add(c);
-        public CurveArray get_Item(int i) => items[i];
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
@@ -344,12 +299,6 @@ namespace Autodesk.Revit.DB
         public XYZ Max { get; set; } = XYZ.Zero;
         public Transform Transform { get; set; } = Transform.Identity;
         public bool Enabled { get; set; } = true;
-        public bool get_MinEnabled(int dim) => true;
-        public bool get_MaxEnabled(int dim) => true;
-        public void set_MinEnabled(int dim, bool v) { }
-        public void set_MaxEnabled(int dim, bool v) { }
-        public XYZ get_Bounds(int i) => i == 0 ? Min : Max;
-        public void set_Bounds(int i, XYZ v) { if (i == 0) Min = v; else Max = v; }
     }
 
     public partial class Outline : APIObject
@@ -357,7 +306,6 @@ namespace Autodesk.Revit.DB
         public Outline(XYZ min, XYZ max) { MinimumPoint = min; MaximumPoint = max; }
         public XYZ MinimumPoint { get; set; }
         public XYZ MaximumPoint { get; set; }
-        public bool IsEmpty => MinimumPoint.X > MaximumPoint.X || MinimumPoint.Y > MaximumPoint.Y || MinimumPoint.Z > MaximumPoint.Z;
         public bool Contains(XYZ p, double tolerance) =>
             p.X >= MinimumPoint.X - tolerance && p.Y >= MinimumPoint.Y - tolerance && p.Z >= MinimumPoint.Z - tolerance &&
             p.X <= MaximumPoint.X + tolerance && p.Y <= MaximumPoint.Y + tolerance && p.Z <= MaximumPoint.Z + tolerance;
@@ -365,11 +313,6 @@ namespace Autodesk.Revit.DB
             !(o.MinimumPoint.X > MaximumPoint.X + tolerance || o.MaximumPoint.X < MinimumPoint.X - tolerance ||
               o.MinimumPoint.Y > MaximumPoint.Y + tolerance || o.MaximumPoint.Y < MinimumPoint.Y - tolerance ||
               o.MinimumPoint.Z > MaximumPoint.Z + tolerance || o.MaximumPoint.Z < MinimumPoint.Z - tolerance);
-        public void AddPoint(XYZ p)
-        {
-            MinimumPoint = new XYZ(Math.Min(MinimumPoint.X, p.X), Math.Min(MinimumPoint.Y, p.Y), Math.Min(MinimumPoint.Z, p.Z));
-            MaximumPoint = new XYZ(Math.Max(MaximumPoint.X, p.X), Math.Max(MaximumPoint.Y, p.Y), Math.Max(MaximumPoint.Z, p.Z));
-        }
     }
 
     // Solid-modelling kernel objects: not rebuilt, they carry no faces or edges.
@@ -387,7 +330,6 @@ namespace Autodesk.Revit.DB
     {
         public double Area => 0;
         public Reference Reference => null;
-        public EdgeArrayArray EdgeLoops { get; } = new EdgeArrayArray();
         public XYZ ComputeNormal(UV uv) => XYZ.BasisZ;
         public XYZ Evaluate(UV uv) => XYZ.Zero;
         public IList<CurveLoop> GetEdgesAsCurveLoops() => new List<CurveLoop>();
@@ -419,14 +361,12 @@ namespace Autodesk.Revit.DB
     public partial class Mesh : GeometryObject
     {
         public IList<XYZ> Vertices { get; } = new List<XYZ>();
-        public int NumTriangles => 0;
     }
 
     public partial class FaceArray : IEnumerable
     {
         private readonly List<Face> items = new List<Face>();
         public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public Face get_Item(int i) => items[i];
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
@@ -435,7 +375,6 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<Edge> items = new List<Edge>();
         public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public Edge get_Item(int i) => items[i];
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
