@@ -20,9 +20,9 @@ namespace Autodesk.Revit.DB
     public partial class TessellatedShapeBuilderResult { }
     public partial class DirectShape : Element { }
     public partial class RevisionCloud : Element { }
-    public enum RevisionVisibility { Hidden = 0, TagVisible = 1, CloudAndTagVisible = 2 }
-    public enum DisplayStyle { Undefined = -1, Wireframe = 1, HLR = 2, Shading = 3, ShadingWithEdges = 4, Rendering = 6, Realistic = 7, FlatColors = 8, RealisticWithEdges = 9 }
-    [Flags] public enum TextAlignFlags { TEF_ALIGN_TOP = 0, TEF_ALIGN_LEFT = 0, TEF_ALIGN_BOTTOM = 2, TEF_ALIGN_CENTER = 4, TEF_ALIGN_RIGHT = 8, TEF_ALIGN_MIDDLE = 16 }
+    public enum RevisionVisibility { Hidden = 0 }
+    public enum DisplayStyle { Undefined = -1, FlatColors = 8 }
+    [Flags] public enum TextAlignFlags { TEF_ALIGN_TOP = 0, TEF_ALIGN_LEFT = 0 }
     public partial class TextNoteType : ElementType { }
     public enum HorizontalTextAlignment { Left = 0, Center = 1, Right = 2 }
     public partial class TextNoteOptions
@@ -71,7 +71,7 @@ namespace Autodesk.Revit.DB
         }
     }
     public partial class SpatialElementBoundaryOptions { }
-    public enum DisplayUnitType { DUT_UNDEFINED = -2, DUT_METERS = 0, DUT_CENTIMETERS = 1, DUT_MILLIMETERS = 2, DUT_DECIMAL_FEET = 3 }
+    public enum DisplayUnitType { DUT_METERS = 0, DUT_CENTIMETERS = 1, DUT_MILLIMETERS = 2, DUT_DECIMAL_FEET = 3 }
     public static partial class UnitUtils
     {
         private static double Feet(DisplayUnitType u) => u switch
@@ -118,7 +118,7 @@ namespace Autodesk.Revit.DB
     }
     public partial class Opening : Element { }
     public enum SubfaceType { Top = 0, Bottom = 1, Side = 2 }
-    public enum ShellLayerType { Exterior = 0, Interior = 1 }
+    public enum ShellLayerType { Exterior = 0 }
     public partial class SpatialElementBoundarySubface { }
     public partial class MEPSystem : Element { }
     public partial class MEPSection { }
@@ -134,8 +134,8 @@ namespace Autodesk.Revit.DB.Structure
     public partial class RebarHookType : ElementType { }
     public partial class RebarShape : ElementType { }
     public enum RebarHookOrientation { Right = -1, Left = 1 }
-    public enum RebarLayoutRule { Single = 0, FixedNumber = 1, MaximumSpacing = 2, NumberWithSpacing = 3, MinimumClearSpacing = 4 }
-    public enum RebarStyle { Standard = 0, StirrupTie = 1 }
+    public enum RebarLayoutRule { Single = 0 }
+    public enum RebarStyle { Standard = 0 }
     public partial class AnalyticalLink : Element { }
 }
 
