@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB
 
     public static partial class UnitUtils { }
 
-    public enum ScheduleSortOrder { Ascending = 0, Descending = 1 }
+    public enum ScheduleSortOrder { Ascending = 0 }
 
     // View filters: a filter element keeps its categories and its element filter.
     public partial class ParameterFilterElement
@@ -82,7 +82,7 @@ namespace Autodesk.Revit.DB
     public partial class DirectShape : Element { }
 
     public enum PointOnCurveMeasureFrom { Beginning = 0, End = 1 }
-    public enum PointOnCurveMeasurementType { NormalizedCurveParameter = 0, NonNormalizedCurveParameter = 1, SegmentLength = 2, NormalizedSegmentLength = 3, ChordLength = 4 }
+    public enum PointOnCurveMeasurementType { NormalizedCurveParameter = 0 }
     public partial class PointLocationOnCurve { }
 
     public abstract partial class Face
