@@ -8,7 +8,7 @@ using System.Linq;
 namespace Autodesk.Revit.DB
 {
     public enum SectionType { None = -1, Header = 0, Body = 1, Summary = 2, Footer = 3 }
-    public enum ScheduleFieldType { Instance = 0, ElementType = 1, Count = 2, ViewBased = 3, Formula = 4, Percentage = 5, Room = 6, FromRoom = 7, ToRoom = 8, ProjectInfo = 9, Material = 10 }
+    public enum ScheduleFieldType { Instance = 0, ElementType = 1, Count = 2, Formula = 4, Room = 6, FromRoom = 7, ToRoom = 8, ProjectInfo = 9, Material = 10 }
     public enum ScheduleFilterType { Equal = 2, NotEqual = 3, GreaterThan = 4, GreaterThanOrEqual = 5, LessThan = 6, LessThanOrEqual = 7, Contains = 8, NotContains = 9, BeginsWith = 10, NotBeginsWith = 11, EndsWith = 12, NotEndsWith = 13, HasValue = 14, HasNoValue = 15 }
 
     public partial class ScheduleFieldId
@@ -67,7 +67,6 @@ namespace Autodesk.Revit.DB
         public bool IsIntegerValue() => value is int;
         public bool IsDoubleValue() => value is double;
         public bool IsElementIdValue() => value is ElementId;
-        public bool IsNullValue() => value == null;
         public string GetStringValue() => IsStringValue() ? (string)value : throw new Autodesk.Revit.Exceptions.InvalidOperationException("The filter holds no string value.");
         public int GetIntegerValue() => IsIntegerValue() ? (int)value : throw new Autodesk.Revit.Exceptions.InvalidOperationException("The filter holds no integer value.");
         public double GetDoubleValue() => IsDoubleValue() ? (double)value : throw new Autodesk.Revit.Exceptions.InvalidOperationException("The filter holds no double value.");
@@ -128,7 +127,6 @@ namespace Autodesk.Revit.DB
         public ScheduleField GetField(int index) => index >= 0 && index < fields.Count ? fields[index] : throw new Autodesk.Revit.Exceptions.ArgumentException("The index is out of range.");
         public ScheduleField GetField(ScheduleFieldId id) => fields.FirstOrDefault(f => f.FieldId.Equals(id)) ?? throw new Autodesk.Revit.Exceptions.ArgumentException("The field id is not valid.");
         public ScheduleFieldId GetFieldId(int index) => GetField(index).FieldId;
-        public IList<ScheduleFieldId> GetFieldOrder() => fields.Select(f => f.FieldId).ToList();
         public ScheduleField AddField(ScheduleFieldType type, ElementId parameterId) => AddField(new SchedulableField(type, parameterId));
         public ScheduleField AddField(SchedulableField sf)
         {
@@ -147,7 +145,6 @@ namespace Autodesk.Revit.DB
             Change(() => filters.Remove(filter));
             filters.Add(filter);
         }
-        public void RemoveFilter(int index) { var f = GetFilter(index); Change(() => filters.Insert(index, f)); filters.RemoveAt(index); }
         public int GetSortGroupFieldCount() => sortFields.Count;
         public ScheduleSortGroupField GetSortGroupField(int index) => sortFields[index];
         public void AddSortGroupField(ScheduleSortGroupField f) { GetField(f.FieldId); Change(() => sortFields.Remove(f)); sortFields.Add(f); }
@@ -208,7 +205,6 @@ namespace Autodesk.Revit.DB
     {
         private readonly ViewSchedule schedule;
         internal TableData(ViewSchedule schedule) { this.schedule = schedule; }
-        public int NumberOfSections => 4;
         public TableSectionData GetSectionData(SectionType section) => new TableSectionData(schedule, section);
         public TableSectionData GetSectionData(int section) => GetSectionData((SectionType)section);
     }
@@ -218,10 +214,7 @@ namespace Autodesk.Revit.DB
         private readonly ViewSchedule schedule;
         private readonly SectionType section;
         internal TableSectionData(ViewSchedule schedule, SectionType section) { this.schedule = schedule; this.section = section; }
-        public int FirstRowNumber => 0;
         public int FirstColumnNumber => 0;
-        public int LastRowNumber => NumberOfRows - 1;
-        public int LastColumnNumber => NumberOfColumns - 1;
         public int NumberOfRows => section == SectionType.Header ? 1 : section == SectionType.Body ? 1 + schedule.Definition.Rows().Count : 0;
         public int NumberOfColumns => section == SectionType.Body ? schedule.Definition.VisibleFields().Count : section == SectionType.Header ? 1 : 0;
         public string GetCellText(int row, int column)
