@@ -45,7 +45,6 @@ namespace Autodesk.Revit.DB
         private bool varies;
         public override ForgeTypeId GetGroupTypeId() => groupTypeId ?? base.GetGroupTypeId();
         public void SetGroupTypeId(ForgeTypeId id) => groupTypeId = id;
-        public bool GetAllowVaryBetweenGroups(Document doc) => varies;
         public void SetAllowVaryBetweenGroups(Document doc, bool allow) { doc.EnsureModifiable(); varies = allow; }
     }
 
@@ -140,7 +139,6 @@ namespace Autodesk.Revit.DB
         private readonly DefinitionFile file;
         internal DefinitionGroups(DefinitionFile file) { this.file = file; }
         public int Size => file.groups.Count;
-        public bool IsEmpty => file.groups.Count == 0;
         public DefinitionGroup get_Item(string name) => file.groups.FirstOrDefault(g => g.Name == name);
         public DefinitionGroup Create(string name)
         {
@@ -168,7 +166,6 @@ namespace Autodesk.Revit.DB
         private readonly DefinitionGroup group;
         internal Definitions(DefinitionFile file, DefinitionGroup group) { this.file = file; this.group = group; }
         public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public Definition get_Item(string name) => items.FirstOrDefault(d => d.Name == name);
         public bool Contains(Definition d) => items.Contains(d);
         public Definition Create(ExternalDefinitionOptions o)
