@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
-    public enum ViewDuplicateOption { Duplicate = 0, AsDependent = 1, WithDetailing = 2 }
+    public enum ViewDuplicateOption { Duplicate = 0, WithDetailing = 2 }
 
     public partial class View
     {
