@@ -10,7 +10,6 @@ namespace Autodesk.Revit.DB
 
     public partial class TessellatedShapeBuilderResult
     {
-        public IList<GeometryObject> GetGeometricalObjects() => new List<GeometryObject>();
     }
 
 }
