@@ -49,7 +49,6 @@ namespace Autodesk.Revit.UI
         public List<RibbonPanel> GetRibbonPanels() => UIControlledApplication.Current?.GetRibbonPanels() ?? new List<RibbonPanel>();
         public List<RibbonPanel> GetRibbonPanels(string tabName) => UIControlledApplication.Current?.GetRibbonPanels(tabName) ?? new List<RibbonPanel>();
         public DockablePane GetDockablePane(DockablePaneId id) => new DockablePane(id);
-        public UIDocument OpenAndActivateDocument(string path) => ActiveUIDocument;
     }
 
     public partial class UIDocument
@@ -58,13 +57,7 @@ namespace Autodesk.Revit.UI
         public Document Document { get; }
         public Selection.Selection Selection { get; }
         public View ActiveView { get => Document.ActiveView; set => Document.ActiveView = value; }
-        public View ActiveGraphicalView => Document.ActiveView;
         public bool IsValidObject => true;
-        public void RefreshActiveView() { }
-        public void ShowElements(ICollection<ElementId> ids) { }
-        public void ShowElements(ElementId id) { }
-        public void ShowElements(Element e) { }
-        public void RequestViewChange(View view) => Document.ActiveView = view;
         public IList<UIView> GetOpenUIViews() => Document.ActiveView == null ? new List<UIView>() : new List<UIView> { new UIView(Document.ActiveView) };
     }
 
@@ -73,9 +66,7 @@ namespace Autodesk.Revit.UI
         private readonly View view;
         public UIView(View view) { this.view = view; }
         public ElementId ViewId => view.Id;
-        public IList<XYZ> GetZoomCorners() => new List<XYZ> { XYZ.Zero, new XYZ(100, 100, 0) };
         public void ZoomAndCenterRectangle(XYZ a, XYZ b) { }
-        public void ZoomToFit() { }
         public void Zoom(double factor) { }
     }
 
@@ -96,7 +87,6 @@ namespace Autodesk.Revit.UI
 
         public ControlledApplication ControlledApplication { get; }
         public LanguageType Language => ControlledApplication.Language;
-        public bool IsLateAddinLoading => false;
         public IntPtr MainWindowHandle => IntPtr.Zero;
         public event EventHandler<Events.IdlingEventArgs> Idling;
         public event EventHandler<Events.ViewActivatedEventArgs> ViewActivated;
@@ -136,7 +126,7 @@ namespace Autodesk.Revit.UI
 
     public enum Tab { AddIns = 0, Analyze = 1 }
 
-    public enum RibbonItemType { PushButton = 0, PulldownButton = 1, SplitButton = 2, ToggleButton = 3, RadioButtonGroup = 4, ComboBoxMember = 5, ComboBox = 6, TextBox = 7, SearchBox = 8 }
+    public enum RibbonItemType { PushButton = 0, PulldownButton = 1, SplitButton = 2, ToggleButton = 3, ComboBox = 6, TextBox = 7 }
 
     public abstract partial class RibbonItemData
     {
@@ -149,7 +139,6 @@ namespace Autodesk.Revit.UI
         public ImageSource Image { get => (ImageSource)image; set => image = value; }
         public ImageSource LargeImage { get => (ImageSource)largeImage; set => largeImage = value; }
         public ImageSource ToolTipImage { get => (ImageSource)toolTipImage; set => toolTipImage = value; }
-        public void SetContextualHelp(ContextualHelp help) { }
     }
 
     public partial class ContextualHelp
@@ -159,7 +148,7 @@ namespace Autodesk.Revit.UI
         public string HelpPath { get; }
     }
 
-    public enum ContextualHelpType { None = 0, Url = 1, ChmFile = 2, Context = 3 }
+    public enum ContextualHelpType { None = 0, Context = 3 }
 
     public abstract partial class ButtonData : RibbonItemData
     {
@@ -192,8 +181,6 @@ namespace Autodesk.Revit.UI
         public SplitButtonData(string name, string text) : base(name, text) { }
     }
 
-    public partial class TextBoxData : RibbonItemData { public TextBoxData(string name) : base(name) { } }
-    public partial class ComboBoxData : RibbonItemData { public ComboBoxData(string name) : base(name) { } }
 
     public partial class RibbonItem
     {
@@ -214,7 +201,6 @@ namespace Autodesk.Revit.UI
         public virtual RibbonItemType ItemType => RibbonItemType.PushButton;
         public ImageSource Image { get => (ImageSource)image; set => image = value; }
         public ImageSource LargeImage { get => (ImageSource)largeImage; set => largeImage = value; }
-        public void SetContextualHelp(ContextualHelp help) { }
     }
 
     public partial class RibbonButton : RibbonItem
@@ -243,13 +229,6 @@ namespace Autodesk.Revit.UI
         private readonly List<PushButton> buttons = new List<PushButton>();
         internal PulldownButton(RibbonItemData data, Autodesk.Windows.RibbonItem host) : base(data, host) { }
         public override RibbonItemType ItemType => RibbonItemType.PulldownButton;
-        public PushButton AddPushButton(PushButtonData data)
-        {
-            var b = new PushButton(data, RibbonPanel.HostButton(data));
-            buttons.Add(b);
-            return b;
-        }
-        public void AddSeparator() { }
         public IList<PushButton> GetItems() => buttons.ToList();
     }
 
@@ -257,8 +236,6 @@ namespace Autodesk.Revit.UI
     {
         internal SplitButton(RibbonItemData data, Autodesk.Windows.RibbonItem host) : base(data, host) { }
         public override RibbonItemType ItemType => RibbonItemType.SplitButton;
-        public PushButton CurrentButton { get; set; }
-        public bool IsSynchronizedWithCurrentItem { get; set; }
     }
 
     public partial class RibbonPanel
@@ -295,21 +272,17 @@ namespace Autodesk.Revit.UI
             return item;
         }
 
-        public IList<RibbonItem> AddStackedItems(RibbonItemData a, RibbonItemData b) => new List<RibbonItem> { AddItem(a), AddItem(b) };
-        public IList<RibbonItem> AddStackedItems(RibbonItemData a, RibbonItemData b, RibbonItemData c) => new List<RibbonItem> { AddItem(a), AddItem(b), AddItem(c) };
-        public void AddSeparator() { }
-        public void AddSlideOut() { }
         public IList<RibbonItem> GetItems() => items.ToList();
     }
 
-    public enum TaskDialogResult { None = 0, Ok = 1, Cancel = 2, Retry = 4, Yes = 6, No = 7, Close = 8, CommandLink1 = 1001, CommandLink2 = 1002, CommandLink3 = 1003, CommandLink4 = 1004 }
+    public enum TaskDialogResult { None = 0, Ok = 1, Cancel = 2, Retry = 4, Yes = 6, No = 7, Close = 8 }
 
     [Flags]
     public enum TaskDialogCommonButtons { None = 0, Ok = 1, Yes = 2, No = 4, Cancel = 8, Retry = 16, Close = 32 }
 
-    public enum TaskDialogIcon { TaskDialogIconNone = 0, TaskDialogIconWarning = 1, TaskDialogIconError = 2, TaskDialogIconInformation = 3, TaskDialogIconShield = 4 }
+    public enum TaskDialogIcon { TaskDialogIconNone = 0 }
 
-    public enum TaskDialogCommandLinkId { CommandLink1 = 1001, CommandLink2 = 1002, CommandLink3 = 1003, CommandLink4 = 1004 }
+    public enum TaskDialogCommandLinkId { }
 
     /// <summary>
     /// Prints "TaskDialog &lt;title&gt;: &lt;text&gt;" to standard output. Nobody answers it: it
@@ -321,17 +294,9 @@ namespace Autodesk.Revit.UI
         public string Title { get; set; }
         public string MainInstruction { get; set; }
         public string MainContent { get; set; }
-        public string FooterText { get; set; }
-        public string ExpandedContent { get; set; }
-        public string VerificationText { get; set; }
         public TaskDialogIcon MainIcon { get; set; }
         public TaskDialogCommonButtons CommonButtons { get; set; }
         public TaskDialogResult DefaultButton { get; set; }
-        public bool AllowCancellation { get; set; }
-        public string TitleAutoPrefix { get; set; }
-        public void AddCommandLink(TaskDialogCommandLinkId id, string text) { }
-        public void AddCommandLink(TaskDialogCommandLinkId id, string text, string more) { }
-        public bool WasVerificationChecked() => false;
 
         public TaskDialogResult Show()
         {
@@ -376,7 +341,6 @@ namespace Autodesk.Revit.UI
     {
         public DockablePane(DockablePaneId id) { Id = id; }
         public DockablePaneId Id { get; }
-        public bool IsShown() => false;
         public void Show() { }
         public void Hide() { }
         public string GetTitle() => "";
@@ -391,7 +355,6 @@ namespace Autodesk.Revit.UI
     {
         public object FrameworkElement { get; set; }
         public DockablePaneState InitialState { get; set; }
-        public bool VisibleByDefault { get; set; }
     }
 
     public partial class DockablePaneState
@@ -399,14 +362,14 @@ namespace Autodesk.Revit.UI
         public DockPosition DockPosition { get; set; }
     }
 
-    public enum DockPosition { Floating = 0, Top = 1, Left = 2, Right = 3, Bottom = 4, Tabbed = 5 }
+    public enum DockPosition { Floating = 0, Top = 1, Left = 2, Right = 3, Bottom = 4 }
 }
 
 namespace Autodesk.Revit.UI.Selection
 {
-    public enum ObjectType { Nothing = 0, Element = 1, PointOnElement = 2, Edge = 3, Face = 4, LinkedElement = 5, Subelement = 6 }
+    public enum ObjectType { Nothing = 0, Element = 1, PointOnElement = 2, Edge = 3, Face = 4 }
 
-    public enum ObjectSnapTypes { None = 0, Endpoints = 1, Midpoints = 2, Nearest = 4, WorkPlaneGrid = 8, Intersections = 16, Centers = 32, Perpendicular = 64, Tangents = 128, Quadrants = 256, Points = 512, CodeSearch = 1024 }
+    public enum ObjectSnapTypes { None = 0, Points = 512 }
 
     public interface ISelectionFilter
     {
@@ -425,7 +388,6 @@ namespace Autodesk.Revit.UI.Selection
 
         public ICollection<ElementId> GetElementIds() => HostState.Selected(doc).ToList();
         public void SetElementIds(ICollection<ElementId> ids) { var s = HostState.Selected(doc); s.Clear(); s.AddRange(ids); }
-        public IList<Reference> GetReferences() => GetElementIds().Select(id => new Reference(doc.GetElement(id))).ToList();
 
         private Element NextPick(ISelectionFilter filter)
         {
@@ -488,15 +450,12 @@ namespace Autodesk.Revit.UI.Events
     using Autodesk.Revit.DB;
 
     public partial class RevitAPIEventArgs : EventArgs { }
-    public partial class IdlingEventArgs : RevitAPIEventArgs { public void SetRaiseWithoutDelay() { } }
+    public partial class IdlingEventArgs : RevitAPIEventArgs { }
     public partial class ViewActivatedEventArgs : RevitAPIEventArgs
     {
         public Document Document { get; set; }
-        public View CurrentActiveView { get; set; }
-        public View PreviousActiveView { get; set; }
     }
     public partial class RibbonItemEventArgs : RevitAPIEventArgs { public Document ActiveDocument { get; set; } }
     public partial class ComboBoxDropDownOpenedEventArgs : RibbonItemEventArgs { }
     public partial class TextBoxEnterPressedEventArgs : RibbonItemEventArgs { }
-    public partial class DialogBoxShowingEventArgs : RevitAPIEventArgs { public string DialogId { get; set; } public bool OverrideResult(int result) => true; }
 }
