@@ -33,14 +33,12 @@ namespace Autodesk.Windows
     public partial class UIElementActivatedEventArgs : EventArgs
     {
         public RibbonItem Item { get; set; }
-        public object UiElement => null;
     }
 
     public partial class RibbonControl
     {
         public ObservableCollection<RibbonTab> Tabs { get; } = new ObservableCollection<RibbonTab>();
         public RibbonTab FindTab(string id) => Tabs.FirstOrDefault(t => t.Id == id);
-        public RibbonTab ActiveTab { get; set; }
     }
 
     public partial class RibbonTab
@@ -79,8 +77,6 @@ namespace Autodesk.Windows
         public string Description { get; set; }
         public bool IsVisible { get; set; } = true;
         public bool IsEnabled { get; set; } = true;
-        public bool ShowText { get; set; } = true;
-        public bool ShowImage { get; set; } = true;
         public ImageSource Image { get => (ImageSource)image; set => image = value; }
         public ImageSource LargeImage { get => (ImageSource)largeImage; set => largeImage = value; }
     }
