@@ -114,7 +114,7 @@ namespace Autodesk.Revit.DB
     public partial class FamilyType : APIObject { public string Name => ""; }
     public partial class FamilyParameter : APIObject { public Definition Definition { get; set; } }
 
-    public enum UnitSystem { Imperial = 0, Metric = 1 }
+    public enum UnitSystem { Imperial = 0 }
 
     public partial class Units : APIObject
     {
@@ -240,15 +240,6 @@ namespace Autodesk.Revit.DB
         public ElementId FirstElementId() => source.FirstOrDefault()?.Id ?? ElementId.InvalidElementId;
         public IEnumerator<Element> GetEnumerator() => source.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-    }
-
-    public partial class FilteredElementIterator
-    {
-        private readonly List<Element> items; private int i = -1;
-        public FilteredElementIterator(List<Element> items) { this.items = items; }
-        public bool MoveNext() => ++i < items.Count;
-        public Element Current => items[i];
-        public void Reset() => i = -1;
     }
 
     public abstract partial class ElementFilter : IDisposable
