@@ -372,14 +372,6 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public partial class ElementArray : IEnumerable
-    {
-        private readonly List<Element> items = new List<Element>();
-        public int Size => items.Count;
-        public void Append(Element e) => items.Add(e);
-        public IEnumerator GetEnumerator() => items.GetEnumerator();
-    }
-
     public partial class ElementSet : IEnumerable
     {
         private readonly List<Element> items = new List<Element>();
