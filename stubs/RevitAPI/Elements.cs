@@ -110,8 +110,6 @@ namespace Autodesk.Revit.DB
     {
         public FamilySymbol Symbol => Document?.GetElement(GetTypeId()) as FamilySymbol;
         public Element Host => Document?.GetElement(HostId);
-        public bool HandFlipped { get; set; }
-        public bool FacingFlipped { get; set; }
         public XYZ FacingOrientation { get; set; } = XYZ.BasisY;
         public Autodesk.Revit.DB.Structure.StructuralType StructuralType { get; set; }
     }
@@ -139,7 +137,7 @@ namespace Autodesk.Revit.DB
     {
         Undefined = 0, FloorPlan = 1, Elevation = 3, ThreeD = 4, Schedule = 5,
         Report = 8, Legend = 11,
-        Section = 117, Detail = 118,
+        Section = 117,
     }
 
     public partial class View : Element
@@ -154,7 +152,6 @@ namespace Autodesk.Revit.DB
         public XYZ ViewDirection { get; set; } = new XYZ(0, 0, -1);
         public XYZ Origin { get; set; } = XYZ.Zero;
         public BoundingBoxXYZ CropBox { get; set; } = new BoundingBoxXYZ();
-        public bool GetCategoryHidden(ElementId categoryId) => hiddenCategories.Contains(categoryId);
         public ICollection<ElementId> GetFilters() => filters.ToList();
         public void AddFilter(ElementId id) { Document.EnsureModifiable(); if (!filters.Contains(id)) filters.Add(id); }
         public void SetFilterOverrides(ElementId id, OverrideGraphicSettings s) { Document.EnsureModifiable(); }
@@ -162,7 +159,6 @@ namespace Autodesk.Revit.DB
 
     public partial class OverrideGraphicSettings
     {
-        public Color ProjectionLineColor { get; private set; }
     }
 
     public partial class ViewPlan : View { }
@@ -171,8 +167,6 @@ namespace Autodesk.Revit.DB
 
     public partial class View3D : View
     {
-        public bool IsSectionBoxActive { get; set; }
-        private BoundingBoxXYZ sectionBox = new BoundingBoxXYZ();
     }
 
     public partial class ViewSheet : View
@@ -248,7 +242,6 @@ namespace Autodesk.Revit.DB
     }
 
     public partial class ModelCurve : CurveElement { }
-    public partial class DetailCurve : CurveElement { }
 
     public partial class GraphicsStyle : Element
     {
