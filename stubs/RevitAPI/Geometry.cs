@@ -309,10 +309,6 @@ namespace Autodesk.Revit.DB
         public bool Contains(XYZ p, double tolerance) =>
             p.X >= MinimumPoint.X - tolerance && p.Y >= MinimumPoint.Y - tolerance && p.Z >= MinimumPoint.Z - tolerance &&
             p.X <= MaximumPoint.X + tolerance && p.Y <= MaximumPoint.Y + tolerance && p.Z <= MaximumPoint.Z + tolerance;
-        public bool Intersects(Outline o, double tolerance) =>
-            !(o.MinimumPoint.X > MaximumPoint.X + tolerance || o.MaximumPoint.X < MinimumPoint.X - tolerance ||
-              o.MinimumPoint.Y > MaximumPoint.Y + tolerance || o.MaximumPoint.Y < MinimumPoint.Y - tolerance ||
-              o.MinimumPoint.Z > MaximumPoint.Z + tolerance || o.MaximumPoint.Z < MinimumPoint.Z - tolerance);
     }
 
     // Solid-modelling kernel objects: not rebuilt, they carry no faces or edges.
@@ -376,14 +372,6 @@ namespace Autodesk.Revit.DB
         private readonly List<Edge> items = new List<Edge>();
         public int Size => items.Count;
         public Edge get_Item(int i) => items[i];
-        public IEnumerator GetEnumerator() => items.GetEnumerator();
-    }
-
-    public partial class EdgeArrayArray : IEnumerable
-    {
-        private readonly List<EdgeArray> items = new List<EdgeArray>();
-        public int Size => items.Count;
-        public EdgeArray get_Item(int i) => items[i];
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
