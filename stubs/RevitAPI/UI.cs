@@ -282,8 +282,6 @@ namespace Autodesk.Revit.UI
 
     public enum TaskDialogIcon { TaskDialogIconNone = 0 }
 
-    public enum TaskDialogCommandLinkId { }
-
     /// <summary>
     /// Prints "TaskDialog &lt;title&gt;: &lt;text&gt;" to standard output. Nobody answers it: it
     /// gives its default button, else the first of Ok, Yes, Close.
