@@ -143,7 +143,6 @@ namespace Autodesk.Revit.DB
     public partial class View : Element
     {
         internal HashSet<ElementId> HiddenElementIds { get; } = new HashSet<ElementId>();
-        private readonly HashSet<ElementId> hiddenCategories = new HashSet<ElementId>();
         private readonly List<ElementId> filters = new List<ElementId>();
         public ViewType ViewType { get; set; } = ViewType.FloorPlan;
         public bool IsTemplate { get; set; }
