@@ -97,7 +97,6 @@ namespace Autodesk.Revit.DB
 
         public void Regenerate() => EnsureModifiable();
         public bool Save() { IsModified = false; return true; }
-        public void SaveAs(string path) { PathName = path; Title = System.IO.Path.GetFileNameWithoutExtension(path); IsModified = false; }
         public bool Close(bool saveModified = true) => true;
         private FamilyManager familyManager;
         public FamilyManager FamilyManager => IsFamilyDocument ? familyManager ?? (familyManager = new FamilyManager()) : null;
@@ -167,7 +166,6 @@ namespace Autodesk.Revit.DB
         }
         public TransactionStatus GetStatus() => status;
         public string GetName() => name;
-        public void SetName(string n) => name = n;
         public bool IsValidObject => true;
         public FailureHandlingOptions GetFailureHandlingOptions() => options;
         public void SetFailureHandlingOptions(FailureHandlingOptions o) => options = o;
@@ -233,7 +231,6 @@ namespace Autodesk.Revit.DB
         public FilteredElementCollector WhereElementIsElementType() => Where(e => e is ElementType);
         public FilteredElementCollector WhereElementIsNotElementType() => Where(e => !(e is ElementType));
         public FilteredElementCollector WherePasses(ElementFilter filter) => Where(filter.PassesFilter);
-        public FilteredElementCollector IntersectWith(FilteredElementCollector other) { source = source.Intersect(other.source).ToList(); return this; }
         public IList<Element> ToElements() => source.ToList();
         public ICollection<ElementId> ToElementIds() => source.Select(e => e.Id).ToList();
         public Element FirstElement() => source.FirstOrDefault();
