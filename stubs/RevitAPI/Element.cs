@@ -16,7 +16,6 @@ namespace Autodesk.Revit.DB
         public int IntegerValue => (int)Value;
         public static ElementId InvalidElementId => new ElementId(-1);
         public int CompareTo(ElementId other) => Value.CompareTo(other?.Value ?? long.MinValue);
-        public int Compare(ElementId other) => CompareTo(other);
         public override bool Equals(object obj) => obj is ElementId o && o.Value == Value;
         public override int GetHashCode() => Value.GetHashCode();
         public override string ToString() => Value.ToString();
@@ -40,7 +39,6 @@ namespace Autodesk.Revit.DB
         public InternalDefinition(string name, BuiltInParameter builtIn = BuiltInParameter.INVALID) { Name = name; BuiltInParameter = builtIn; }
         public BuiltInParameter BuiltInParameter { get; }
         public ElementId Id => new ElementId((int)BuiltInParameter);
-        public bool VariesAcrossGroups => false;
     }
 
     public partial class ForgeTypeId
@@ -259,7 +257,6 @@ namespace Autodesk.Revit.DB
         public ElementId LevelId { get; set; } = ElementId.InvalidElementId;
         public ElementId OwnerViewId { get; set; } = ElementId.InvalidElementId;
         public bool ViewSpecific => OwnerViewId != ElementId.InvalidElementId;
-        public ElementId GroupId { get; set; } = ElementId.InvalidElementId;
         public bool IsValidObject => Document != null && Document.Contains(Id);
         public Location Location
         {
@@ -409,7 +406,6 @@ namespace Autodesk.Revit.DB
     public partial class Material : Element
     {
         public Color Color { get; set; } = new Color(128, 128, 128);
-        public int Transparency { get; set; }
         public static ElementId Create(Document doc, string name)
         {
             doc.EnsureModifiable();
