@@ -13,7 +13,6 @@ namespace Autodesk.Revit.DB
             get => LookupParameter("Elevation")?.AsDouble() ?? 0;
             set => (LookupParameter("Elevation") ?? AddParameter("Elevation", StorageType.Double, 0.0)).Set(value);
         }
-        public double ProjectElevation => Elevation;
         public static Level Create(Document doc, double elevation)
         {
             doc.EnsureModifiable();
@@ -42,7 +41,7 @@ namespace Autodesk.Revit.DB
         public CompoundStructure GetCompoundStructure() => this is WallType w && w.Kind == WallKind.Basic ? new CompoundStructure(w.Width) : null;
     }
 
-    public partial class CompoundStructure { public double GetWidth() => 0; }
+    public partial class CompoundStructure { }
 
     public partial class HostObject : Element
     {
@@ -153,7 +152,6 @@ namespace Autodesk.Revit.DB
         public BoundingBoxXYZ CropBox { get; set; } = new BoundingBoxXYZ();
         public ICollection<ElementId> GetFilters() => filters.ToList();
         public void AddFilter(ElementId id) { Document.EnsureModifiable(); if (!filters.Contains(id)) filters.Add(id); }
-        public void SetFilterOverrides(ElementId id, OverrideGraphicSettings s) { Document.EnsureModifiable(); }
     }
 
     public partial class OverrideGraphicSettings
@@ -212,7 +210,6 @@ namespace Autodesk.Revit.DB
 
     public partial class SketchPlane : Element
     {
-        public Plane GetPlane() => Plane.CreateByNormalAndOrigin(XYZ.BasisZ, XYZ.Zero);
         public static SketchPlane Create(Document doc, Plane plane)
         {
             doc.EnsureModifiable();
@@ -231,11 +228,6 @@ namespace Autodesk.Revit.DB
 
     public partial class CurveElement : Element
     {
-        public Curve GeometryCurve
-        {
-            get => (Location as LocationCurve)?.Curve;
-            set => ((LocationCurve)Location).Curve = value;
-        }
         public SketchPlane SketchPlane { get; set; }
         public Element LineStyle { get; set; }
     }
@@ -312,7 +304,7 @@ namespace Autodesk.Revit.Creation
 
 namespace Autodesk.Revit.DB.Structure
 {
-    public enum StructuralType { NonStructural = 0, Beam = 1, Column = 3 }
+    public enum StructuralType { NonStructural = 0, Column = 3 }
 }
 
 namespace Autodesk.Revit.DB
