@@ -157,7 +157,6 @@ namespace Autodesk.Revit.DB
         public abstract double Length { get; }
         public double ApproximateLength => Length;
         public bool IsBound { get; protected set; } = true;
-        public bool IsCyclic => false;
         public virtual Reference Reference => null;
         public abstract Curve CreateTransformed(Transform transform);
         public abstract Curve CreateReversed();
@@ -169,7 +168,6 @@ namespace Autodesk.Revit.DB
             return CreateTransformed(Transform.CreateTranslation(side));
         }
         public abstract IList<XYZ> Tessellate();
-        public Curve Clone() => CreateTransformed(Transform.Identity);
         public double Distance(XYZ point) => Project(point)?.Distance ?? double.MaxValue;
         public IntersectionResult Project(XYZ point)
         {
@@ -396,7 +394,6 @@ namespace Autodesk.Revit.DB
     public partial class Options : APIObject
     {
         public bool ComputeReferences { get; set; }
-        public bool IncludeNonVisibleObjects { get; set; }
         public ViewDetailLevel DetailLevel { get; set; }
         public View View { get; set; }
     }
