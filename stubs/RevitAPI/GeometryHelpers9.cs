@@ -34,7 +34,6 @@ namespace Autodesk.Revit.DB
     public partial class TextNote : Element
     {
         public string Text { get; set; }
-        public XYZ Coord => (Location as LocationPoint)?.Point;
         public static TextNote Create(Document doc, ElementId viewId, XYZ origin, double width, string text, TextNoteOptions options)
         {
             doc.EnsureModifiable();
