@@ -81,7 +81,7 @@ namespace Autodesk.Revit.DB
     public partial class RevisionCloud : Element { }
     public partial class DirectShape : Element { }
 
-    public enum PointOnCurveMeasureFrom { Beginning = 0, End = 1 }
+    public enum PointOnCurveMeasureFrom { Beginning = 0 }
     public enum PointOnCurveMeasurementType { NormalizedCurveParameter = 0 }
     public partial class PointLocationOnCurve { }
 
