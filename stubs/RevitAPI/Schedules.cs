@@ -8,7 +8,7 @@ using System.Linq;
 namespace Autodesk.Revit.DB
 {
     public enum SectionType { None = -1, Header = 0, Body = 1, Summary = 2, Footer = 3 }
-    public enum ScheduleFieldType { Instance = 0, ElementType = 1, Count = 2, Formula = 4, Room = 6, FromRoom = 7, ToRoom = 8, ProjectInfo = 9, Material = 10 }
+    public enum ScheduleFieldType { Instance = 0, ElementType = 1, Count = 2, Room = 6, ProjectInfo = 9, Material = 10 }
     public enum ScheduleFilterType { Equal = 2, NotEqual = 3, GreaterThan = 4, GreaterThanOrEqual = 5, LessThan = 6, LessThanOrEqual = 7, Contains = 8, NotContains = 9, BeginsWith = 10, NotBeginsWith = 11, EndsWith = 12, NotEndsWith = 13, HasValue = 14, HasNoValue = 15 }
 
     public partial class ScheduleFieldId
