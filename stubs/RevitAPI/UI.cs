@@ -66,7 +66,6 @@ namespace Autodesk.Revit.UI
         public UIView(View view) { this.view = view; }
         public ElementId ViewId => view.Id;
         public void ZoomAndCenterRectangle(XYZ a, XYZ b) { }
-        public void Zoom(double factor) { }
     }
 
     public partial class UIControlledApplication
@@ -137,7 +136,6 @@ namespace Autodesk.Revit.UI
         public string LongDescription { get; set; }
         public ImageSource Image { get => (ImageSource)image; set => image = value; }
         public ImageSource LargeImage { get => (ImageSource)largeImage; set => largeImage = value; }
-        public ImageSource ToolTipImage { get => (ImageSource)toolTipImage; set => toolTipImage = value; }
     }
 
     public partial class ContextualHelp
@@ -279,8 +277,6 @@ namespace Autodesk.Revit.UI
     [Flags]
     public enum TaskDialogCommonButtons { None = 0, Ok = 1, Yes = 2, No = 4, Cancel = 8, Retry = 16, Close = 32 }
 
-    public enum TaskDialogIcon { TaskDialogIconNone = 0 }
-
     /// <summary>
     /// Prints "TaskDialog &lt;title&gt;: &lt;text&gt;" to standard output. Nobody answers it: it
     /// gives its default button, else the first of Ok, Yes, Close.
@@ -291,7 +287,6 @@ namespace Autodesk.Revit.UI
         public string Title { get; set; }
         public string MainInstruction { get; set; }
         public string MainContent { get; set; }
-        public TaskDialogIcon MainIcon { get; set; }
         public TaskDialogCommonButtons CommonButtons { get; set; }
         public TaskDialogResult DefaultButton { get; set; }
 
@@ -340,7 +335,6 @@ namespace Autodesk.Revit.UI
         public DockablePaneId Id { get; }
         public void Show() { }
         public void Hide() { }
-        public string GetTitle() => "";
     }
 
     public interface IDockablePaneProvider
