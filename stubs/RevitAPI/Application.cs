@@ -146,6 +146,5 @@ namespace Autodesk.Revit.DB.Events
     {
         private readonly Document doc;
         public DocumentChangedEventArgs(Document doc) { this.doc = doc; }
-        public Document GetDocument() => doc;
     }
 }
