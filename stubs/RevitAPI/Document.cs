@@ -113,14 +113,6 @@ namespace Autodesk.Revit.DB
     public partial class FamilyType : APIObject { public string Name => ""; }
     public partial class FamilyParameter : APIObject { public Definition Definition { get; set; } }
 
-    public enum UnitSystem { Imperial = 0 }
-
-    public partial class Units : APIObject
-    {
-        public Units(UnitSystem system) { System = system; }
-        public UnitSystem System { get; }
-    }
-
     public partial class Settings
     {
         public Categories Categories { get; } = new Categories();
@@ -190,7 +182,6 @@ namespace Autodesk.Revit.DB
     {
         public IList<FailureMessageAccessor> GetFailureMessages() => new List<FailureMessageAccessor>();
         public void DeleteWarning(FailureMessageAccessor m) { }
-        public Document GetDocument() => null;
     }
 
     public partial class FailureMessageAccessor
