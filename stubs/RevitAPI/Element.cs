@@ -187,7 +187,6 @@ namespace Autodesk.Revit.DB
         public int Size => items.Count;
         public bool Insert(Category c) { if (items.Contains(c)) return false; items.Add(c); return true; }
         public bool Contains(Category c) => items.Contains(c);
-        public void Clear() => items.Clear();
         public IEnumerator GetEnumerator() => items.GetEnumerator();
         public CategorySetIterator ForwardIterator() => new CategorySetIterator(items);
     }
@@ -375,7 +374,6 @@ namespace Autodesk.Revit.DB
         public int Size => items.Count;
         public bool Insert(Element e) { if (items.Contains(e)) return false; items.Add(e); return true; }
         public bool Contains(Element e) => items.Contains(e);
-        public void Clear() => items.Clear();
         public IEnumerator GetEnumerator() => items.GetEnumerator();
         public ElementSetIterator ForwardIterator() => new ElementSetIterator(items);
     }
