@@ -240,10 +240,7 @@ namespace Autodesk.Revit.DB
 
     public partial class Group : Element
     {
-        public GroupType GroupType => Document.GetElement(GetTypeId()) as GroupType;
     }
-
-    public partial class GroupType : ElementType { }
 
     public partial class ViewFamilyType : ElementType
     {
