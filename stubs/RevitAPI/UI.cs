@@ -41,7 +41,6 @@ namespace Autodesk.Revit.UI
         public Application Application { get; }
         /// <summary>The document the host has open (the host example sets it).</summary>
         public UIDocument ActiveUIDocument { get; set; }
-        public IntPtr MainWindowHandle => IntPtr.Zero;
         public bool IsValidObject => true;
         public event EventHandler<Events.IdlingEventArgs> Idling;
         public event EventHandler<Events.ViewActivatedEventArgs> ViewActivated;
@@ -85,7 +84,6 @@ namespace Autodesk.Revit.UI
 
         public ControlledApplication ControlledApplication { get; }
         public LanguageType Language => ControlledApplication.Language;
-        public IntPtr MainWindowHandle => IntPtr.Zero;
         public event EventHandler<Events.IdlingEventArgs> Idling;
         public event EventHandler<Events.ViewActivatedEventArgs> ViewActivated;
 
@@ -138,15 +136,6 @@ namespace Autodesk.Revit.UI
         public ImageSource LargeImage { get => (ImageSource)largeImage; set => largeImage = value; }
     }
 
-    public partial class ContextualHelp
-    {
-        public ContextualHelp(ContextualHelpType type, string path) { HelpType = type; HelpPath = path; }
-        public ContextualHelpType HelpType { get; }
-        public string HelpPath { get; }
-    }
-
-    public enum ContextualHelpType { None = 0, Context = 3 }
-
     public abstract partial class ButtonData : RibbonItemData
     {
         protected ButtonData(string name, string text, string assemblyName, string className) : base(name)
@@ -193,7 +182,6 @@ namespace Autodesk.Revit.UI
         public string ItemText { get => HostItem.Text; set => HostItem.Text = value; }
         public string ToolTip { get; set; }
         public string LongDescription { get; set; }
-        public bool Enabled { get => HostItem.IsEnabled; set => HostItem.IsEnabled = value; }
         public bool Visible { get => HostItem.IsVisible; set => HostItem.IsVisible = value; }
         public virtual RibbonItemType ItemType => RibbonItemType.PushButton;
         public ImageSource Image { get => (ImageSource)image; set => image = value; }
@@ -245,7 +233,6 @@ namespace Autodesk.Revit.UI
         public string Name { get; }
         public string Title { get => source.Title; set => source.Title = value; }
         public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
 
         internal static Autodesk.Windows.RibbonItem HostButton(RibbonItemData data) =>
             new Autodesk.Windows.RibbonButton { Id = data.Name, Name = data.Name, Text = data.Text, ToolTip = data.ToolTip };
@@ -272,10 +259,10 @@ namespace Autodesk.Revit.UI
         public IList<RibbonItem> GetItems() => items.ToList();
     }
 
-    public enum TaskDialogResult { None = 0, Ok = 1, Cancel = 2, Retry = 4, Yes = 6, No = 7, Close = 8 }
+    public enum TaskDialogResult { None = 0, Ok = 1, Cancel = 2, Yes = 6, No = 7, Close = 8 }
 
     [Flags]
-    public enum TaskDialogCommonButtons { None = 0, Ok = 1, Yes = 2, No = 4, Cancel = 8, Retry = 16, Close = 32 }
+    public enum TaskDialogCommonButtons { None = 0, Ok = 1, Yes = 2, No = 4, Cancel = 8, Close = 32 }
 
     /// <summary>
     /// Prints "TaskDialog &lt;title&gt;: &lt;text&gt;" to standard output. Nobody answers it: it
