@@ -40,7 +40,6 @@ namespace Autodesk.Revit.Exceptions
     public partial class OperationCanceledException : ApplicationException
     {
         public OperationCanceledException() : base("The user aborted the pick operation.") { }
-        public OperationCanceledException(string message) : base(message) { }
     }
 
     public partial class InvalidOperationException : ApplicationException
