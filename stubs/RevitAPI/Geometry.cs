@@ -60,10 +60,6 @@ namespace Autodesk.Revit.DB
 
     public partial class Transform : IDisposable
     {
-        public Transform(Transform source)
-        {
-            Origin = source.Origin; BasisX = source.BasisX; BasisY = source.BasisY; BasisZ = source.BasisZ;
-        }
         private Transform() { }
         public XYZ Origin { get; set; } = XYZ.Zero;
         public XYZ BasisX { get; set; } = XYZ.BasisX;
