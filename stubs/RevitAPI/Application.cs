@@ -141,7 +141,7 @@ namespace Autodesk.Revit.DB.Events
     public partial class DocumentSavingEventArgs : RevitAPIPreEventArgs { public Document Document { get; set; } }
     public partial class DocumentSavingAsEventArgs : RevitAPIPreEventArgs { public Document Document { get; set; } public string PathName { get; set; } }
     public partial class DocumentSynchronizedWithCentralEventArgs : RevitAPIPostEventArgs { public Document Document { get; set; } }
-    public partial class ProgressChangedEventArgs : RevitAPIEventArgs { public int Position { get; set; } }
+    public partial class ProgressChangedEventArgs : RevitAPIEventArgs { }
     public partial class DocumentChangedEventArgs : RevitAPIPostEventArgs
     {
         private readonly Document doc;
