@@ -135,7 +135,7 @@ namespace Autodesk.Revit.DB
     public enum ViewType
     {
         Undefined = 0, FloorPlan = 1, Elevation = 3, ThreeD = 4, Schedule = 5,
-        Report = 8, Legend = 11,
+        Legend = 11,
         Section = 117,
     }
 
