@@ -140,7 +140,6 @@ namespace Autodesk.Revit.DB
     public abstract partial class GeometryObject : APIObject
     {
         public ElementId GraphicsStyleId { get; set; } = ElementId.InvalidElementId;
-        public bool Visibility => true;
         public int Id { get; set; }
     }
 
