@@ -321,7 +321,6 @@ namespace Autodesk.Revit.UI
         public DockablePane(DockablePaneId id) { Id = id; }
         public DockablePaneId Id { get; }
         public void Show() { }
-        public void Hide() { }
     }
 
     public interface IDockablePaneProvider
@@ -347,7 +346,7 @@ namespace Autodesk.Revit.UI.Selection
 {
     public enum ObjectType { Nothing = 0, Element = 1, PointOnElement = 2, Edge = 3, Face = 4 }
 
-    public enum ObjectSnapTypes { None = 0, Points = 512 }
+    public enum ObjectSnapTypes { None = 0 }
 
     public interface ISelectionFilter
     {
