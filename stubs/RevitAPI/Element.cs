@@ -121,9 +121,6 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<Parameter> items; private int i = -1;
         public ParameterSetIterator(List<Parameter> items) { this.items = items; }
-        public bool MoveNext() => ++i < items.Count;
-        public object Current => items[i];
-        public void Reset() => i = -1;
     }
 
     public enum CategoryType { Invalid = 0, Model = 1, Annotation = 2 }
@@ -195,8 +192,6 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<Category> items; private int i = -1;
         public CategorySetIterator(List<Category> items) { this.items = items; }
-        public bool MoveNext() => ++i < items.Count;
-        public object Current => items[i];
     }
 
     public partial class Color
@@ -382,8 +377,6 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<Element> items; private int i = -1;
         public ElementSetIterator(List<Element> items) { this.items = items; }
-        public bool MoveNext() => ++i < items.Count;
-        public object Current => items[i];
     }
 
     public partial class ElementType : Element
