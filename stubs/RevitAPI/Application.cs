@@ -54,7 +54,6 @@ namespace Autodesk.Revit.DB
     public partial class DocumentSet : IEnumerable
     {
         private readonly List<Document> items = new List<Document>();
-        public int Size => items.Count;
         public void Insert(Document d) { if (!items.Contains(d)) items.Add(d); }
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
@@ -139,7 +138,7 @@ namespace Autodesk.Revit.DB.Events
     public partial class DocumentClosingEventArgs : RevitAPIPreEventArgs { public Document Document { get; set; } }
     public partial class DocumentClosedEventArgs : RevitAPIPostEventArgs { }
     public partial class DocumentSavingEventArgs : RevitAPIPreEventArgs { public Document Document { get; set; } }
-    public partial class DocumentSavingAsEventArgs : RevitAPIPreEventArgs { public Document Document { get; set; } public string PathName { get; set; } }
+    public partial class DocumentSavingAsEventArgs : RevitAPIPreEventArgs { public Document Document { get; set; } }
     public partial class DocumentSynchronizedWithCentralEventArgs : RevitAPIPostEventArgs { public Document Document { get; set; } }
     public partial class ProgressChangedEventArgs : RevitAPIEventArgs { }
     public partial class DocumentChangedEventArgs : RevitAPIPostEventArgs
