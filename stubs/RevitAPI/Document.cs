@@ -284,6 +284,5 @@ namespace Autodesk.Revit.DB
     {
         protected ElementLogicalFilter(IList<ElementFilter> filters) { Filters = filters.ToList(); }
         protected List<ElementFilter> Filters { get; }
-        public IList<ElementFilter> GetFilters() => Filters.ToList();
     }
 }
