@@ -112,15 +112,7 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<Parameter> items;
         public ParameterSet(IEnumerable<Parameter> items) { this.items = items.ToList(); }
-        public int Size => items.Count;
         public IEnumerator GetEnumerator() => items.GetEnumerator();
-        public ParameterSetIterator ForwardIterator() => new ParameterSetIterator(items);
-    }
-
-    public partial class ParameterSetIterator
-    {
-        private readonly List<Parameter> items; private int i = -1;
-        public ParameterSetIterator(List<Parameter> items) { this.items = items; }
     }
 
     public enum CategoryType { Invalid = 0, Model = 1, Annotation = 2 }
@@ -151,7 +143,6 @@ namespace Autodesk.Revit.DB
     public partial class CategoryNameMap : IEnumerable
     {
         private readonly Dictionary<string, Category> map = new Dictionary<string, Category>();
-        public int Size => map.Count;
         public bool Contains(string name) => map.ContainsKey(name);
         public Category get_Item(string name) => map.TryGetValue(name, out var c) ? c : null;
         public void Insert(string name, Category c) => map[name] = c;
@@ -181,17 +172,9 @@ namespace Autodesk.Revit.DB
     public partial class CategorySet : IEnumerable
     {
         private readonly List<Category> items = new List<Category>();
-        public int Size => items.Count;
         public bool Insert(Category c) { if (items.Contains(c)) return false; items.Add(c); return true; }
         public bool Contains(Category c) => items.Contains(c);
         public IEnumerator GetEnumerator() => items.GetEnumerator();
-        public CategorySetIterator ForwardIterator() => new CategorySetIterator(items);
-    }
-
-    public partial class CategorySetIterator
-    {
-        private readonly List<Category> items; private int i = -1;
-        public CategorySetIterator(List<Category> items) { this.items = items; }
     }
 
     public partial class Color
@@ -366,17 +349,9 @@ namespace Autodesk.Revit.DB
     public partial class ElementSet : IEnumerable
     {
         private readonly List<Element> items = new List<Element>();
-        public int Size => items.Count;
         public bool Insert(Element e) { if (items.Contains(e)) return false; items.Add(e); return true; }
         public bool Contains(Element e) => items.Contains(e);
         public IEnumerator GetEnumerator() => items.GetEnumerator();
-        public ElementSetIterator ForwardIterator() => new ElementSetIterator(items);
-    }
-
-    public partial class ElementSetIterator
-    {
-        private readonly List<Element> items; private int i = -1;
-        public ElementSetIterator(List<Element> items) { this.items = items; }
     }
 
     public partial class ElementType : Element
