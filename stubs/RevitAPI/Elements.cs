@@ -195,7 +195,6 @@ namespace Autodesk.Revit.DB
     public partial class ScheduleSheetInstance : Element
     {
         public ElementId ScheduleId { get; set; } = ElementId.InvalidElementId;
-        public bool IsTitleblockRevisionSchedule { get; set; }
     }
 
     public partial class ReferencePlane : Element
