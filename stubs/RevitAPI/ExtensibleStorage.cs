@@ -84,7 +84,6 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
         public Schema Schema { get; }
         public Guid SchemaGUID => Schema?.GUID ?? Guid.Empty;
         public bool IsValid() => Schema != null && Schema.IsValidObject;
-        public bool IsValidObject => true;
 
         public FieldType Get<FieldType>(Field field)
         {
