@@ -52,7 +52,6 @@ namespace Autodesk.Revit.DB
         public double U { get; }
         public double V { get; }
         public static UV Zero => new UV(0, 0);
-        public double DistanceTo(UV o) => Math.Sqrt((U - o.U) * (U - o.U) + (V - o.V) * (V - o.V));
         public static UV operator +(UV a, UV b) => new UV(a.U + b.U, a.V + b.V);
         public static UV operator -(UV a, UV b) => new UV(a.U - b.U, a.V - b.V);
         public override string ToString() => $"({U}, {V})";
@@ -272,7 +271,6 @@ namespace Autodesk.Revit.DB
         public void Append(Curve c) => curves.Add(c);
         public double GetExactLength() => curves.Sum(c => c.Length);
         public bool IsOpen() => curves.Count == 0 || !curves[0].GetEndPoint(0).IsAlmostEqualTo(curves[curves.Count - 1].GetEndPoint(1));
-        public void Transform(Transform t) { for (int i = 0; i < curves.Count; i++) curves[i] = curves[i].CreateTransformed(t); }
         public IEnumerator<Curve> GetEnumerator() => curves.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => curves.GetEnumerator();
     }
@@ -280,7 +278,6 @@ namespace Autodesk.Revit.DB
     public partial class CurveArray : IEnumerable
     {
         private readonly List<Curve> items = new List<Curve>();
-        public int Size => items.Count;
         public void Append(Curve c) => items.Add(c);
         public Curve get_Item(int i) => items[i];
         public IEnumerator GetEnumerator() => items.GetEnumerator();
@@ -354,7 +351,6 @@ namespace Autodesk.Revit.DB
     public partial class FaceArray : IEnumerable
     {
         private readonly List<Face> items = new List<Face>();
-        public int Size => items.Count;
         public Face get_Item(int i) => items[i];
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
@@ -362,7 +358,6 @@ namespace Autodesk.Revit.DB
     public partial class EdgeArray : IEnumerable
     {
         private readonly List<Edge> items = new List<Edge>();
-        public int Size => items.Count;
         public Edge get_Item(int i) => items[i];
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
@@ -377,7 +372,6 @@ namespace Autodesk.Revit.DB
 
     public partial class GeometryInstance : GeometryObject
     {
-        public Transform Transform { get; set; } = Transform.Identity;
         public GeometryElement GetInstanceGeometry() => new GeometryElement();
         public GeometryElement GetSymbolGeometry() => new GeometryElement();
         public GeometryElement SymbolGeometry => new GeometryElement();
