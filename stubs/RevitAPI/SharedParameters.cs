@@ -138,7 +138,6 @@ namespace Autodesk.Revit.DB
     {
         private readonly DefinitionFile file;
         internal DefinitionGroups(DefinitionFile file) { this.file = file; }
-        public int Size => file.groups.Count;
         public DefinitionGroup get_Item(string name) => file.groups.FirstOrDefault(g => g.Name == name);
         public DefinitionGroup Create(string name)
         {
@@ -165,7 +164,6 @@ namespace Autodesk.Revit.DB
         private readonly DefinitionFile file;
         private readonly DefinitionGroup group;
         internal Definitions(DefinitionFile file, DefinitionGroup group) { this.file = file; this.group = group; }
-        public int Size => items.Count;
         public Definition get_Item(string name) => items.FirstOrDefault(d => d.Name == name);
         public bool Contains(Definition d) => items.Contains(d);
         public Definition Create(ExternalDefinitionOptions o)
