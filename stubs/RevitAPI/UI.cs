@@ -41,12 +41,8 @@ namespace Autodesk.Revit.UI
         public Application Application { get; }
         /// <summary>The document the host has open (the host example sets it).</summary>
         public UIDocument ActiveUIDocument { get; set; }
-        public bool IsValidObject => true;
-        public event EventHandler<Events.IdlingEventArgs> Idling;
-        public event EventHandler<Events.ViewActivatedEventArgs> ViewActivated;
         public List<RibbonPanel> GetRibbonPanels() => UIControlledApplication.Current?.GetRibbonPanels() ?? new List<RibbonPanel>();
         public List<RibbonPanel> GetRibbonPanels(string tabName) => UIControlledApplication.Current?.GetRibbonPanels(tabName) ?? new List<RibbonPanel>();
-        public DockablePane GetDockablePane(DockablePaneId id) => new DockablePane(id);
     }
 
     public partial class UIDocument
@@ -122,7 +118,7 @@ namespace Autodesk.Revit.UI
 
     public enum Tab { AddIns = 0, Analyze = 1 }
 
-    public enum RibbonItemType { PushButton = 0, PulldownButton = 1, SplitButton = 2, ToggleButton = 3, ComboBox = 6, TextBox = 7 }
+    public enum RibbonItemType { PushButton = 0, PulldownButton = 1, SplitButton = 2, ComboBox = 6, TextBox = 7 }
 
     public abstract partial class RibbonItemData
     {
@@ -182,7 +178,6 @@ namespace Autodesk.Revit.UI
         public string ItemText { get => HostItem.Text; set => HostItem.Text = value; }
         public string ToolTip { get; set; }
         public string LongDescription { get; set; }
-        public bool Visible { get => HostItem.IsVisible; set => HostItem.IsVisible = value; }
         public virtual RibbonItemType ItemType => RibbonItemType.PushButton;
         public ImageSource Image { get => (ImageSource)image; set => image = value; }
         public ImageSource LargeImage { get => (ImageSource)largeImage; set => largeImage = value; }
@@ -232,7 +227,6 @@ namespace Autodesk.Revit.UI
 
         public string Name { get; }
         public string Title { get => source.Title; set => source.Title = value; }
-        public bool Visible { get; set; } = true;
 
         internal static Autodesk.Windows.RibbonItem HostButton(RibbonItemData data) =>
             new Autodesk.Windows.RibbonButton { Id = data.Name, Name = data.Name, Text = data.Text, ToolTip = data.ToolTip };
@@ -259,7 +253,7 @@ namespace Autodesk.Revit.UI
         public IList<RibbonItem> GetItems() => items.ToList();
     }
 
-    public enum TaskDialogResult { None = 0, Ok = 1, Cancel = 2, Yes = 6, No = 7, Close = 8 }
+    public enum TaskDialogResult { None = 0, Ok = 1, Cancel = 2, Yes = 6, Close = 8 }
 
     [Flags]
     public enum TaskDialogCommonButtons { None = 0, Ok = 1, Yes = 2, No = 4, Cancel = 8, Close = 32 }
@@ -432,7 +426,7 @@ namespace Autodesk.Revit.UI.Events
     {
         public Document Document { get; set; }
     }
-    public partial class RibbonItemEventArgs : RevitAPIEventArgs { public Document ActiveDocument { get; set; } }
+    public partial class RibbonItemEventArgs : RevitAPIEventArgs { }
     public partial class ComboBoxDropDownOpenedEventArgs : RibbonItemEventArgs { }
     public partial class TextBoxEnterPressedEventArgs : RibbonItemEventArgs { }
 }
