@@ -32,7 +32,6 @@ namespace Autodesk.Revit.UI
     {
         public ExternalCommandData(UIApplication application) { Application = application; }
         public UIApplication Application { get; }
-        public IDictionary<string, string> JournalData { get; } = new Dictionary<string, string>();
         public View View => Application.ActiveUIDocument?.ActiveView;
     }
 
@@ -42,14 +41,8 @@ namespace Autodesk.Revit.UI
         public Application Application { get; }
         /// <summary>The document the host has open (the host example sets it).</summary>
         public UIDocument ActiveUIDocument { get; set; }
-        public IntPtr MainWindowHandle => IntPtr.Zero;
-        public bool IsValidObject => true;
-        public event EventHandler<Events.IdlingEventArgs> Idling;
-        public event EventHandler<Events.ViewActivatedEventArgs> ViewActivated;
         public List<RibbonPanel> GetRibbonPanels() => UIControlledApplication.Current?.GetRibbonPanels() ?? new List<RibbonPanel>();
         public List<RibbonPanel> GetRibbonPanels(string tabName) => UIControlledApplication.Current?.GetRibbonPanels(tabName) ?? new List<RibbonPanel>();
-        public DockablePane GetDockablePane(DockablePaneId id) => new DockablePane(id);
-        public UIDocument OpenAndActivateDocument(string path) => ActiveUIDocument;
     }
 
     public partial class UIDocument
@@ -58,13 +51,7 @@ namespace Autodesk.Revit.UI
         public Document Document { get; }
         public Selection.Selection Selection { get; }
         public View ActiveView { get => Document.ActiveView; set => Document.ActiveView = value; }
-        public View ActiveGraphicalView => Document.ActiveView;
         public bool IsValidObject => true;
-        public void RefreshActiveView() { }
-        public void ShowElements(ICollection<ElementId> ids) { }
-        public void ShowElements(ElementId id) { }
-        public void ShowElements(Element e) { }
-        public void RequestViewChange(View view) => Document.ActiveView = view;
         public IList<UIView> GetOpenUIViews() => Document.ActiveView == null ? new List<UIView>() : new List<UIView> { new UIView(Document.ActiveView) };
     }
 
@@ -73,10 +60,7 @@ namespace Autodesk.Revit.UI
         private readonly View view;
         public UIView(View view) { this.view = view; }
         public ElementId ViewId => view.Id;
-        public IList<XYZ> GetZoomCorners() => new List<XYZ> { XYZ.Zero, new XYZ(100, 100, 0) };
         public void ZoomAndCenterRectangle(XYZ a, XYZ b) { }
-        public void ZoomToFit() { }
-        public void Zoom(double factor) { }
     }
 
     public partial class UIControlledApplication
@@ -96,8 +80,6 @@ namespace Autodesk.Revit.UI
 
         public ControlledApplication ControlledApplication { get; }
         public LanguageType Language => ControlledApplication.Language;
-        public bool IsLateAddinLoading => false;
-        public IntPtr MainWindowHandle => IntPtr.Zero;
         public event EventHandler<Events.IdlingEventArgs> Idling;
         public event EventHandler<Events.ViewActivatedEventArgs> ViewActivated;
 
@@ -136,7 +118,7 @@ namespace Autodesk.Revit.UI
 
     public enum Tab { AddIns = 0, Analyze = 1 }
 
-    public enum RibbonItemType { PushButton = 0, PulldownButton = 1, SplitButton = 2, ToggleButton = 3, RadioButtonGroup = 4, ComboBoxMember = 5, ComboBox = 6, TextBox = 7, SearchBox = 8 }
+    public enum RibbonItemType { PushButton = 0, PulldownButton = 1, SplitButton = 2, ComboBox = 6, TextBox = 7 }
 
     public abstract partial class RibbonItemData
     {
@@ -148,18 +130,7 @@ namespace Autodesk.Revit.UI
         public string LongDescription { get; set; }
         public ImageSource Image { get => (ImageSource)image; set => image = value; }
         public ImageSource LargeImage { get => (ImageSource)largeImage; set => largeImage = value; }
-        public ImageSource ToolTipImage { get => (ImageSource)toolTipImage; set => toolTipImage = value; }
-        public void SetContextualHelp(ContextualHelp help) { }
     }
-
-    public partial class ContextualHelp
-    {
-        public ContextualHelp(ContextualHelpType type, string path) { HelpType = type; HelpPath = path; }
-        public ContextualHelpType HelpType { get; }
-        public string HelpPath { get; }
-    }
-
-    public enum ContextualHelpType { None = 0, Url = 1, ChmFile = 2, Context = 3 }
 
     public abstract partial class ButtonData : RibbonItemData
     {
@@ -192,8 +163,6 @@ namespace Autodesk.Revit.UI
         public SplitButtonData(string name, string text) : base(name, text) { }
     }
 
-    public partial class TextBoxData : RibbonItemData { public TextBoxData(string name) : base(name) { } }
-    public partial class ComboBoxData : RibbonItemData { public ComboBoxData(string name) : base(name) { } }
 
     public partial class RibbonItem
     {
@@ -209,12 +178,9 @@ namespace Autodesk.Revit.UI
         public string ItemText { get => HostItem.Text; set => HostItem.Text = value; }
         public string ToolTip { get; set; }
         public string LongDescription { get; set; }
-        public bool Enabled { get => HostItem.IsEnabled; set => HostItem.IsEnabled = value; }
-        public bool Visible { get => HostItem.IsVisible; set => HostItem.IsVisible = value; }
         public virtual RibbonItemType ItemType => RibbonItemType.PushButton;
         public ImageSource Image { get => (ImageSource)image; set => image = value; }
         public ImageSource LargeImage { get => (ImageSource)largeImage; set => largeImage = value; }
-        public void SetContextualHelp(ContextualHelp help) { }
     }
 
     public partial class RibbonButton : RibbonItem
@@ -243,13 +209,6 @@ namespace Autodesk.Revit.UI
         private readonly List<PushButton> buttons = new List<PushButton>();
         internal PulldownButton(RibbonItemData data, Autodesk.Windows.RibbonItem host) : base(data, host) { }
         public override RibbonItemType ItemType => RibbonItemType.PulldownButton;
-        public PushButton AddPushButton(PushButtonData data)
-        {
-            var b = new PushButton(data, RibbonPanel.HostButton(data));
-            buttons.Add(b);
-            return b;
-        }
-        public void AddSeparator() { }
         public IList<PushButton> GetItems() => buttons.ToList();
     }
 
@@ -257,8 +216,6 @@ namespace Autodesk.Revit.UI
     {
         internal SplitButton(RibbonItemData data, Autodesk.Windows.RibbonItem host) : base(data, host) { }
         public override RibbonItemType ItemType => RibbonItemType.SplitButton;
-        public PushButton CurrentButton { get; set; }
-        public bool IsSynchronizedWithCurrentItem { get; set; }
     }
 
     public partial class RibbonPanel
@@ -270,8 +227,6 @@ namespace Autodesk.Revit.UI
 
         public string Name { get; }
         public string Title { get => source.Title; set => source.Title = value; }
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
 
         internal static Autodesk.Windows.RibbonItem HostButton(RibbonItemData data) =>
             new Autodesk.Windows.RibbonButton { Id = data.Name, Name = data.Name, Text = data.Text, ToolTip = data.ToolTip };
@@ -295,21 +250,13 @@ namespace Autodesk.Revit.UI
             return item;
         }
 
-        public IList<RibbonItem> AddStackedItems(RibbonItemData a, RibbonItemData b) => new List<RibbonItem> { AddItem(a), AddItem(b) };
-        public IList<RibbonItem> AddStackedItems(RibbonItemData a, RibbonItemData b, RibbonItemData c) => new List<RibbonItem> { AddItem(a), AddItem(b), AddItem(c) };
-        public void AddSeparator() { }
-        public void AddSlideOut() { }
         public IList<RibbonItem> GetItems() => items.ToList();
     }
 
-    public enum TaskDialogResult { None = 0, Ok = 1, Cancel = 2, Retry = 4, Yes = 6, No = 7, Close = 8, CommandLink1 = 1001, CommandLink2 = 1002, CommandLink3 = 1003, CommandLink4 = 1004 }
+    public enum TaskDialogResult { None = 0, Ok = 1, Cancel = 2, Yes = 6, Close = 8 }
 
     [Flags]
-    public enum TaskDialogCommonButtons { None = 0, Ok = 1, Yes = 2, No = 4, Cancel = 8, Retry = 16, Close = 32 }
-
-    public enum TaskDialogIcon { TaskDialogIconNone = 0, TaskDialogIconWarning = 1, TaskDialogIconError = 2, TaskDialogIconInformation = 3, TaskDialogIconShield = 4 }
-
-    public enum TaskDialogCommandLinkId { CommandLink1 = 1001, CommandLink2 = 1002, CommandLink3 = 1003, CommandLink4 = 1004 }
+    public enum TaskDialogCommonButtons { None = 0, Ok = 1, Yes = 2, No = 4, Cancel = 8, Close = 32 }
 
     /// <summary>
     /// Prints "TaskDialog &lt;title&gt;: &lt;text&gt;" to standard output. Nobody answers it: it
@@ -321,17 +268,8 @@ namespace Autodesk.Revit.UI
         public string Title { get; set; }
         public string MainInstruction { get; set; }
         public string MainContent { get; set; }
-        public string FooterText { get; set; }
-        public string ExpandedContent { get; set; }
-        public string VerificationText { get; set; }
-        public TaskDialogIcon MainIcon { get; set; }
         public TaskDialogCommonButtons CommonButtons { get; set; }
         public TaskDialogResult DefaultButton { get; set; }
-        public bool AllowCancellation { get; set; }
-        public string TitleAutoPrefix { get; set; }
-        public void AddCommandLink(TaskDialogCommandLinkId id, string text) { }
-        public void AddCommandLink(TaskDialogCommandLinkId id, string text, string more) { }
-        public bool WasVerificationChecked() => false;
 
         public TaskDialogResult Show()
         {
@@ -376,10 +314,7 @@ namespace Autodesk.Revit.UI
     {
         public DockablePane(DockablePaneId id) { Id = id; }
         public DockablePaneId Id { get; }
-        public bool IsShown() => false;
         public void Show() { }
-        public void Hide() { }
-        public string GetTitle() => "";
     }
 
     public interface IDockablePaneProvider
@@ -391,7 +326,6 @@ namespace Autodesk.Revit.UI
     {
         public object FrameworkElement { get; set; }
         public DockablePaneState InitialState { get; set; }
-        public bool VisibleByDefault { get; set; }
     }
 
     public partial class DockablePaneState
@@ -399,14 +333,14 @@ namespace Autodesk.Revit.UI
         public DockPosition DockPosition { get; set; }
     }
 
-    public enum DockPosition { Floating = 0, Top = 1, Left = 2, Right = 3, Bottom = 4, Tabbed = 5 }
+    public enum DockPosition { Floating = 0, Top = 1, Left = 2, Right = 3, Bottom = 4 }
 }
 
 namespace Autodesk.Revit.UI.Selection
 {
-    public enum ObjectType { Nothing = 0, Element = 1, PointOnElement = 2, Edge = 3, Face = 4, LinkedElement = 5, Subelement = 6 }
+    public enum ObjectType { Nothing = 0, Element = 1, PointOnElement = 2, Edge = 3, Face = 4 }
 
-    public enum ObjectSnapTypes { None = 0, Endpoints = 1, Midpoints = 2, Nearest = 4, WorkPlaneGrid = 8, Intersections = 16, Centers = 32, Perpendicular = 64, Tangents = 128, Quadrants = 256, Points = 512, CodeSearch = 1024 }
+    public enum ObjectSnapTypes { None = 0 }
 
     public interface ISelectionFilter
     {
@@ -425,7 +359,6 @@ namespace Autodesk.Revit.UI.Selection
 
         public ICollection<ElementId> GetElementIds() => HostState.Selected(doc).ToList();
         public void SetElementIds(ICollection<ElementId> ids) { var s = HostState.Selected(doc); s.Clear(); s.AddRange(ids); }
-        public IList<Reference> GetReferences() => GetElementIds().Select(id => new Reference(doc.GetElement(id))).ToList();
 
         private Element NextPick(ISelectionFilter filter)
         {
@@ -488,15 +421,12 @@ namespace Autodesk.Revit.UI.Events
     using Autodesk.Revit.DB;
 
     public partial class RevitAPIEventArgs : EventArgs { }
-    public partial class IdlingEventArgs : RevitAPIEventArgs { public void SetRaiseWithoutDelay() { } }
+    public partial class IdlingEventArgs : RevitAPIEventArgs { }
     public partial class ViewActivatedEventArgs : RevitAPIEventArgs
     {
         public Document Document { get; set; }
-        public View CurrentActiveView { get; set; }
-        public View PreviousActiveView { get; set; }
     }
-    public partial class RibbonItemEventArgs : RevitAPIEventArgs { public Document ActiveDocument { get; set; } }
+    public partial class RibbonItemEventArgs : RevitAPIEventArgs { }
     public partial class ComboBoxDropDownOpenedEventArgs : RibbonItemEventArgs { }
     public partial class TextBoxEnterPressedEventArgs : RibbonItemEventArgs { }
-    public partial class DialogBoxShowingEventArgs : RevitAPIEventArgs { public string DialogId { get; set; } public bool OverrideResult(int result) => true; }
 }
