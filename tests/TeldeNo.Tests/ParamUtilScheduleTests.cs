@@ -154,7 +154,10 @@ namespace TeldeNo.Tests
             var host = StorageTests.Open();
             SharedFile(host);
             var pars = Bind(host);
-            var port = new Random().Next(20000, 40000);
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port; // a free port on this machine
+            probe.Stop();
             var url = "http://127.0.0.1:" + port + "/sheet/";
             string body = null, method = null;
             using (var listener = new HttpListener())
