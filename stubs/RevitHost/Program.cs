@@ -1,6 +1,5 @@
 // The host example's command line:
-//   mono RevitHost.exe <manifest> [--model <model.json>] [--pick <ids>] [--click "<button text>"] [--available <rule class>]
-//   mono RevitHost.exe <manifest> [--model <model.json>] [--pick <ids>] [--click "<button text>"]...
+//   mono RevitHost.exe <manifest> [--model <model.json>] [--pick <ids>] [--click "<button text>"]... [--available <rule class>]
 // Each --click clicks one button, in order, in the same session.
 using System;
 using System.Linq;
@@ -13,8 +12,7 @@ namespace RevitHost
         {
             if (args.Length == 0)
             {
-                Console.Error.WriteLine("usage: RevitHost.exe <manifest> [--model <model.json>] [--pick <ids>] [--click \"<button text>\"] [--available <rule class>]");
-                Console.Error.WriteLine("usage: RevitHost.exe <manifest> [--model <model.json>] [--pick <ids>] [--click \"<button text>\"]...");
+                Console.Error.WriteLine("usage: RevitHost.exe <manifest> [--model <model.json>] [--pick <ids>] [--click \"<button text>\"]... [--available <rule class>]");
                 return 2;
             }
             string Option(string name) { var i = Array.IndexOf(args, name); return i >= 0 && i + 1 < args.Length ? args[i + 1] : null; }

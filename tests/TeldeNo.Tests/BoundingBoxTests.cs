@@ -9,7 +9,7 @@ namespace TeldeNo.Tests
     // inside the namespace, so these helpers come before any of the same name in TeldeNo
     using Quavevia.Revit.DB;
 
-    /// <summary>McxBoundingBox on known geometry (issue 7; builds once Mc_BoundingBox does).</summary>
+    /// <summary>McxBoundingBox on known geometry.</summary>
     public class BoundingBoxTests
     {
         [Fact]

@@ -17,7 +17,7 @@ using TeldeNo.Forms.UserPanels;
 
 namespace TeldeNo.Tests
 {
-    /// <summary>The WinForms dialogs driven through their own controls and handlers (issue 13).</summary>
+    /// <summary>The WinForms dialogs driven through their own controls and handlers.</summary>
     public class DialogTests
     {
         private static T Get<T>(object form, string field) =>

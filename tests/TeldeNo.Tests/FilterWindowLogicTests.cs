@@ -13,7 +13,7 @@ using Xunit;
 namespace TeldeNo.Tests
 {
     /// <summary>
-    /// The logic behind the WPF windows of issue 14 (the windows themselves need WPF, which Mono lacks):
+    /// The logic behind the WPF windows (the windows themselves need WPF, which Mono lacks):
     /// the filter library and parameter database of the filter editors, the isolate command's filter
     /// update, the custom filters' store, and the filter-by-parameters and element selector rules.
     /// </summary>

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TeldeNo.Tests
 {
-    /// <summary>Issue 9: the public geometry, collector, element and opening helpers on the host stand-in.</summary>
+    /// <summary>The public geometry, collector, element and opening helpers on the host stand-in.</summary>
     public class GeometryHelperTests
     {
         private static RevitHost.Host Rooms() => Hosts.TeldeNo("Models/rooms-openings.json");

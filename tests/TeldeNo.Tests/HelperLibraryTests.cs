@@ -15,7 +15,7 @@ namespace TeldeNo.Tests
     using Quavevia.Revit.DB;
     using Quavevia.Revit.Tables;
 
-    /// <summary>The Quavevia.Revit.* helper library on the host stand-in (issue 7).</summary>
+    /// <summary>The Quavevia.Revit.* helper library on the host stand-in.</summary>
     public class HelperLibraryTests
     {
         private static Document Model() => Hosts.TeldeNo("Models/helper-library.json").Document;

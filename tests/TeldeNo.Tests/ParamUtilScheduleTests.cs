@@ -12,7 +12,7 @@ using TeldeNo;
 
 namespace TeldeNo.Tests
 {
-    /// <summary>Issue 10: shared parameters by Mc_ParamUtil, and the schedule helpers of Mc_Schedule.</summary>
+    /// <summary>Shared parameters by Mc_ParamUtil, and the schedule helpers of Mc_Schedule.</summary>
     public class ParamUtilScheduleTests
     {
         private static string SharedFile(Host host)

@@ -6,7 +6,7 @@ using TeldeNo;
 
 namespace TeldeNo.Tests
 {
-    /// <summary>Issue 10: the parameter row parsers and the navigator settings file.</summary>
+    /// <summary>The parameter row parsers and the navigator settings file.</summary>
     public class ParserTests
     {
         private static string Row(int columns, int from, params string[] values)

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace TeldeNo.Tests
 {
-    /// <summary>Issue 8: the shared helpers (parameters, sheets, modificators, space segments).</summary>
+    /// <summary>The shared helpers (parameters, sheets, modificators, space segments).</summary>
     public class SharedHelpersTests
     {
         private static RevitHost.Host Sheets() => Hosts.TeldeNo("Models/sheets-model.json");

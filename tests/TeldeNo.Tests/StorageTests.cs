@@ -13,7 +13,7 @@ using Parameters = TeldeNo.StorageManager.Parameters;
 
 namespace TeldeNo.Tests
 {
-    /// <summary>Issue 10: the filter and parameter database kept in extensible storage.</summary>
+    /// <summary>The filter and parameter database kept in extensible storage.</summary>
     public class StorageTests
     {
         internal static Host Open()

@@ -9,7 +9,7 @@ using Xunit;
 namespace TeldeNo.Tests
 {
     /// <summary>
-    /// The wall buttons (issue 4) on Models/walls.json: wall 30 is a basic wall with a door and a
+    /// The wall buttons on Models/walls.json: wall 30 is a basic wall with a door and a
     /// window, wall 40 a Chase wall carrying the opening parameters. Each test runs in its own
     /// folder, where the commands keep their C:\ProgramData\TeldeNo records.
     /// </summary>

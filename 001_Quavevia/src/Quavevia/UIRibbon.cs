@@ -49,7 +49,7 @@ namespace Quavevia
 			new[] { "PassThroughCommand", "Pass Through", "EmptyCommands.PassThroughCommand", null },
 			new[] { "NoOpCommand", "No Op", "NoOpCommands.NoOpCommand", null },
 			new[] { "BlankCommand", "Blank", "StubCommands.BlankCommand", null },
-			// issue 5: key schedules
+			// key schedules
 			new[] { "CategoryResolverCommand", "Key Visibility", "CategoryResolution.CategoryResolverCommand", null },
 			new[] { "ScheduleExcelToKey", "Excel To Key", "Quavevia.McSch.ScheduleExcelToKey", null },
 			new[] { "ScheduleExcelToKeyColors", "Key Colors", "Quavevia.McSch.ScheduleExcelToKeyColors", null },

@@ -61,7 +61,7 @@ namespace TeldeNo
         /// </summary>
         internal static readonly string[][] Buttons =
         {
-            // issue 3: tabs and MEP filters, assemblies, forms, user add-ins, views, CommandDict
+            // tabs and MEP filters, assemblies, forms, user add-ins, views, CommandDict
             new[] { "Tabs", "McShow", "Show Tabs", "TeldeNo.TabsShowHide.McShow", null },
             new[] { "Tabs", "McHide", "Hide Tabs", "TeldeNo.TabsShowHide.McHide", null },
             new[] { "Tabs", "McShowFilters", "Show MEP Filters", "TeldeNo.TabsShowHide.McShowFilters", null },
@@ -111,7 +111,7 @@ namespace TeldeNo
             new[] { "Commands", "StubExternalCommand", "External Command", "RevitCommands.StubExternalCommand", null },
             new[] { "Commands", "ExternalCommandEntry", "Startup Entry", "Commands2.StartupCommands+ExternalCommandEntry", null },
             new[] { "Commands", "McUApp", "User Applications", "TeldeNo.McUApp.Application", null },
-            // issue 4: walls
+            // walls
             new[] { "Walls", "OffsetElement", "Offset Wall", "TeldeNo.CommandDict.OffsetElement", null },
             new[] { "Walls", "OpeningDemolishedWall", "Opening Demolished Wall", "TeldeNo.CommandDict.OpeningDemolishedWall", null },
             new[] { "Walls", "SearchButtonWall", "Search Wall Type", "TeldeNo.CommandDict.SearchButtonWall", null },
