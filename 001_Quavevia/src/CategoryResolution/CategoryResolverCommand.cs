@@ -78,20 +78,26 @@ namespace CategoryResolution
                             {
                                 keyElement.LookupParameter( "IsVisible" ).Set( 1 );
                             }
-                            keyElement.LookupParameter( "IsVisible" ).Set( 0 );
-                        }
-                        else //RIGHT
-                        {
-                            // Only "<" is removed here.
-                            if ( Math.Abs( double.Parse( keyElement.LookupParameter( "Degrees" ).AsString().Replace( "<","" ), CultureInfo.InvariantCulture ) - bottomDegrees ) < 0.001 ) //Right Bottom
-                            {
-                                keyElement.LookupParameter( "IsVisible" ).Set( 1 );
-                            }
-                            if ( Math.Abs( double.Parse( keyElement.LookupParameter( "Degrees" ).AsString().Replace( "<","" ).Replace( ">","" ), CultureInfo.InvariantCulture ) - rightAngle ) < 0.001 ) //Right angle
+                            else
                             {
                                 keyElement.LookupParameter( "IsVisible" ).Set( 0 );
                             }
-                            keyElement.LookupParameter( "IsVisible" ).Set( 0 );
+                        }
+                        else //RIGHT
+                        {
+                            // Both "<" and ">" are removed here.
+                            if ( Math.Abs( double.Parse( keyElement.LookupParameter( "Degrees" ).AsString().Replace( "<","" ).Replace( ">","" ), CultureInfo.InvariantCulture ) - bottomDegrees ) < 0.001 ) //Right Bottom
+                            {
+                                keyElement.LookupParameter( "IsVisible" ).Set( 1 );
+                            }
+                            else if ( Math.Abs( double.Parse( keyElement.LookupParameter( "Degrees" ).AsString().Replace( "<","" ).Replace( ">","" ), CultureInfo.InvariantCulture ) - rightAngle ) < 0.001 ) //Right angle
+                            {
+                                keyElement.LookupParameter( "IsVisible" ).Set( 0 );
+                            }
+                            else
+                            {
+                                keyElement.LookupParameter( "IsVisible" ).Set( 0 );
+                            }
                         }
                         // Regeneration runs after each element, inside the open transaction.
                         doc.Regenerate();
