@@ -97,7 +97,7 @@ namespace Quavevia.McSch
             {
                 var filterMark = new List<ElementFilter>
                 {
-                    new ElementParameterFilter( new FilterElementIdRule( new ParameterValueProvider( new ElementId(( int ) BuiltInParameter.ELEM_CATEGORY_PARAM) ), new FilterNumericEquals(), new ElementId( ( int ) BuiltInParameter.IDEN_PARAMETER_TABLE_TITLE ) ) ),
+                    new ElementParameterFilter( new FilterElementIdRule( new ParameterValueProvider( new ElementId(( int ) BuiltInParameter.ELEM_CATEGORY_PARAM) ), new FilterNumericEquals(), new ElementId( ( int ) BuiltInCategory.OST_Schedules ) ) ),
                     new ElementParameterFilter( new FilterStringRule( new ParameterValueProvider( new ElementId(( int ) BuiltInParameter.HOST_GUID )), new FilterStringEquals(), Data.MarkKey, true ) ),
                 };
                 elemMarkId = new FilteredElementCollector( doc ).WherePasses( new LogicalAndFilter( filterMark ) ).FirstElementId();
