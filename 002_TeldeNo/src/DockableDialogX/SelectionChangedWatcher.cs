@@ -19,7 +19,8 @@ namespace DockableDialogX
         string baseCamJson = "";
 
         /// <summary>
-        /// Listeners run first, then the document is saved, then an empty transaction is committed
+        /// Listeners run first, then the document is saved if it has a path and unsaved changes,
+        /// then an empty transaction is committed
         /// to trigger a scene update.
         /// </summary>
         protected void Call_SelectionChanged()
@@ -29,9 +30,15 @@ namespace DockableDialogX
                 SelectionChanged(this, new EventArgs());
             }
 
-            if ((_uiApp != null) && (_uiApp.ActiveUIDocument != null) && (_uiApp.ActiveUIDocument.Document != null))
+            if ((_uiApp != null) && (_uiApp.ActiveUIDocument != null) && (_uiApp.ActiveUIDocument.Document != null)
+                && !string.IsNullOrEmpty(_uiApp.ActiveUIDocument.Document.PathName)
+                && _uiApp.ActiveUIDocument.Document.IsModified)
             {
-                _uiApp.ActiveUIDocument.Document.Save();
+                try
+                {
+                    _uiApp.ActiveUIDocument.Document.Save();
+                }
+                catch (Exception) { }
             }
 
             // Assumes _uiApp and an active document; the guarded Save above does not protect this
