@@ -72,6 +72,7 @@ namespace ListViewBehaviors2
         private static List<ListViewItem> _selectedItems;
         private static Point _start;
         private static Point _offset;
+        private static AnimationClock _selectionClock;
 
         protected static readonly DependencyProperty SelectionEnabledProperty;
 
@@ -180,6 +181,11 @@ namespace ListViewBehaviors2
                 c.ClearValue(Control.BackgroundProperty);
             }
             _selectedItems.Clear();
+            if (_selectionClock != null)
+            {
+                _selectionClock.Controller.Stop();
+                _selectionClock = null;
+            }
         }
 
         /// <summary>
@@ -208,9 +214,9 @@ namespace ListViewBehaviors2
                 var position = new Point(_start.X + diff.X / 5, _start.Y + diff.Y / 5);
 
                 // The test rectangle starts at that point and is the element size plus a fifth of
-                // the diff. For a 200×100 list and a diff of 10,-5, the rectangle is 202×99. A
-                // negative size throws, so a large enough drag up or left fails here.
-                var r = new Rect(position.X, position.Y, f.ActualWidth + diff.X / 5, f.ActualHeight + diff.Y / 5);
+                // the diff. For a 200×100 list and a diff of 10,-5, the rectangle is 202×99. The
+                // size is kept at zero or more.
+                var r = new Rect(position.X, position.Y, Math.Max(0, f.ActualWidth + diff.X / 5), Math.Max(0, f.ActualHeight + diff.Y / 5));
 
                 // The filter both collects and colours the items. The result callback does nothing
                 // but continue the walk.
@@ -265,14 +271,16 @@ namespace ListViewBehaviors2
             RectangleGeometry rg = new RectangleGeometry(h);
 
             DrawingGroup dg = new DrawingGroup();
-            // Animates the fill from opaque black to transparent every 0.1 s, forever, so the
+            // Animates the fill from opaque black to transparent every 0.1 s until release, so the
             // highlight flickers while it is shown.
             ColorAnimation ca = new ColorAnimation(((Color)ColorConverter.ConvertFromString((Color.FromRgb(0, 0, 0)).ToString())),
                 ((Color)ColorConverter.ConvertFromString((Color.FromArgb(0, 0, 0, 0)).ToString())), new Duration(TimeSpan.FromSeconds(0.1)));
             ca.RepeatBehavior = RepeatBehavior.Forever;
             SolidColorBrush scb = new SolidColorBrush((Color)ColorConverter.ConvertFromString((Color.FromArgb(100, 0, 0, 0)).ToString()));
 
-            scb.ApplyAnimationClock(SolidColorBrush.ColorProperty, ca.CreateClock());
+            if (_selectionClock == null)
+                _selectionClock = ca.CreateClock();
+            scb.ApplyAnimationClock(SolidColorBrush.ColorProperty, _selectionClock);
 
             GeometryDrawing backgroundSquare = new GeometryDrawing(scb, new Pen(new SolidColorBrush((Color)ColorConverter.ConvertFromString((Color.FromRgb(0, 0, 0)).ToString())), 4.0), rg);
             dg.Children.Add(backgroundSquare);
