@@ -76,9 +76,11 @@ internal class ParameterFilterViewModel : INotifyPropertyChanged
     {
         Document document = ((ExternalCommandData) this.commandData).Application.ActiveUIDocument.Document;
         List<TeldeNo.Forms.ParViewModel> viewModelList = new List<TeldeNo.Forms.ParViewModel>();
-        // Only the first selected element is used; with nothing selected the id is null and
-        // element.Parameters throws.
-        Element element = (Element) document.GetElement(((ExternalCommandData) this.commandData).Application.ActiveUIDocument.Selection.GetElementIds().FirstOrDefault<ElementId>());
+        // Only the first selected element is used; with nothing selected the list stays empty.
+        ElementId selectedId = ((ExternalCommandData) this.commandData).Application.ActiveUIDocument.Selection.GetElementIds().FirstOrDefault<ElementId>();
+        Element element = selectedId == null ? null : (Element) document.GetElement(selectedId);
+        if (element == null)
+            return viewModelList;
         foreach (Parameter parameter in element.Parameters)
         {
             TeldeNo.Forms.ParViewModel parViewModel = new TeldeNo.Forms.ParViewModel();
