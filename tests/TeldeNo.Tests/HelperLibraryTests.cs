@@ -148,6 +148,11 @@ namespace TeldeNo.Tests
             AssertXyz(new XYZ(0, -1, 0), line.Transform(MoveType.Down, 1).GetEndPoint(0));
             var loop = CurveLoop.Create(new List<Curve> { line, Line.CreateBound(new XYZ(10, 0, 0), XYZ.Zero) });
             AssertXyz(new XYZ(10, 1, 0), loop.Transform(MoveType.Up, 1).First().GetEndPoint(1));
+            // A loop's Area is what it encloses, not its length: a 2 x 3 rectangle gives 6 and 10.
+            XYZ[] c = { XYZ.Zero, new XYZ(2, 0, 0), new XYZ(2, 3, 0), new XYZ(0, 3, 0) };
+            var rectangle = new Quavevia.Revit.DB.JsCurveLoop(CurveLoop.Create(c.Select((p, i) => (Curve)Line.CreateBound(p, c[(i + 1) % 4])).ToList()));
+            Assert.Equal(6, rectangle.Area, 6);
+            Assert.Equal(10, rectangle.Perimeter, 6);
         }
 
         [Fact]

@@ -21,7 +21,7 @@ public class JsCurveLoop {
 	public JsCurveLoop(CurveLoop curveloop) {
 		this.UniqueId = curveloop.GetHashCode();
 		this.Curves = curveloop.Select(c => new JsCurve(c)).ToList();
-		this.Area = curveloop.GetExactLength();
+		this.Area = ComputeArea(curveloop);
 		this.Perimeter = curveloop.GetExactLength();
 		// Only a closed loop counts as Solid; an open loop is marked Opening.
 		LoopType item = ((!curveloop.IsOpen()) ? LoopType.Solid : LoopType.Opening);
@@ -35,9 +35,25 @@ public class JsCurveLoop {
 	public JsCurveLoop(CurveLoop curveloop, LoopType type) {
 		this.UniqueId = curveloop.GetHashCode();
 		this.Curves = curveloop.Select(c => new JsCurve(c)).ToList();
-		this.Area = curveloop.GetExactLength();
+		this.Area = ComputeArea(curveloop);
 		this.Perimeter = curveloop.GetExactLength();
 		LoopType item = type;
 		this.Type = item;
+	}
+
+	// Half the length of the summed cross products of the tessellated points; an open loop
+	// encloses nothing.
+	private static double ComputeArea(CurveLoop curveloop) {
+		if (curveloop.IsOpen()) {
+			return 0.0;
+		}
+		XYZ sum = XYZ.Zero;
+		foreach (Curve c in curveloop) {
+			IList<XYZ> pts = c.Tessellate();
+			for (int i = 0; i < pts.Count - 1; i++) {
+				sum += pts[i].CrossProduct(pts[i + 1]);
+			}
+		}
+		return sum.GetLength() / 2;
 	}
 }
