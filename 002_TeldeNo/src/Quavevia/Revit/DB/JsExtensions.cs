@@ -50,14 +50,13 @@ namespace Quavevia.Revit.DB
             }
 
             /// <summary>
-            /// Reporting true makes the serializer route writes through WriteJson instead of its
-            /// default writer.
+            /// Reporting false leaves writes to the serializer's default writer instead of
+            /// WriteJson.
             /// </summary>
-            public override bool CanWrite => true;
+            public override bool CanWrite => false;
 
             /// <summary>
-            /// Writes nothing, so any value handled by this converter produces no output token of
-            /// its own.
+            /// Not called while CanWrite is false; JsonConverter requires the override.
             /// </summary>
             public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer) { }
         }
