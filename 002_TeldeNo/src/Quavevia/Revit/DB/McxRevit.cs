@@ -256,14 +256,14 @@ namespace Quavevia.Revit.DB
         #endregion
         #region GetImage
         /// <summary>
-        /// Returns an empty list on both success and failure; the image picked above is not added
-        /// to it, and only empty titles give null.
+        /// Returns a list holding the picked image, or an empty list when there is none or on
+        /// failure; only empty titles give null.
         /// </summary>
         public static List<ImageSource> GetImage(string tab_title, string panel_title, int button_title)
         {
             try
             {
-                ImageSource actual_item_image;
+                ImageSource actual_item_image = null;
                 if (tab_title.Equals("")) return null;
                 var tab = ComponentManager.Ribbon.Tabs.FirstOrDefault(a => a.Title == tab_title);
                 if (panel_title.Equals("")) return null;
@@ -288,7 +288,7 @@ namespace Quavevia.Revit.DB
                 {
                     actual_item_image = splitButton.Image;
                 }
-                return new List<ImageSource>();
+                return actual_item_image != null ? new List<ImageSource> { actual_item_image } : new List<ImageSource>();
             }
             catch
             {
@@ -306,7 +306,7 @@ namespace Quavevia.Revit.DB
             List<ImageSource> imgLst = new List<ImageSource>();
             try
             {
-                ImageSource actual_item_image;
+                ImageSource actual_item_image = null;
                 if (tab_title.Equals("")) return null;
                 var tab = ComponentManager.Ribbon.Tabs.FirstOrDefault(a => a.Title == tab_title);
                 if (panel_title.Equals("")) return null;
@@ -333,7 +333,8 @@ namespace Quavevia.Revit.DB
                     actual_item_image = firstButton.Image;
 
                 }
-                return new List<ImageSource>();
+                if (actual_item_image != null) imgLst.Add(actual_item_image);
+                return imgLst;
             }
             catch
             {
@@ -352,7 +353,7 @@ namespace Quavevia.Revit.DB
         {
             try
             {
-                ImageSource actual_item_image;
+                ImageSource actual_item_image = null;
                 if (tab_title < 0) return null;
                 // ElementAt throws when the position is past the end, which the catch turns into
                 // an empty list.
@@ -379,7 +380,7 @@ namespace Quavevia.Revit.DB
                 {
                     actual_item_image = splitButton.Image;
                 }
-                return new List<ImageSource>();
+                return actual_item_image != null ? new List<ImageSource> { actual_item_image } : new List<ImageSource>();
             }
             catch
             {
@@ -396,7 +397,7 @@ namespace Quavevia.Revit.DB
         {
             try
             {
-                ImageSource actual_item_image;
+                ImageSource actual_item_image = null;
                 if (tab_title < 0) return null;
                 var tab = ComponentManager.Ribbon.Tabs.ElementAt(tab_title);
                 if (panel_title < 0) return null;
@@ -423,7 +424,7 @@ namespace Quavevia.Revit.DB
                     actual_item_image = firstButton.Image;
 
                 }
-                return new List<ImageSource>();
+                return actual_item_image != null ? new List<ImageSource> { actual_item_image } : new List<ImageSource>();
             }
             catch
             {
