@@ -138,6 +138,8 @@ namespace TeldeNo.Tests
             var rooms = new[] { 40, 41, 42 }.Select(id => new ElementLink(doc.GetElement(new ElementId(id)))).ToList();
             var sides = rooms.Where(r => door.IsSpatial(null, r)).Select(r => r.Element.Name).ToArray();
             Assert.Equal(new[] { "Office", "Hall" }, sides);
+            // A room's geometry holds no instance; its shell is searched in its own geometry.
+            Assert.Null(Quavevia.Revit.DB.RoomGeometry.GetSolidShell((SpatialElement)doc.GetElement(new ElementId(40)), null));
         }
 
         [Fact]

@@ -31,8 +31,8 @@ namespace Quavevia.Revit.DB
             options.DetailLevel = ViewDetailLevel.Medium;
             GeometryElement geometryElement = room.get_Geometry(options);
             GeometryInstance geometryInstance = null;
-            // Only the first GeometryInstance is used; when there is none, geometryInstance stays
-            // null and the next call throws.
+            // Only the first GeometryInstance is used; when there is none, the element's own
+            // geometry is searched for solids.
             foreach (GeometryObject geometryObject in geometryElement)
             {
                 geometryInstance = geometryObject as GeometryInstance;
@@ -42,7 +42,7 @@ namespace Quavevia.Revit.DB
                 }
             }
 
-            GeometryElement instanceGeometryElement = geometryInstance.GetInstanceGeometry();
+            GeometryElement instanceGeometryElement = geometryInstance != null ? geometryInstance.GetInstanceGeometry() : geometryElement;
             foreach (var item in instanceGeometryElement)
             {
                 Solid solid = item as Solid;
