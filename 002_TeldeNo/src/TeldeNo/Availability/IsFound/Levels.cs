@@ -12,6 +12,7 @@ namespace TeldeNo.Availability.IsFound
         public bool IsCommandAvailable(UIApplication app, CategorySet b)
         {
             bool result = false;
+            if (app.ActiveUIDocument == null) return false;
             Document rvtDoc = app.ActiveUIDocument.Document;
             // Any() stops at the first level found rather than counting them all.
             result = new FilteredElementCollector(rvtDoc).OfClass(typeof(Level)).Any();
