@@ -12,6 +12,7 @@ namespace TeldeNo.Availability.IsFound
         public bool IsCommandAvailable(UIApplication app, CategorySet b)
         {
             bool result = false;
+            if (app.ActiveUIDocument == null) return result;
             Document rvtDoc = app.ActiveUIDocument.Document;
 
             // The view check runs first, so outside plan views the document is never scanned.
