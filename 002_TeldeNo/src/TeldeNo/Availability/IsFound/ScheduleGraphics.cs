@@ -12,6 +12,7 @@ namespace TeldeNo.Availability.IsFound
         public bool IsCommandAvailable(UIApplication app, CategorySet b)
         {
             bool result = false;
+            if (app.ActiveUIDocument == null) return result;
             Document rvtDoc = app.ActiveUIDocument.Document;
 
             // Keynote legends are schedules too, so they are excluded; a model holding only
