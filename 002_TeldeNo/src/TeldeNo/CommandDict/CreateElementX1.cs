@@ -87,10 +87,10 @@ namespace TeldeNo.CommandDict
                     .Width;
 
                 // For Storefront and Chase types, the width used for the offset comes from the
-                // user height parameter instead of the first compound layer.
+                // user height parameter, when present, instead of the first compound layer.
                 if (getWallKind == "Storefront" || getWallKind == "Chase") //if wall type is storefront or chase
                 {
-                    wallOffsetWidth = getWallOffset.get_Parameter(BuiltInParameter.WALL_USER_HEIGHT_PARAM).AsDouble();
+                    wallOffsetWidth = getWallOffset.get_Parameter(BuiltInParameter.WALL_USER_HEIGHT_PARAM)?.AsDouble() ?? wallOffsetWidth;
                 }
 
                 var getCurveWithBetweenOffset = ((Curve) wallEdit.get_Parameter(BuiltInParameter.HOST_AREA_COMPUTED)
@@ -373,7 +373,9 @@ namespace TeldeNo.CommandDict
                     info.Add("Wall_Act", "CreateOtherTypeWall");
                     info.Add("Wall_Type", newWall.item[0].wType);
                     info.Add("Wall_Type_kId", newWall.item[0].wKId);
-                    info.Add("Height", uidoc.Document.GetElement(new ElementId(Int64.Parse(listWall.First()))).LookupParameter("Unconnected Height").AsDouble().ToString());
+                    var heightParam = uidoc.Document.GetElement(new ElementId(Int64.Parse(listWall.First()))).LookupParameter("Unconnected Height");
+                    if (heightParam != null)
+                        info.Add("Height", heightParam.AsDouble().ToString());
                     info.Add("Extend", parameter["Wall Name /ประเภทกำแพง"]);
                 }
                 
