@@ -54,13 +54,13 @@ namespace TeldeNo.CommandDict
                 var findWallForUpdate =
                     findKeyIdForUpdate.w.First(x => x.kName == parametersParseFirst.keyIdWall);
             
-                var collector = new FilteredElementCollector(doc, doc.ActiveView.Id).OfClass(typeof(WallType)).OfCategory(BuiltInCategory.OST_Walls);
+                var collector = new FilteredElementCollector(doc).OfClass(typeof(WallType)).OfCategory(BuiltInCategory.OST_Walls);
                 var ids = from WallType wallType in collector where wallType.WallTypeStyle() == WallStyle.Profile select wallType.Id;
                 
                 var findWallID = false;
                 
                 // Checks whether the stored wall type id belongs to a Profile-style wall type
-                // among those collected in the active view.
+                // among the wall types in the document.
                 foreach (var id in ids)
                 {
                     if (id == findWallForUpdate.wT)
@@ -194,7 +194,7 @@ namespace TeldeNo.CommandDict
 
                     //can't name profile wall because it will link profile together with the others
 
-                    var container = wallEdit.get_Parameter(BuiltInParameter.ALL_MODEL_TYPE_COMMENTS).AsString();
+                    var container = wallEdit.WallType.get_Parameter(BuiltInParameter.ALL_MODEL_TYPE_COMMENTS).AsString();
                     var keyId = Guid.NewGuid().ToString();
                     var wallTypeParameter = doc.CollectorTypeWall().Where(x => x.Name == container);
 
