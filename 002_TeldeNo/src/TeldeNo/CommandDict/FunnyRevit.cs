@@ -1,4 +1,6 @@
 using System.Diagnostics;
+using System.IO;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
@@ -25,11 +27,12 @@ namespace TeldeNo.CommandDict
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnUIElementActivated(object sender, UIElementActivatedEventArgs e)
         {
-            // Process.Start uses a relative path, so the folder it resolves against is the current
-            // working directory.
-            Process.Start(@"Funny/Hoho.mp4");
-            Process.Start(@"Funny/wowsadstory.mp3");
             ComponentManager.UIElementActivated -= OnUIElementActivated;
+            // Process.Start receives paths resolved against the add-in assembly folder, not the current
+            // working directory.
+            string addinDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            Process.Start(Path.Combine(addinDir, @"Funny/Hoho.mp4"));
+            Process.Start(Path.Combine(addinDir, @"Funny/wowsadstory.mp3"));
         }
     }
 }
