@@ -27,7 +27,7 @@ namespace TeldeNo.CommandDict
             Selection sel = uidoc.Selection;
             var pickedObjId = sel.GetElementIds().FirstOrDefault(); // take 1 element
 
-            var pickObj = doc.GetElement(pickedObjId);
+            var pickObj = pickedObjId == null ? null : doc.GetElement(pickedObjId);
 
             if (pickObj is Wall wallObj) //wall
             {
