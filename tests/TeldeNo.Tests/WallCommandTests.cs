@@ -119,7 +119,8 @@ namespace TeldeNo.Tests
             var result = Click("Search Wall Type", 40);
 
             Assert.Equal(Result.Succeeded, result.Result);
-            Assert.Equal(new[] { "12", "Chase 300mm", "12/6/10/5", "CreateOtherTypeWall" }, Record(12));
+            Assert.Equal(10, Doc.GetElement(new ElementId(40)).GetTypeId().Value);
+            Assert.Equal(new[] { "10", "Generic - 200mm", "12/6/10/5", "CreateWall" }, Record(10));
         }
 
         [Theory]
@@ -145,14 +146,14 @@ namespace TeldeNo.Tests
 
             Assert.Equal(Result.Succeeded, result.Result);
             Assert.Null(Doc.GetElement(new ElementId(40)));
-            var wall = new FilteredElementCollector(Doc).OfClass(typeof(Wall)).Cast<Wall>().First(w => w.GetTypeId().Value == 12);
+            var wall = new FilteredElementCollector(Doc).OfClass(typeof(Wall)).Cast<Wall>().First(w => w.GetTypeId().Value == 10 && w.Id.Value >= 1000000);
             var hosted = new FilteredElementCollector(Doc).OfClass(typeof(FamilyInstance)).Cast<FamilyInstance>().Where(f => f.HostId == wall.Id).ToList();
             Assert.Equal(1, hosted.Count(f => f.GetTypeId().Value == 14));
             Assert.Equal(5, hosted.Count(f => f.GetTypeId().Value == 16));
             var log = File.ReadAllLines(Data("loggingMessage.Json"));
             Assert.Equal(2, log.Length);
             Assert.Contains("\"WindowName\":\"1000 x 1200mm\"", log[1]);
-            var record = File.ReadAllLines(Data(Path.Combine("Type", Doc.GetHashCode() + "Chase" + "project-walls.txt")));
+            var record = File.ReadAllLines(Data(Path.Combine("Type", Doc.GetHashCode() + "Basic" + "project-walls.txt")));
             Assert.Equal("Generic - 200mm", record[0]);
         }
 

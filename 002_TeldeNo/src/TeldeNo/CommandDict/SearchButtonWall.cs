@@ -57,7 +57,7 @@ namespace TeldeNo.CommandDict
 
                 var wallTr = find.w.First(x => x.kName == parameterParseFirst.keyIdWall).wT;
                 
-                var getParaWall = (from e in new FilteredElementCollector(doc, doc.ActiveView.Id).OfClass(typeof(WallType))
+                var getParaWall = (from e in new FilteredElementCollector(doc).OfClass(typeof(WallType))
                                    select e.Id).ToList();
 
                 var wallStat = "";
@@ -65,7 +65,7 @@ namespace TeldeNo.CommandDict
                 using var t = new Transaction(doc, "Change Wall Type");
                 t.Start();
                 
-                // When the stored type id is not among the active view's wall types, a Storefront
+                // When the stored type id is not among the document's wall types, a Storefront
                 // type is used instead, only when the selected wall is Storefront or Chase;
                 // otherwise First throws.
                 if (!getParaWall.Contains(wallTr))
@@ -75,13 +75,13 @@ namespace TeldeNo.CommandDict
                                        where wallTakeST.WallTypeStyle() == WallStyle.Storefront
                                        where wallEdit.WallTypeStyle() == WallStyle.Storefront || wallEdit.WallTypeStyle() == WallStyle.Chase
                                        select wallTakeST).First();
-                    changeWallO.ChangeTypeId(wallEdit.WallType.Id);
+                    wallEdit.ChangeTypeId(changeWallO.Id);
                     wallStat = changeWallO.WallTypeStyle().ToString();
                 }
                 else
                 {
                     var changeWall = doc.GetElement(wallTr);
-                    ((WallType)changeWall).ChangeTypeId(wallEdit.WallType.Id);
+                    wallEdit.ChangeTypeId(wallTr);
                     wallStat = ((WallType)changeWall).WallTypeStyle().ToString();
                 }
                 t.Commit();
