@@ -38,6 +38,7 @@ namespace Microsoft.Office.Interop.Excel
         internal Workbook(ExcelPackage package) { Package = package; Worksheets = new Sheets(this); }
         public Sheets Worksheets { get; }
         public void Save() => Package.Save();
+        public void SaveAs(object Filename) => Package.SaveAs(new FileInfo((string)Filename));
         public void Close() => Package.Dispose();
     }
 

@@ -58,9 +58,9 @@ namespace TeldeNo.Excel
             for (int i = 0; i < count_column; i++)
             {
                 counter++;
-                // When the letter index reaches 25, it goes back to 0, so the next name starts
+                // When the letter index passes 25, it goes back to 0, so the next name starts
                 // again at "A".
-                if (counter < 25)
+                if (counter < 26)
                 {
                     lst.Add($"{alphabet[counter]}{c2}");
                 }
@@ -98,13 +98,13 @@ namespace TeldeNo.Excel
             {
                 if (i < 26)
                 {
-                    exel.SetValue(ws, 1, n + 1, lst[i]);
+                    exel.SetValue(ws, 1, Convert.ToInt32(column.ToCharArray()[0]) - 64 + i, lst[i]);
                     n++;
                 }
                 else
                 {
                     if (i % 21 == 0) n = 0;
-                    exel.SetValue(ws, 1, Convert.ToInt32(alphabet[i % 26]) - 64, lst[i]);
+                    exel.SetValue(ws, 1, Convert.ToInt32(column.ToCharArray()[0]) - 64 + i, lst[i]);
                     n++;
                 }
             }
@@ -115,23 +115,28 @@ namespace TeldeNo.Excel
             List<string> range = RangeParser(column, lst.Count);
             // Same placement as in the overload without numberFormat: the upper-case letter's code
             // minus 64 is the column in row 1. An empty list throws here.
-            exel.SetValue(ws, 1, Convert.ToInt32(column.ToCharArray()[0]) - 64, lst[0]);
+            SetValueWithFormat(ws, 1, Convert.ToInt32(column.ToCharArray()[0]) - 64, lst[0], numberFormat);
             char c1 = range[0].ToCharArray()[0];
             int n = 0;
             for (int i = 1; i < lst.Count; i++)
             {
                 if (i < 26)
                 {
-                    exel.SetValue(ws, 1, n + 1, lst[i]);
+                    SetValueWithFormat(ws, 1, Convert.ToInt32(column.ToCharArray()[0]) - 64 + i, lst[i], numberFormat);
                     n++;
                 }
                 else
                 {
                     if (i % 21 == 0) n = 0;
-                    exel.SetValue(ws, 1, Convert.ToInt32(alphabet[i % 26]) - 64, lst[i]);
+                    SetValueWithFormat(ws, 1, Convert.ToInt32(column.ToCharArray()[0]) - 64 + i, lst[i], numberFormat);
                     n++;
                 }
             }
+        }
+        private static void SetValueWithFormat(xl.Worksheet ws, int row, int column, string value, string numberFormat)
+        {
+            ws.Cells[row, column].NumberFormat = numberFormat;
+            ws.Cells[row, column].Value2 = value;
         }
         public static void WorkWithExcel(string filePath, string sheetName)//ок
         {
@@ -395,8 +400,8 @@ namespace TeldeNo.Excel
             {
                 List<string> lst = new List<string>();
                 int column = GetColumnsCount(xlWorkSheet);
-                string xy1 = $"A{row}";
-                // The row is read from column A up to the used column count. Like the row count,
+                string xy1 = $"{RangeParser(numberStart)}{row}";
+                // The row is read from column numberStart up to the used column count. Like the row count,
                 // this equals the last column only when the used range starts at column A.
                 string xy2 = $"{RangeParser(column)}{row}";
                 lst = GetRange(xlWorkSheet, xy1, xy2);
@@ -564,8 +569,8 @@ namespace TeldeNo.Excel
         //Индексация с 1
         public void CopySheetAfter(xl.Workbook xlWorkBook, string name)
         {
-            // The sheet is moved, not copied, to after the current last sheet.
-            xlWorkBook.Worksheets[name].Move(Type.Missing, xlWorkBook.Worksheets[xlWorkBook.Worksheets.Count]);
+            // The sheet is copied to after the current last sheet.
+            xlWorkBook.Worksheets[name].Copy(Type.Missing, xlWorkBook.Worksheets[xlWorkBook.Worksheets.Count]);
         }
         public void CopySheetAfter(xl.Workbook xlWorkBook, int NumberSheet)
         {
@@ -599,8 +604,10 @@ namespace TeldeNo.Excel
         {
             try
             {
-                // Excel adds the new sheet before the active sheet; Name is not applied.
-                return (xl.Worksheet)xlWorkBook.Worksheets.Add();
+                // Excel adds the new sheet before the active sheet; it is then given Name.
+                xl.Worksheet ws = (xl.Worksheet)xlWorkBook.Worksheets.Add();
+                ws.Name = Name;
+                return ws;
             }
             catch (Exception ex)
             {
@@ -635,7 +642,7 @@ namespace TeldeNo.Excel
         }
         public void Save(xl.Workbook xlWorkBook, string filePath)
         {
-            xlWorkBook.Save();
+            xlWorkBook.SaveAs(filePath);
         }
         #endregion
 
