@@ -23,7 +23,7 @@ namespace TeldeNo.Forms;
 public partial class CreateFilterBy : Window
 {
     /// <summary>
-    /// Static, so items from earlier dialogs stay in the list and are deduplicated by name only at
+    /// Static; refilled by each dialog and deduplicated by name only at
     /// display.
     /// </summary>
     internal static List<ParameterItem> FilterItems;
@@ -31,6 +31,7 @@ public partial class CreateFilterBy : Window
     internal CreateFilterBy(List<ElementLink> lst_mcelem)
     {
         this.InitializeComponent();
+        CreateFilterBy.FilterItems.Clear();
         HashSet<string> list = new HashSet<string>();
         foreach (ElementLink lstMcelem in lst_mcelem)
         {
@@ -50,8 +51,9 @@ public partial class CreateFilterBy : Window
             }
 
             // Type element of the link; an element with no type gives null here and the loop below
-            // throws.
+            // is skipped.
             Element element = een_elm.Document.GetElement(een_elm.Element.GetTypeId());
+            if (element != null)
             foreach (Parameter parameter in element.Parameters.Cast<Parameter>().Where<Parameter>((Func<Parameter, bool>) (p => element.get_Parameter(p.Definition).StorageType == StorageType.String)))
             {
                 Parameter p = parameter;
@@ -82,9 +84,9 @@ public partial class CreateFilterBy : Window
         if (this.lsNames.SelectedItem == null)
             return;
         ParameterItem selectedItem = (ParameterItem) this.lsNames.SelectedItem;
-        // Keeps entries with a zero ValueDouble; instance entries have no Parameter, so reaching
-        // one here throws.
-        this.FilterComboBox.ItemsSource = CreateFilterBy.FilterItems.Where(p => p.Name == selectedItem.Name).Where(t => t.ValueDouble == 0.0).Select(p => new { Value = p.Parameter.Element.get_Parameter(p.Parameter.Definition).AsString(), }).ToList();
+        // Keeps entries with a zero ValueDouble; instance entries have no Parameter, so they are
+        // skipped here.
+        this.FilterComboBox.ItemsSource = CreateFilterBy.FilterItems.Where(p => p.Name == selectedItem.Name).Where(p => p.Parameter != null).Where(t => t.ValueDouble == 0.0).Select(p => new { Value = p.Parameter.Element.get_Parameter(p.Parameter.Definition).AsString(), }).ToList();
         this.FilterComboBox.DisplayMemberPath = "Value";
         this.FilterComboBox.SelectedValuePath = "Value";
     }
@@ -128,7 +130,7 @@ public partial class CreateFilterBy : Window
                            IsType = false,
                        });
 
-            var list3 = een_elm.Document.GetElement(een_elm.Element.GetTypeId()).Parameters.Cast<Parameter>()
+            var list3 = (een_elm.Document.GetElement(een_elm.Element.GetTypeId())?.Parameters.Cast<Parameter>() ?? Enumerable.Empty<Parameter>())
                        .Where(p => een_elm.Document.GetElement(een_elm.Element.GetTypeId()).get_Parameter(p.Definition).StorageType == StorageType.String).Select(p => new ParameterItem()
                        {
                            Name = p.Definition.Name,
