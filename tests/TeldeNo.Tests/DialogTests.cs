@@ -100,11 +100,15 @@ namespace TeldeNo.Tests
             string output = Console(() => names.SelectedItem = "Comments");
             Assert.Contains("TaskDialog Quavevia: The formula gives a value of type autodesk.spec:spec.int64-2.0.0", output);
             Assert.Equal("proj.param.Comments", Get<RichTextBox>(form, "richTextBox1").Text);
+            Assert.Equal("Comments", form._Namepar); // the formula the pick writes keeps the pick
             Assert.Null(form._RESULT_FORMULA);
             form.Show();
             Console(() => Get<Button>(form, "button1").PerformClick());
             Assert.Equal("proj.param.Comments", form._RESULT_FORMULA);
             form.Close();
+
+            // An ordinary element, such as a wall, opens the form too.
+            Assert.Contains("Mark", new Form_CreateElement(host.Document.GetElement(new ElementId(20)), "Mark", null)._lst_params_inst);
         }
     
         [Fact]

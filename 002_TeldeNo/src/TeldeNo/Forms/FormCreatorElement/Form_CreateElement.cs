@@ -21,6 +21,8 @@ public class Form_CreateElement : System.Windows.Forms.Form
 
 	public string _Namepar;
 
+	private bool _comboWritesFormula;
+
 	private IContainer components = null;
 
 	private GroupBox groupBox2;
@@ -108,8 +110,8 @@ public class Form_CreateElement : System.Windows.Forms.Form
 		list.AddRange(Enum.GetValues(typeof(BuiltInCategory)).Cast<BuiltInCategory>().ToList().FindAll((BuiltInCategory e) => IsProjectParameterAvailable(e))
 			.Select((BuiltInCategory a) => a.ToString()));
 		// The data-storage element maps to the project-information category. Any other element's
-		// category name is parsed into the enum, so that name must match an enum member.
-		BuiltInCategory builtInCategory = ((Entity.Name.GetDataStorage(elem.Document).Id != elem.Id) ? elem.Category.Name.ParseEnum<BuiltInCategory>() : BuiltInCategory.OST_ProjectInformation);
+		// category id is converted to the enum.
+		BuiltInCategory builtInCategory = ((Entity.Name.GetDataStorage(elem.Document).Id != elem.Id) ? (BuiltInCategory)elem.Category.Id.IntegerValue : BuiltInCategory.OST_ProjectInformation);
 		// Names are collected in a fixed order: built-in type, built-in instance, the element's
 		// own, then its type's. list2 and list3 receive identical entries, so an index into one
 		// matches the other and comboBox1.
@@ -137,8 +139,8 @@ public class Form_CreateElement : System.Windows.Forms.Form
 				list3.Add(item2.Definition.Name);
 			}
 		}
-		// The element must have a type: GetElement on its type id is dereferenced directly.
-		foreach (Parameter item3 in elem.Document.GetElement(elem.GetTypeId()).GetOrderedParameters().ToList())
+		// An element without a type contributes no type parameters.
+		foreach (Parameter item3 in elem.Document.GetElement(elem.GetTypeId())?.GetOrderedParameters().ToList() ?? new List<Parameter>())
 		{
 			if (!item3.IsHidden())
 			{
@@ -226,11 +228,15 @@ public class Form_CreateElement : System.Windows.Forms.Form
 	}
 
 	/// <summary>
-	/// The selected item is read without a null check, so clearing the category selection reaches
-	/// this handler with nothing selected.
+	/// Clearing the category selection reaches this handler with nothing selected, which is
+	/// ignored.
 	/// </summary>
 	private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
 	{
+		if (comboBox2.SelectedItem == null)
+		{
+			return;
+		}
 		BuiltInCategory builtInCategory = comboBox2.SelectedItem.ToString().ParseEnum<BuiltInCategory>();
 		richTextBox2.Text = _elem.GetParameterFromName($"param.{builtInCategory}").AsValueString();
 	}
@@ -304,6 +310,7 @@ public class Form_CreateElement : System.Windows.Forms.Form
 	/// </summary>
 	private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
 	{
+		_comboWritesFormula = true;
 		if (comboBox1.SelectedItem != null)
 		{
 			string text = _lst_params_type[comboBox1.SelectedIndex];
@@ -371,6 +378,7 @@ public class Form_CreateElement : System.Windows.Forms.Form
 				}
 			}
 		}
+		_comboWritesFormula = false;
 		// The chosen name is shown with "param." turned into "p-". For example "param.Width"
 		// displays as "p-Width", while _Namepar keeps the original.
 		_Namepar = ((comboBox1.SelectedItem == null) ? null : _lst_params_inst[comboBox1.SelectedIndex]);
@@ -469,8 +477,8 @@ public class Form_CreateElement : System.Windows.Forms.Form
 	}
 
 	/// <summary>
-	/// When the text references "param.", the parameter combo is deselected so the two inputs do
-	/// not both drive the formula.
+	/// When the text references "param." and the change does not come from the parameter combo,
+	/// the combo is deselected so the two inputs do not both drive the formula.
 	/// </summary>
 	private void richTextBox1_TextChanged(object sender, EventArgs e)
 	{
@@ -487,7 +495,10 @@ public class Form_CreateElement : System.Windows.Forms.Form
 				{
 					richTextBox1.Text.Replace(text, "");
 				}
-				comboBox1.SelectedIndex = -1;
+				if (!_comboWritesFormula)
+				{
+					comboBox1.SelectedIndex = -1;
+				}
 			}
 			_RESULT_FORMULA = FormulaGenerate(dialogOk: false);
 		}
