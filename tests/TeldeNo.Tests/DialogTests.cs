@@ -76,6 +76,11 @@ namespace TeldeNo.Tests
             Raise(form.richTextBox1, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.V));
             Assert.Equal("Length\nWidth\n", form.richTextBox1.Text);
             Assert.Equal("@Length\n@Width\n", form.richTextBox2.Text);
+            // Lines copied with CR+LF ends keep their match, and every value line gets its "@".
+            Clipboard.SetText("Mar\r\nWid");
+            Raise(form.richTextBox1, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.V));
+            Assert.Equal("Length\nWidth\nMark\nWidth", form.richTextBox1.Text);
+            Assert.Equal("@Length\n@Width\n@Mark\n@Width", form.richTextBox2.Text);
 
             // The test button evaluates the condition lines on the selected elements; no match is reported.
             host.Pick(new long[] { 20 });

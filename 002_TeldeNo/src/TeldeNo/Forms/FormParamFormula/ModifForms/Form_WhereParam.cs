@@ -176,10 +176,9 @@ namespace TeldeNo.Forms.FormParamFormula.ModifForms
         private void comboBox1_MouseDoubleClick(object a, MouseEventArgs b)
         {
             string text = comboBox1.GetItemText(comboBox1.SelectedItem);
-            // A name is skipped if either box already contains it as a substring, so a name that
-            // sits inside a longer one already added is never inserted. The value line is the name
-            // prefixed with "@".
-            if (!(text == "A.") && !(text == "B.") && !richTextBox1.Text.Contains(text) && !richTextBox2.Text.Contains(text))
+            // A name is skipped if it is already a whole line in the condition box, or its "@" line
+            // is already in the value box. The value line is the name prefixed with "@".
+            if (!(text == "A.") && !(text == "B.") && Array.IndexOf(richTextBox1.Lines, text) < 0 && Array.IndexOf(richTextBox2.Lines, "@" + text) < 0)
             {
                 richTextBox1.AppendText(text + "\n");
                 richTextBox2.AppendText("@" + text + "\n");
@@ -204,7 +203,7 @@ namespace TeldeNo.Forms.FormParamFormula.ModifForms
         private void Form_WhereParam_MouseDoubleClick(object a, MouseEventArgs b)
         {
             string text = comboBox1.GetItemText(comboBox1.SelectedItem);
-            if (!richTextBox1.Text.Contains(text) && !richTextBox2.Text.Contains(text))
+            if (Array.IndexOf(richTextBox1.Lines, text) < 0 && Array.IndexOf(richTextBox2.Lines, "@" + text) < 0)
             {
                 richTextBox1.AppendText(text + "\n");
                 richTextBox2.AppendText("@" + text + "\n");
@@ -215,13 +214,14 @@ namespace TeldeNo.Forms.FormParamFormula.ModifForms
         {
             if ((b.Control && b.KeyCode == Keys.V) || (b.Shift && b.KeyCode == Keys.Insert))
             {
+                b.SuppressKeyPress = true;
                 // Each pasted line is replaced by the first instance parameter whose name contains
                 // it. A type-parameter match overrides an instance match. Lines with no match
                 // become empty.
                 string[] array = Clipboard.GetText().Split('\n');
                 for (int i = 0; i < array.Length; i++)
                 {
-                    string b2 = array[i];
+                    string b2 = array[i].TrimEnd('\r');
                     array[i] = "";
                     foreach (string text in list_parameters_inst)
                     {
@@ -255,8 +255,8 @@ namespace TeldeNo.Forms.FormParamFormula.ModifForms
                     }
                 }
                 richTextBox1.AppendText(text3);
-                // Only the first pasted line receives the "@" prefix in richTextBox2.
-                richTextBox2.AppendText("@" + text3);
+                // Every pasted line that is not empty receives the "@" prefix in richTextBox2.
+                richTextBox2.AppendText(string.Join("\n", Array.ConvertAll(array, s => s == "" ? s : "@" + s)));
             }
         }
 
@@ -264,6 +264,7 @@ namespace TeldeNo.Forms.FormParamFormula.ModifForms
         {
             if ((b.Control && b.KeyCode == Keys.V) || (b.Shift && b.KeyCode == Keys.Insert))
             {
+                b.SuppressKeyPress = true;
                 // Every pasted line gets an "@" prefix, and the same text is appended to both
                 // boxes.
                 string[] array = Clipboard.GetText().Split('\n');
