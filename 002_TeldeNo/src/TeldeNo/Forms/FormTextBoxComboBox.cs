@@ -60,9 +60,9 @@ namespace TeldeNo.Forms
         void button1_Click(object a, EventArgs b)
         {
             this._text = this.textBox1.Text;
-            // Relies on the constructor having given the combo a selection; the one-argument
-            // constructor does not.
-            this._text_Combo = this.comboBox1.SelectedItem.ToString();
+            // The one-argument constructor gives the combo no selection; an empty string is
+            // stored then.
+            this._text_Combo = Convert.ToString(this.comboBox1.SelectedItem);
             base.Close();
         }
 
