@@ -87,7 +87,15 @@ namespace TeldeNo.Forms.McIDN
 
         private void PickButton_Click(object a, RoutedEventArgs b)
         {
-            _pickedId = PickElements();
+            try
+            {
+                _pickedId = PickElements();
+            }
+            catch (Autodesk.Revit.Exceptions.OperationCanceledException)
+            {
+                Activate();
+                return;
+            }
             // Activate brings the dialog back to the front after the pick in the model.
             Activate();
             SetIdText(_pickedId);
@@ -134,7 +142,7 @@ namespace TeldeNo.Forms.McIDN
                 ElementLink elementLink3 = item2.First();
                 IEnumerable<ElementLink> source5 = item2.OrderBy((ElementLink a) => a.Title);
                 ElementLink elementLink4 = source5.First();
-                categoryComboBox.Items.Add(elementLink3.ElementId + " " + elementLink4.Title);
+                categoryComboBox.Items.Add(elementLink4.ElementId + " " + elementLink4.Title);
             }
             List<ElementLink> list3 = list2.Where((ElementLink a) => a.Category != BuiltInCategory.INVALID).ToList();
             IEnumerable<IGrouping<BuiltInCategory, ElementLink>> source6 = from a in list3
@@ -151,7 +159,7 @@ namespace TeldeNo.Forms.McIDN
                 ElementLink elementLink5 = item3.First();
                 IEnumerable<ElementLink> source8 = item3.OrderBy((ElementLink a) => a.Title);
                 ElementLink elementLink6 = source8.First();
-                categoryComboBox.Items.Add(elementLink5.ElementId + " " + elementLink6.Title);
+                categoryComboBox.Items.Add(elementLink6.ElementId + " " + elementLink6.Title);
             }
             foreach (IGrouping<ElementId, ElementLink> item4 in source7.Where((IGrouping<ElementId, ElementLink> a) => a.First().ElementId.Contains(text)))
             {
