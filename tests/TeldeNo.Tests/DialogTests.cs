@@ -200,12 +200,14 @@ namespace TeldeNo.Tests
             var menu = Get<ContextMenuStrip>(form, "contextMenuStrip6");
             Raise(menu, "OnItemClicked", new ToolStripItemClickedEventArgs(menu.Items[4]));
             Assert.Equal(new[] { "KeyA" }, Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>(SettingsStore.Registry.Value("Key_List", "")));
-            // The name dialog confirms on a key press; the new name is read after it is disposed.
+            // The name dialog confirms on Enter, not on a typed letter; the new name is read after it is disposed.
             var opened = Modal(() => Raise(menu, "OnItemClicked", new ToolStripItemClickedEventArgs(menu.Items[0])), f =>
             {
                 var name = (Mc_UApp_Name)f;
                 Get<TextBox>(name, "textBox1").Text = "KeyB";
                 Raise(Get<TextBox>(name, "textBox1"), "OnKeyPress", new KeyPressEventArgs('B'));
+                Assert.False(name.IsDisposed);
+                Raise(Get<TextBox>(name, "textBox1"), "OnKeyPress", new KeyPressEventArgs('\r'));
             });
             Assert.Single(opened);
             Assert.Equal("KeyB", group.Text);

@@ -43,6 +43,12 @@ namespace TeldeNo.Forms.McUApp
 
 		private void ConfirmText(object sender, EventArgs e)
 		{
+			KeyPressEventArgs keyArgs = e as KeyPressEventArgs;
+			if (keyArgs == null || keyArgs.KeyChar != (char)Keys.Return)
+			{
+				return;
+			}
+			keyArgs.Handled = true;
 			if (textBox1.Text == "")
 			{
 				MessageBox.Show("Prázdná hodnota není povolena!");
@@ -57,8 +63,9 @@ namespace TeldeNo.Forms.McUApp
 
 		private void NumberKeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (char.IsDigit(e.KeyChar))
+			if (e.KeyChar == (char)Keys.Return)
 			{
+				e.Handled = true;
 				_confirmed = true;
 				_result = textBox1.Text;
 				Dispose();
