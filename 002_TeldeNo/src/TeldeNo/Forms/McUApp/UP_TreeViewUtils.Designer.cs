@@ -385,7 +385,8 @@ namespace TeldeNo.Forms.McUApp
 
 		private void TreeView_DragDrop(object sender, DragEventArgs e)
 		{
-			if (treeView1.GetNodeAt(treeView1.PointToClient(new Point(e.X, e.Y))) == null)
+			TreeNode dropTarget = treeView1.GetNodeAt(treeView1.PointToClient(new Point(e.X, e.Y)));
+			if (dropTarget == null)
 			{
 				return;
 			}
@@ -396,7 +397,7 @@ namespace TeldeNo.Forms.McUApp
 				TreeNode sourceNode = (TreeNode)obj;
 				RemoveChildNode(treeNode.Parent, sourceNode);
 			}
-			AddNodeTo(treeView1.SelectedNode, treeNode);
+			AddNodeTo(dropTarget, treeNode);
 		}
 
 		private bool CanDrop(TreeNode target, TreeNode node)
