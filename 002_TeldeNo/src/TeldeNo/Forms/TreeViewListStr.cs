@@ -39,7 +39,7 @@ namespace TeldeNo.Forms {
             // Инициализация TreeView
             this.treeView1 = new TreeView {
                 Dock = DockStyle.Fill,
-                CheckBoxes = !IsMulti,
+                CheckBoxes = IsMulti,
                 FullRowSelect = true,
                 HideSelection = false
             };
