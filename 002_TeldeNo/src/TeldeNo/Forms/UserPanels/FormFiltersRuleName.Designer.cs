@@ -103,6 +103,7 @@ namespace TeldeNo.Forms.UserPanels
                 this.fg_lv_modificators.Items.Insert(this.fg_lv_modificators.Items.Count, FormFiltersRuleName.CloneItem(data));
             else
                 this.fg_lv_modificators.Items.Insert(itemAt.Index, FormFiltersRuleName.CloneItem(data));
+            data.Remove();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
