@@ -235,6 +235,15 @@ namespace TeldeNo.Tests
             Get<Button>(input, "button1").PerformClick(); // delete
             Get<Button>(input, "button4").PerformClick(); // OK
             Assert.Equal(new[] { "a", "b" }, input._names);
+            // A row dropped below the last item moves to the end instead of being lost.
+            var dropped = new FormINPUT(new List<string>(), new List<string>());
+            dropped.Show();
+            foreach (string name in new[] { "a", "b", "c" })
+                dropped.fg_lv_modificators.Items.Add(name);
+            var drop = new DragEventArgs(new DataObject(StringCipher.Decode("ÚÔÏ×ÙÙÞÚÌÓ"), dropped.fg_lv_modificators.Items[0]), 0, -10000, -10000, DragDropEffects.Move, DragDropEffects.Move);
+            typeof(FormINPUT).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(object), typeof(DragEventArgs) }, null).Invoke(dropped, new object[] { null, drop });
+            Get<Button>(dropped, "button4").PerformClick(); // OK
+            Assert.Equal(new[] { "b", "c", "a" }, dropped._names);
 
             var tree = new TreeView { Enabled = false };
             var names = new FormFiltersRuleName(tree);
