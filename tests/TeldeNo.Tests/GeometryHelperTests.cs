@@ -48,6 +48,10 @@ namespace TeldeNo.Tests
             var names = new List<string> { "b", "a", null, "b", "", "c" };
             Assert.Equal(new[] { "a", "b", "c" }, names.SortNoDuplicateAndNull());
             Assert.Equal(new[] { "b", "a", "", "c" }, names.NoDuplicateAndNull());
+            // A single entry stays; numbers sort before text; column 52 is "az".
+            Assert.Equal(new[] { "a" }, new List<string> { "a", null }.SortNoDuplicateAndNull());
+            Assert.Equal(new[] { "2", "10", "a" }, Mc_Math.SortAscii(new List<string> { "a", "10", "2" }));
+            Assert.Equal("az", Mc_Math.IntToChar(52));
         }
 
         [Fact]

@@ -84,8 +84,8 @@ namespace TeldeNo
             {
                 // Worked example: 28 gives second = 1 and third = 0, so the result is IntToChar(1)
                 // + IntToChar(2), which is "ab".
-                int second = (int)Math.Floor((double)ColNum / 26.0);
-                int third = (int)Math.Floor((double)second / 26.0);
+                int second = (int)Math.Floor((double)(ColNum - 1) / 26.0);
+                int third = (int)Math.Floor((double)(second - 1) / 26.0);
 
                 if (third > 1)
                 {
@@ -896,7 +896,7 @@ namespace TeldeNo
                     var m0 = lll.Skip(i).Take(2);
                     var move = m0.First() != pnts[0] && m0.Last() != pnts[pnts.Count - 1];
 
-                    if (m0.Count() >= 2 && move && IsParallel(m0.First(), m0.Last()) == true )
+                    if (m0.Count() >= 2 && move && IsParallel(m0.Last() - m0.First(), m0.First() - pnts[pnts.IndexOf(m0.First()) - 1]) == true )
                     {
                         var new_lin = Autodesk.Revit.DB.Line.CreateBound(m0.ElementAt(0), m0.ElementAt(1));
                         llll.Add(new RemLoopElement { Line = new_lin, StartPoint = new_lin.GetEndPoint(0), EndPoint = new_lin.GetEndPoint(1), num = llll.Count });
@@ -1002,13 +1002,11 @@ namespace TeldeNo
                 }
 
 
-                pnts.Insert(0, pnts[0]);
-                pnts.Add(pnts[pnts.Count - 1]);
                 foreach (var item in lll5)
                 {
                     // Each merged segment's start point goes back in at the position after its
-                    // num.
-                    pnts.Insert(item.num + 1, item.StartPoint);
+                    // num, but never after the last point.
+                    pnts.Insert(Math.Min(item.num + 1, pnts.Count - 1), item.StartPoint);
                 }
 
                 return pnts;
@@ -1244,7 +1242,7 @@ namespace TeldeNo
             var lst_bc = from grp in lst_ab_bc
                          select grp.First();
 
-            var lst_abc_ab_bc = lst_bc.Grouping_abc_ab_bc().ToList();
+            var lst_abc_ab_bc = Enumerable.Range(0, lst_bc.Count()).Select(i => lst_bc.Skip(i).Take(4)).ToList();
 
             var lstabcabbc = new List<List<Autodesk.Revit.DB.XYZ>>();
             foreach (var item in lst_abc_ab_bc)
@@ -1465,6 +1463,8 @@ namespace TeldeNo
 
                 len = ++i;
             }
+            if (len == 0)
+                len = 1;
             if (len <= 0)
                 ar.Clear();
             else
@@ -1550,19 +1550,30 @@ namespace TeldeNo
         /// </summary>
         public static List<string> SortAscii(List<string> arr)
         {
-            var str_arr = arr.NoEmpty().Concat(new string[] { "_path", "_key", "I-001", "I-002", "I-0010", "I-0020", "I-0030", "left", "right", "top" })
+            var str_arr = arr.NoEmpty()
                 .OrderBy(x =>
                 {
                     int i = 0;
                     return (int.TryParse(x, out i) ? (object)i : x.ToString());
-                }).ToList();
+                }, Comparer<object>.Create(CompareMixed)).ToList();
 
 
             return str_arr.Where(x => !(string.IsNullOrEmpty(x) || string.IsNullOrWhiteSpace(x))).OrderBy(x =>
             {
                 int i = 0;
                 return (int.TryParse(x, out i) ? (object)i : x.ToString());
-            }).ToList();
+            }, Comparer<object>.Create(CompareMixed)).ToList();
+        }
+
+        private static int CompareMixed(object a, object b)
+        {
+            if (a is int && b is int)
+                return ((int)a).CompareTo((int)b);
+            if (a is int)
+                return -1;
+            if (b is int)
+                return 1;
+            return String.Compare((string)a, (string)b);
         }
 
 
@@ -1793,7 +1804,7 @@ namespace TeldeNo
 				Parameter par_b = b.LookupParameter(NameParameter);
 				if (par_a.StorageType == StorageType.String)
 				{
-					return par_a.AsString().CompareTo(par_b.AsString());
+					return String.Compare(par_a.AsString(), par_b.AsString());
 				}
 				else if (par_a.StorageType == StorageType.Double)
 				{
