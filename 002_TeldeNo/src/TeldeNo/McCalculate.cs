@@ -341,10 +341,10 @@ namespace TeldeNo
                         {
                             case SubAtom.ToDot:
                                 // Each coordinate is rounded to two places and joined with dots.
-                                // The "0.00" format uses the current culture's decimal separator,
-                                // so on a comma culture (1.234, 2, 3) gives "1,23.2,00.3,00".
-                                return
-                                    $"{point.X.Round(2):0.00}.{point.Y.Round(2):0.00}.{point.Z.Round(2):0.00}";
+                                // The "0.00" format uses the invariant culture's decimal separator,
+                                // so (1.234, 2, 3) gives "1.23.2.00.3.00" on every machine.
+                                return FormattableString.Invariant(
+                                    $"{point.X.Round(2):0.00}.{point.Y.Round(2):0.00}.{point.Z.Round(2):0.00}");
                             case SubAtom.ToComma:
                                 // The joining comma can clash with a culture whose decimal
                                 // separator is also a comma, which makes the output ambiguous to
