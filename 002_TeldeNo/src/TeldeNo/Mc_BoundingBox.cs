@@ -132,7 +132,7 @@ namespace TeldeNo
 
                         foreach (Autodesk.Revit.DB.Edge edge in s.Edges)
                         {
-                            pts.AddRange(edge.GetBoundingBoxXYZ());
+                            pts.AddRange(edge.GetBoundingBoxXYZ().Select(p => ts.OfPoint(p)));
                    
                         }
                     }
@@ -164,7 +164,7 @@ namespace TeldeNo
 
                         foreach (Autodesk.Revit.DB.Edge edge in s.Edges)
                         {
-                            pts.AddRange(edge.GetBoundingBoxXYZ());
+                            pts.AddRange(edge.GetBoundingBoxXYZ().Select(p => ts.OfPoint(p)));
 
                         }
                     }
@@ -182,9 +182,10 @@ namespace TeldeNo
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static List<Autodesk.Revit.DB.XYZ> GetBoundingBoxXYZ(this Autodesk.Revit.DB.Solid e)
         {
-            // GetBoundingBox is called twice and both reads are combined into one Min and Max
-            // pair.
-            return new List<Autodesk.Revit.DB.XYZ> { e.GetBoundingBox().Min, e.GetBoundingBox().Max };
+            // GetBoundingBox is read once and its Min and Max are mapped through the box
+            // transform into model coordinates.
+            Autodesk.Revit.DB.BoundingBoxXYZ sbb = e.GetBoundingBox();
+            return new List<Autodesk.Revit.DB.XYZ> { sbb.Transform.OfPoint(sbb.Min), sbb.Transform.OfPoint(sbb.Max) };
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static List<Autodesk.Revit.DB.XYZ> GetBoundingBoxXYZ(this USolid e)
