@@ -44,8 +44,8 @@ namespace TeldeNo
             foreach (Edge edge in edgeArray)
             {
                 if (Math.Round(edge.ComputeNormal(0).Z, 2) == Math.Round(normal.Z, 2)
-                    || Math.Round(edge.ComputeNormal(0).X, 2) == Math.Round(normal.X, 2)
-                    || Math.Round(edge.ComputeNormal(0).Y, 2) == Math.Round(normal.Y, 2))
+                    && Math.Round(edge.ComputeNormal(0).X, 2) == Math.Round(normal.X, 2)
+                    && Math.Round(edge.ComputeNormal(0).Y, 2) == Math.Round(normal.Y, 2))
                 {
                     result.Append(edge);
                 }
@@ -61,8 +61,8 @@ namespace TeldeNo
             foreach (Edge edge in edgeArray)
             {
                 if (Math.Round(edge.ComputeNormal(0).Z, 2) == Math.Round(normal.Z, 2)
-                    || Math.Round(edge.ComputeNormal(0).X, 2) == Math.Round(normal.X, 2)
-                    || Math.Round(edge.ComputeNormal(0).Y, 2) == Math.Round(normal.Y, 2))
+                    && Math.Round(edge.ComputeNormal(0).X, 2) == Math.Round(normal.X, 2)
+                    && Math.Round(edge.ComputeNormal(0).Y, 2) == Math.Round(normal.Y, 2))
                 {
                     // Edges whose curve along the first face is not a Line give null here and are
                     // skipped.
@@ -144,9 +144,8 @@ namespace TeldeNo
             var curve = edge.AsCurveFollowingFace(edge.GetFace(0) as PlanarFace);
             XYZ start = curve.GetEndPoint(0);
             XYZ end = curve.GetEndPoint(1);
-            // The tolerance of 1 is in internal units, so any edge whose end points lie within
-            // that distance counts as vertical.
-            if (start.IsAlmostEqualTo(end, 1))
+            // An edge counts as vertical when its end points share the same X and Y.
+            if (new XYZ(start.X, start.Y, 0).IsAlmostEqualTo(new XYZ(end.X, end.Y, 0)))
                 return true;
 
             return false;
