@@ -16,9 +16,8 @@ namespace TeldeNo
             Type class_elem, List<BuiltInCategory> bics, bool IsFamily, string FamilyName, bool IsType, string TypeName,
             bool IsModel, string ModelValue, bool IsBoundingBox, double tolerance)
         {
-            // Both the this-document and link branches append into resultAll and query
-            // elink.Document, so with both flags set the link pass restarts from the combined
-            // list.
+            // Both the this-document and link branches query elink.Document, which is the linked
+            // file for an element read through a link; the link pass starts from an empty list.
             List<ElementLink> resultAll = new List<ElementLink>();
             List<ElementLink> resultAux = new List<ElementLink>();
             FilteredElementCollector collector;
@@ -89,6 +88,7 @@ namespace TeldeNo
             }
             if (IsLinkDoc)
             {
+                resultAll = new List<ElementLink>();
                 foreach (BuiltInCategory bic in bics)
                 {
                     collector = new FilteredElementCollector(elink.Document)
