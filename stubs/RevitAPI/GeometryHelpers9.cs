@@ -22,7 +22,7 @@ namespace Autodesk.Revit.DB
     public partial class RevisionCloud : Element { }
     public enum RevisionVisibility { Hidden = 0 }
     public enum DisplayStyle { Undefined = -1, FlatColors = 8 }
-    [Flags] public enum TextAlignFlags { TEF_ALIGN_TOP = 0, TEF_ALIGN_LEFT = 0 }
+    [Flags] public enum TextAlignFlags { TEF_ALIGN_TOP = 512, TEF_ALIGN_LEFT = 64, TEF_ALIGN_CENTER = 128, TEF_ALIGN_RIGHT = 256 }
     public partial class TextNoteType : ElementType { }
     public enum HorizontalTextAlignment { Left = 0, Center = 1, Right = 2 }
     public partial class TextNoteOptions

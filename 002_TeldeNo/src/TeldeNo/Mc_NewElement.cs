@@ -139,9 +139,10 @@ namespace TeldeNo
                 // throws and null is returned.
                 TextNoteType textNoteType = new FilteredElementCollector(doc).OfCategory(OST_TextNotes).OfClass(typeof(TextNoteType)).Cast<TextNoteType>().FirstOrDefault<TextNoteType>();
                 TextNoteOptions textNoteOptions = new TextNoteOptions(textNoteType.Id);
-                // The flags value is cast straight to HorizontalTextAlignment, so it only works
-                // where both enums use the same numbers; baseVec and upVec are not used.
-                textNoteOptions.HorizontalAlignment = (HorizontalTextAlignment)flags;
+                // The horizontal part of the flags sets the alignment; baseVec and upVec are not used.
+                textNoteOptions.HorizontalAlignment = (flags & TextAlignFlags.TEF_ALIGN_RIGHT) == TextAlignFlags.TEF_ALIGN_RIGHT ? HorizontalTextAlignment.Right
+                    : (flags & TextAlignFlags.TEF_ALIGN_CENTER) == TextAlignFlags.TEF_ALIGN_CENTER ? HorizontalTextAlignment.Center
+                    : HorizontalTextAlignment.Left;
                 TextNote textNote = TextNote.Create(doc, pView.Id, origin, lineWidth, str, textNoteOptions);
                 result = textNote;
             }
