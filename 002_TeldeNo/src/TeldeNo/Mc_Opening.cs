@@ -53,6 +53,7 @@ namespace TeldeNo
                     .Where(x => Math.Round(x.GetWidth() * 304.8) > 5)
                     .Select(e => e.Id)
                     .ToList();
+            if (wall_ids.Count == 0) return new List<Wall>();
 
             // A null view gives the model bounding box; with no box there is nothing to test
             // against, so the result is empty.
@@ -88,6 +89,7 @@ namespace TeldeNo
                     .Where(x => Math.Round(x.GetWidth() * 304.8) > 5)
                     .Select(x => x.Id)
                     .ToList();
+            if (wall_ids.Count == 0) return new List<ElementLink>();
 
             var bbox = elem_this.GetBoundingBox(rlink);
             if (bbox is null) return new List<ElementLink>();
