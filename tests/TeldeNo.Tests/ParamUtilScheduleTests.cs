@@ -38,6 +38,9 @@ namespace TeldeNo.Tests
         public void ParamUtilWritesMissingDefinitionsToMcGroupAndBindsThem()
         {
             var host = StorageTests.Open();
+            // With no shared parameter file set, nothing is created or bound.
+            Bind(host);
+            Assert.Equal(0, host.Document.ParameterBindings.Size);
             var file = SharedFile(host);
             var pars = Bind(host);
 

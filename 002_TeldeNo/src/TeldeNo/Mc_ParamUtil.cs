@@ -76,9 +76,10 @@ namespace TeldeNo
         {
             Document doc = C.AC.Document;
             Application app = doc.Application;
-            // A document with no shared parameter file set makes defFile null here, and the next
-            // line then throws.
+            // A document with no shared parameter file set makes defFile null here, and then
+            // nothing is created or bound.
             DefinitionFile defFile = app.OpenSharedParameterFile();
+            if (defFile == null) return;
             
             DefinitionGroup definitionGroup = defFile.Groups.FirstOrDefault<DefinitionGroup>(a => a != null);
             if (definitionGroup == null)
