@@ -342,9 +342,9 @@ namespace TeldeNo
                             int j = 0;
                             foreach (RibbonItem item in panel.Source.Items)
                             {
-                                // item.Text may be null for some ribbon items, in which case
-                                // Contains throws NullReferenceException.
-                                if (item.Text.Contains(count))
+                                // item.Text may be null for some ribbon items; such items are
+                                // skipped.
+                                if (item.Text != null && item.Text.Contains(count))
                                 {
                                     // Any non-split item whose caption contains button_title makes
                                     // this cast throw before later items are checked.
@@ -352,7 +352,7 @@ namespace TeldeNo
                                     int k = 0;
                                     foreach (RibbonItem item2 in source.Items)
                                     {
-                                        if (item2.Text.Contains(count2))
+                                        if (item2.Text != null && item2.Text.Contains(count2))
                                         {
                                             output.Add(item2.Image);
                                             return output;
