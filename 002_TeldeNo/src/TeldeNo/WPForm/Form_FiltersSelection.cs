@@ -48,7 +48,7 @@ namespace TeldeNo.WPForm
             FilteredElementCollector filterCollector_ = new FilteredElementCollector(TeldeNoWPF_Main._main.document);
             filterCollector_.OfClass(typeof(FilterElement));
             // Filter elements are added first so that _filters[0] exists for the template lookup
-            // below; a model with no FilterElement makes that lookup throw.
+            // below; a model with no FilterElement lists no templates.
             this._filters = new List<StorageManager.Filter>();
             foreach (Element element in filterCollector_.ToElements())
             {
@@ -62,7 +62,7 @@ namespace TeldeNo.WPForm
             // Templates are material elements whose names contain the reference string taken from
             // the first filter.
             List<Element> source = (from a in perameterFilterElementCollector_.ToElements()
-                                    where a.Name.Contains(StorageManager.Filter.GetFilterStaticParameterReference(this._filters[0], "FilterOptionTemplateID"))
+                                    where this._filters.Count > 0 && a.Name.Contains(StorageManager.Filter.GetFilterStaticParameterReference(this._filters[0], "FilterOptionTemplateID"))
                                     select a).ToList<Element>();
             // Grouping by the id string keeps one element per id, so any duplicates are dropped
             // before rows are built.
@@ -83,9 +83,8 @@ namespace TeldeNo.WPForm
                     Width = 350.0,
                     Margin = new Thickness(-3.0, 0.0, -23.0, -23.0)
                 };
-                // Pressing a row runs the template check directly, so it can throw when no single
-                // row is selected.
-                e.MouseDown += (sender, args) => this.CheckSelectedTemplate();
+                // Pressing a row selects it and then runs the template check.
+                e.MouseDown += (sender, args) => { this.FiltersListView.SelectedItem = sender; this.CheckSelectedTemplate(); };
                 Label label = new Label
                 {
                     Content = template.Name,
@@ -117,8 +116,8 @@ namespace TeldeNo.WPForm
                     if (filter.FilterReference == (string)((StackPanel)this.FiltersListView.SelectedItem).Tag)
                     {
                         // A selected combo entry whose reference is "-1" makes the template's own
-                        // reference the target; an unselected combo (index -1) throws here.
-                        filter.InstPanel(9, filter.FilterReference, "Check", "O", (this._filters[this.FilterComboBox.SelectedIndex].FilterReference == "-1") ? filter.FilterReference : this._filters[this.FilterComboBox.SelectedIndex].FilterReference, "0", "O", "O");
+                        // reference the target; an unselected combo (index -1) does the same.
+                        filter.InstPanel(9, filter.FilterReference, "Check", "O", (this.FilterComboBox.SelectedIndex < 0 || this._filters[this.FilterComboBox.SelectedIndex].FilterReference == "-1") ? filter.FilterReference : this._filters[this.FilterComboBox.SelectedIndex].FilterReference, "0", "O", "O");
                         break;
                     }
                 }
@@ -196,12 +195,12 @@ namespace TeldeNo.WPForm
                 while (enumerator.MoveNext())
                 {
                     StorageManager.Filter filter = enumerator.Current;
-                    // Throws when no row is selected, because SelectedItem is then null.
-                    if (filter.FilterReference == (string)((StackPanel)this.FiltersListView.SelectedItem).Tag)
+                    // Nothing matches when no row is selected, because SelectedItem is then null.
+                    if (this.FiltersListView.SelectedItem != null && filter.FilterReference == (string)((StackPanel)this.FiltersListView.SelectedItem).Tag)
                     {
                         // The panel is built in "Edit" mode, its filter is made on its owner view,
                         // and the dialog closes after the first match only.
-                        StorageManager.Filter filter2 = filter.InstPanel(9, filter.FilterReference, "Edit", "O", (this._filters[this.FilterComboBox.SelectedIndex].FilterReference == "-1") ? filter.FilterReference : this._filters[this.FilterComboBox.SelectedIndex].FilterReference, "0", "O", "O");
+                        StorageManager.Filter filter2 = filter.InstPanel(9, filter.FilterReference, "Edit", "O", (this.FilterComboBox.SelectedIndex < 0 || this._filters[this.FilterComboBox.SelectedIndex].FilterReference == "-1") ? filter.FilterReference : this._filters[this.FilterComboBox.SelectedIndex].FilterReference, "0", "O", "O");
                         filter2.MakeFilter(filter2.OwnerViewId, "Edit");
                         base.Close();
                         break;
