@@ -98,8 +98,12 @@ namespace TeldeNo.WPForm
                         foreach (ElementLink elementLink in Enumerable.Where<ElementLink>(this.filter.pTemplateLink, (ElementLink l) => l.pLinkTypeElement == this.filter.pTemplateElementLinkType))
                         {
                             Document document = FiltersLib.Get_Doc_By_Path3(SessionData.document, elementLink.pLinkFolderPath, elementLink.pLinkFileName);
-                            // Each link takes the first element from its own document. First()
-                            // throws if that link's document added no element.
+                            // Each link takes the first element from its own document. Links whose
+                            // document added no element keep their old ids.
+                            if (!Enumerable.Any<Element>(elements, (Element le) => le.Document.Equals(document)))
+                            {
+                                continue;
+                            }
                             elementLink.pLinkElementId = Enumerable.Where<Element>(elements, (Element e) => e.Document.Equals(document)).First<Element>().Id;
                             this.filter.pTemplateParameterX.mCatParam = document.GetElement(elementLink.pLinkElementId);
                             this.filter.pTemplateParameterX.mTypeParam = this.filter.pTemplateParameterX.mCatParam.Category.Id.ToString();
