@@ -50,7 +50,7 @@ namespace TeldeNo.WPForm
         {
             // Any selection change closes the dialog at once, so the expand step in
             // Window_Activated can trigger this as well.
-            this._result = this.DirectoryTree.SelectedValue.ToString();
+            this._result = (this.DirectoryTree.SelectedItem as TreeViewItem)?.Tag as string ?? "";
             base.Close();
         }
 
@@ -67,8 +67,9 @@ namespace TeldeNo.WPForm
             if (File.GetAttributes(b).HasFlag(FileAttributes.Directory))
             {
                 TreeViewItem treeViewItem = Form_TreeView_Directories.CreateTreeViewItem(b.Substring(b.LastIndexOf(Path.DirectorySeparatorChar) + 1));
-                // Rebuilt on each call, so only the last directory added is used by the select
-                // handlers.
+                treeViewItem.Tag = b;
+                // Rebuilt on each call, so only the last directory added is used by the
+                // double-click handler.
                 this._itemChildrens = new List<TreeViewItem>();
                 String[] array = Directory.GetDirectories(b);
                 for(int c = 0; c < array.Length; c++)
@@ -95,6 +96,7 @@ namespace TeldeNo.WPForm
                 Name = Path.GetFileName(b),
                 _path = b
             };
+            treeViewItem2.Tag = b;
             if (!Directory.Exists(b))
             {
                 string fileExt = Path.GetExtension(b);
@@ -117,11 +119,8 @@ namespace TeldeNo.WPForm
 
         void SelectButton_Click(object a, RoutedEventArgs b)
         {
-            // First throws when no child is both selected and under the mouse, and a selected root
-            // never matches.
-            this._result = (from c in this._itemChildrens
-                            where c.IsMouseOver && c.IsSelected
-                            select c).Select(c => (string)c.Tag).First<string>();
+            // Uses the path of the selected item, or an empty result when nothing is selected.
+            this._result = (this.DirectoryTree.SelectedItem as TreeViewItem)?.Tag as string ?? "";
             this._image_ext = Path.GetExtension(this._result);
             base.Close();
         }
@@ -169,7 +168,7 @@ namespace TeldeNo.WPForm
 
         void RootItem_MouseLeftButtonDown(object a, RoutedEventArgs b)
         {
-            this._result = this.DirectoryTree.SelectedValue.ToString();
+            this._result = (this.DirectoryTree.SelectedItem as TreeViewItem)?.Tag as string ?? "";
             base.Close();
         }
     }
