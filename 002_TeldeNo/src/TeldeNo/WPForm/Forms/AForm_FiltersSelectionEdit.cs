@@ -32,11 +32,11 @@ namespace TeldeNo.WPForm.Forms
                                       orderby atemp.GroupFilter
                                       where atemp.GroupFilter != null
                                       group atemp by atemp.GroupFilter).AsEnumerable();
-            // Preselects the template whose NameFilter equals the filter's Type. The combo box
-            // holds groups, so a single template matches no item and nothing is selected.
-            operatorComboBox.SelectedItem = FilterList.GetTemplateFilters().Where((FilterTemplate filterTemp_1) => string.Equals(filterTemp_1.NameFilter, filterDB.Type)).DefaultIfEmpty(null).FirstOrDefault();
+            // Preselects the filter's own group and, in it, the template whose TypeFilter equals the
+            // filter's Type, the value OK stores.
+            operatorComboBox.SelectedItem = operatorComboBox.Items.OfType<IGrouping<object, FilterTemplate>>().FirstOrDefault((IGrouping<object, FilterTemplate> g) => object.Equals(g.Key, filterDB.Group));
             valueComboBox.ItemsSource = new List<FilterTemplate>(FilterList.GetTemplateFilters().Where((FilterTemplate filterTemp_1) => filterTemp_1.GroupFilter == filterDB.Group).OrderBy((FilterTemplate filterTemp_1) => filterTemp_1.NameFilter));
-            valueComboBox.SelectedItem = filterDB;
+            valueComboBox.SelectedItem = filterDB.Type == null ? null : ((List<FilterTemplate>)valueComboBox.ItemsSource).FirstOrDefault((FilterTemplate filterTemp_1) => string.Equals(filterTemp_1.TypeFilter, filterDB.Type));
             enabledCheckBox.IsChecked = filterDB.Department;
             // filterDB was already dereferenced above, so it is never null here and the path box
             // is always read-only.
@@ -104,9 +104,6 @@ namespace TeldeNo.WPForm.Forms
         private void browseButton_Click(object sender, RoutedEventArgs e)
         {
             extraTextBox.Text = EditTemplate(nameTextBox.Text, 450, 500);
-            // The dialog closes with false right after the path is filled in, so the browsed value
-            // is not saved through OK.
-            cancelButton_Click(null, null);
         }
 
         public static string EditTemplate(string group, int xx, int yy)
@@ -144,7 +141,7 @@ namespace TeldeNo.WPForm.Forms
                     if (Settings._id != null)
                     {
                         nameTextBox.IsReadOnly = true;
-                        operatorComboBox.SelectedItem = ((FilterTemplate)e.AddedItems[0]).GroupFilter;
+                        operatorComboBox.SelectedItem = operatorComboBox.Items.OfType<IGrouping<object, FilterTemplate>>().FirstOrDefault((IGrouping<object, FilterTemplate> g) => object.Equals(g.Key, ((FilterTemplate)e.AddedItems[0]).GroupFilter));
                     }
                     else if (valueComboBox.SelectedItem != null)
                     {
