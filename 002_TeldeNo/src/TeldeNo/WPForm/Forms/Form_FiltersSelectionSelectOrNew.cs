@@ -57,7 +57,7 @@ namespace TeldeNo.WPForm.Forms
             string parace = Filter.SourceType.Project.ToString() + " | ";
             if (!string.IsNullOrEmpty(multicat))
             {
-                if (multicat.ToLower().Contains("all"))
+                if (multicat.Trim('>', '<', ' ').ToLower() == "all")
                 {
                     list = Settings._filterList.Where(getFilterByGroup).OrderBy((Filter a) => a.Group).ThenBy((Filter a) => a.Name).ToList();
                 }
@@ -98,7 +98,9 @@ namespace TeldeNo.WPForm.Forms
                 .Select((Filter a) => a.Type).Distinct()
                 .Where((string a) => !string.IsNullOrEmpty(a) && a.ToLower().Contains("filter 2"))
                 .ToList();
-            List<string> source = Settings._filterList.Where((Filter a) => a.Type.Contains(" > " + a.Type)).Select((Filter a) => a.Type).Distinct()
+            List<string> source = Settings._filterList.Where((Filter a) => a.Group != null && a.Group.ToLower().Trim().Contains(this.multicat.ToLower().Trim()))
+                .Select((Filter a) => a.Type).Distinct()
+                .Where((string a) => !string.IsNullOrEmpty(a))
                 .ToList();
             // The combo box is shown only when there are more distinct source types than "filter
             // 2" types; otherwise it stays hidden but keeps its place in the layout.
