@@ -221,7 +221,7 @@ namespace TeldeNo.WPForm.Forms
             }
             else //single select
             {
-                if (checkedListBox1.SelectedItems.Count > 0) //remove the other one item that is selected already
+                if (checkedListBox1.SelectedItems.Count > 0 && e.AddedItems.Count > 0) //remove the other one item that is selected already
                 {
                    
                     foreach (var item in checkedListBox1.Items)
