@@ -35,6 +35,16 @@ namespace TeldeNo.Tests
         }
 
         [Fact]
+        public void ModelRulesAreNotAvailableWithNoDocumentOpen()
+        {
+            var host = Hosts.TeldeNo("Models/rules-full.json");
+            host.UIApplication.ActiveUIDocument = null;
+            var rules = typeof(TeldeNo.Availability.IsFound.Levels).Assembly;
+            Assert.All(ModelRules, r => Assert.False(((Autodesk.Revit.UI.IExternalCommandAvailability)Activator.CreateInstance(rules.GetType("TeldeNo.Availability." + r)))
+                .IsCommandAvailable(host.UIApplication, new Autodesk.Revit.DB.CategorySet()), r));
+        }
+
+        [Fact]
         public void LicenceGatedRuleIsRefused()
         {
             var host = Hosts.TeldeNo("Models/rules-full.json");

@@ -11,6 +11,7 @@ namespace TeldeNo.Availability.Utils
         /// </summary>
         public bool IsCommandAvailable(UIApplication app, CategorySet b)
         {
+            if (app.ActiveUIDocument == null) return false;
             var feeds = app.ActiveUIDocument.Document.GetFeeds(); //all feeds
             feeds = feeds.Winnow(app.ActiveUIDocument.GetActiveNaviworksDoc().GetModelItemsAll()); //all feeds in navis file
 

@@ -12,6 +12,7 @@ namespace TeldeNo.Availability.Utils
         /// </summary>
         public bool IsCommandAvailable(UIApplication app, CategorySet b)
         {
+            if (app.ActiveUIDocument == null) return false;
             var feeds = app.ActiveUIDocument.Document.GetFeeds(); //all feeds
 
             var navis = app.ActiveUIDocument.GetActiveNaviworksDoc();

@@ -18,6 +18,7 @@ namespace TeldeNo.Availability.Utils
 
         public bool IsCommandAvailable(UIApplication app, CategorySet b)
         {
+            if (app.ActiveUIDocument == null) return false;
             // Only the first feed with a category is checked; feeds after it are ignored.
             var feeds = app.ActiveUIDocument.Document.CommentCollector(); //all comments available
 

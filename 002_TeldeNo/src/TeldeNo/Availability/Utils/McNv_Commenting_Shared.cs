@@ -11,6 +11,7 @@ namespace TeldeNo.Availability.Utils
         /// </summary>
         public bool IsCommandAvailable(UIApplication app, CategorySet b)
         {
+            if (app.ActiveUIDocument == null) return false;
             var doc = app.ActiveUIDocument.Document;
             if (doc.IsShared())
                 return false;

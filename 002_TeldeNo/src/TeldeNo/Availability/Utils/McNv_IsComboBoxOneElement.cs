@@ -11,6 +11,7 @@ namespace TeldeNo.Availability.Utils
         /// </summary>
         public bool IsCommandAvailable(UIApplication app, CategorySet b)
         {
+            if (app.ActiveUIDocument == null) return false;
             var ids = (System.Collections.ObjectModel.ObservableCollection<object>)((System.Windows.Controls.ComboBox)((System.Windows.Controls.Page)
                 app.ActiveUIDocument.Document.GetPage()).FindName("MN_naviComboBoxSelectedLink")).SelectedItem;
             return ids != null && ids.Count == 1;

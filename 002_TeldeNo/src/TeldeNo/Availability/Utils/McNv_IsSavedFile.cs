@@ -9,7 +9,7 @@ namespace TeldeNo.Availability.Utils
         {
             // A document that has never been saved has an empty path, so the command stays
             // disabled.
-            return
+            return app.ActiveUIDocument != null &&
            !string.IsNullOrEmpty(app.ActiveUIDocument.Document.PathName);
         }
     }

@@ -14,6 +14,7 @@ namespace TeldeNo.Availability.Utils
         /// </summary>
         public bool IsCommandAvailable(UIApplication app, CategorySet b)
         {
+            if (app.ActiveUIDocument == null) return false;
             var feeds = app.ActiveUIDocument.Document.CommentCollector(); //all comments available
 
             // Feeds whose name contains either marker, compared case-insensitively, are excluded.

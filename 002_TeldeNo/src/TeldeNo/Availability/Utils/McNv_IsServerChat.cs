@@ -7,6 +7,7 @@ namespace TeldeNo.Availability.Utils
     {
         public bool IsCommandAvailable(UIApplication app, CategorySet b)
         {
+            if (app.ActiveUIDocument == null) return false;
             // Requires more than one server entry as well as a selection; a single entry leaves
             // the command disabled.
             System.Windows.Controls.ComboBox combo = (System.Windows.Controls.ComboBox)((System.Windows.Controls.Page)app.ActiveUIDocument.Document.GetPage()).FindName("MN_ServerSelect");
