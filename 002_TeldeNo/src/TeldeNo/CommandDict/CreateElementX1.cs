@@ -43,6 +43,7 @@ namespace TeldeNo.CommandDict
             var doc = uidoc.Document;
             var sel = uidoc.Selection;
             var idSelection = sel.GetElementIds().FirstOrDefault();
+            if (idSelection == null) return Result.Cancelled;
 
             var wallEdit = (Wall) doc.GetElement(idSelection);
 

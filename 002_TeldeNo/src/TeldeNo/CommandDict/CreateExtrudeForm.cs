@@ -31,6 +31,7 @@ namespace TeldeNo.CommandDict
             var doc = uidoc.Document;
             var sel = uidoc.Selection;
             var idSelection = sel.GetElementIds().FirstOrDefault();
+            if (idSelection == null) return Result.Cancelled;
 
             // The body always returns on its first pass, so this loop runs at most once; when the
             // document is already modifiable the command returns Failed.
