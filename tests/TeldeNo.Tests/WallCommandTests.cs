@@ -97,8 +97,8 @@ namespace TeldeNo.Tests
             var result = Click("Opening Demolished Wall", 40);
 
             Assert.Equal(Result.Succeeded, result.Result);
-            Assert.Equal(12, Doc.GetElement(new ElementId(11)).GetTypeId().Value);
-            Assert.Equal(new[] { "12", "Chase 300mm", "12/6/10/5", "CreateOtherTypeWall", "Generic - 200mm" }, Record(12));
+            Assert.Equal(10, Doc.GetElement(new ElementId(40)).GetTypeId().Value);
+            Assert.Equal(new[] { "10", "Generic - 200mm", "12/6/10/5", "CreateWall", "Generic - 200mm" }, Record(10));
         }
 
         [Fact]

@@ -21,8 +21,8 @@ using File = System.IO.File;
 namespace TeldeNo.CommandDict
 {
     /// <summary>
-    /// Reads the single selected wall's parameters, swaps a wall type's type id with the selected
-    /// wall's type, and records the wall settings in a per-document text file for later steps.
+    /// Reads the single selected wall's parameters, gives the selected wall the stored wall type,
+    /// and records the wall settings in a per-document text file for later steps.
     /// </summary>
     [Transaction(TransactionMode.Manual)]
     [Regeneration(RegenerationOption.Manual)]
@@ -83,16 +83,16 @@ namespace TeldeNo.CommandDict
                 var find2 = find.w.First(x => x.kName == parameterParseFirst.keyIdWall);
 
                 var wallTr = find2.wT;
-                var wkW = (from e in new FilteredElementCollector(doc, doc.ActiveView.Id).OfClass(typeof(WallType))
+                var wkW = (from e in new FilteredElementCollector(doc).OfClass(typeof(WallType))
                            select e.Id).ToList();
                 var wallStat = "";
                 // the type change is a change of the model: it needs a transaction
                 using var t = new Transaction(doc, "Change Wall Type");
                 t.Start();
 
-                // The stored wall type id is missing from the wall types collected in the active
-                // view, so a Storefront type is taken in its place, but only when the selected
-                // wall is Storefront or Chase; for any other wall First throws.
+                // When the stored wall type id is missing from the document's wall types, a
+                // Storefront type is taken in its place, but only when the selected wall is
+                // Storefront or Chase; for any other wall First throws.
                 if (!wkW.Contains(wallTr))
                 {
                     TaskDialog.Show("พบ!","ไอดีของ "+find2.kName+" ไม่ถูกต้อง หมายความว่าเป็น ObjectID ที่"+"\n"+"เมื่อก่อนไม่ถูกต้อง กรุณาอัพเดตใหม่");
@@ -100,14 +100,14 @@ namespace TeldeNo.CommandDict
                         where wallTakeST.WallTypeStyle() == WallStyle.Storefront
                         where wallEdit.WallTypeStyle() == WallStyle.Storefront || wallEdit.WallTypeStyle() == WallStyle.Chase
                         select wallTakeST).First();
-                    changeWallO.ChangeTypeId(wallEdit.WallType.Id);
+                    wallEdit.ChangeTypeId(changeWallO.Id);
                     wallStat = changeWallO.WallTypeStyle().ToString();
                 }
                 else
                 {
                    
                     var changeWall = doc.GetElement(wallTr);
-                    ((WallType)changeWall).ChangeTypeId(wallEdit.WallType.Id);
+                    wallEdit.ChangeTypeId(wallTr);
                     wallStat = ((WallType)changeWall).WallTypeStyle().ToString();
                 }
                 t.Commit();
