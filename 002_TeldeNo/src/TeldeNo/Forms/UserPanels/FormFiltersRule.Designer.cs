@@ -147,7 +147,10 @@ namespace TeldeNo.Forms.UserPanels
             if (itemAt != null && data.Index == itemAt.Index)
                 return;
             if (itemAt == null)
+            {
                 this.fg_lv_modificators.Items.Remove(data);
+                this.fg_lv_modificators.Items.Add(data);
+            }
             else
             {
                 int targetIndex = itemAt.Index;
