@@ -63,6 +63,9 @@ namespace TeldeNo.Forms.FormParamFormula
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

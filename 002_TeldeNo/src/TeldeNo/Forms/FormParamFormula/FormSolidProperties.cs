@@ -61,6 +61,9 @@ namespace TeldeNo.Forms.FormParamFormula
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
