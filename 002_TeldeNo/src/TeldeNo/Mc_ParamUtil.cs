@@ -280,6 +280,7 @@ namespace TeldeNo
             Document doc = C.AC.Document;
             Application app = doc.Application;
             DefinitionFile defFile = app.OpenSharedParameterFile();
+            if (defFile == null) return;
             DefinitionGroup definitionGroup = defFile.Groups.FirstOrDefault<DefinitionGroup>(a => a != null);
             if (definitionGroup == null)
             {
