@@ -346,19 +346,18 @@ namespace TeldeNo
                                 return FormattableString.Invariant(
                                     $"{point.X.Round(2):0.00}.{point.Y.Round(2):0.00}.{point.Z.Round(2):0.00}");
                             case SubAtom.ToComma:
-                                // The joining comma can clash with a culture whose decimal
-                                // separator is also a comma, which makes the output ambiguous to
-                                // split back into three numbers.
-                                return
-                                    $"{point.X.Round(2):0.00},{point.Y.Round(2):0.00},{point.Z.Round(2):0.00}";
+                                // The invariant culture keeps the decimal separator a dot, so the
+                                // joining comma splits back into three numbers on every machine.
+                                return FormattableString.Invariant(
+                                    $"{point.X.Round(2):0.00},{point.Y.Round(2):0.00},{point.Z.Round(2):0.00}");
                             case SubAtom.ToRvt:
                                 {
                                     // This treats the coordinates as meters and converts them to
                                     // decimal feet, Revit's internal unit. For example, 1 m gives
                                     // 3.28 ft. It uses the DisplayUnitType API, which only exists
                                     // in Revit versions that still provide that enum.
-                                    var dValue =
-                                        $"{UnitUtils.Convert(point.X, DisplayUnitType.DUT_METERS, DisplayUnitType.DUT_DECIMAL_FEET).Round(2):0.00},{UnitUtils.Convert(point.Y, DisplayUnitType.DUT_METERS, DisplayUnitType.DUT_DECIMAL_FEET).Round(2):0.00},{UnitUtils.Convert(point.Z, DisplayUnitType.DUT_METERS, DisplayUnitType.DUT_DECIMAL_FEET).Round(2):0.00}";
+                                    var dValue = FormattableString.Invariant(
+                                        $"{UnitUtils.Convert(point.X, DisplayUnitType.DUT_METERS, DisplayUnitType.DUT_DECIMAL_FEET).Round(2):0.00},{UnitUtils.Convert(point.Y, DisplayUnitType.DUT_METERS, DisplayUnitType.DUT_DECIMAL_FEET).Round(2):0.00},{UnitUtils.Convert(point.Z, DisplayUnitType.DUT_METERS, DisplayUnitType.DUT_DECIMAL_FEET).Round(2):0.00}");
                                     return $"{dValue}";
                                 }
                             case SubAtom.ToWin:
@@ -366,8 +365,8 @@ namespace TeldeNo
                                     // This is the reverse of ToRvt: the coordinates are treated as
                                     // decimal feet and converted to meters. For example, 10 ft
                                     // gives 3.05 m.
-                                    var dValue =
-                                        $"{UnitUtils.Convert(point.X, DisplayUnitType.DUT_DECIMAL_FEET, DisplayUnitType.DUT_METERS).Round(2):0.00},{UnitUtils.Convert(point.Y, DisplayUnitType.DUT_DECIMAL_FEET, DisplayUnitType.DUT_METERS).Round(2):0.00},{UnitUtils.Convert(point.Z, DisplayUnitType.DUT_DECIMAL_FEET, DisplayUnitType.DUT_METERS).Round(2):0.00}";
+                                    var dValue = FormattableString.Invariant(
+                                        $"{UnitUtils.Convert(point.X, DisplayUnitType.DUT_DECIMAL_FEET, DisplayUnitType.DUT_METERS).Round(2):0.00},{UnitUtils.Convert(point.Y, DisplayUnitType.DUT_DECIMAL_FEET, DisplayUnitType.DUT_METERS).Round(2):0.00},{UnitUtils.Convert(point.Z, DisplayUnitType.DUT_DECIMAL_FEET, DisplayUnitType.DUT_METERS).Round(2):0.00}");
                                     return $"{dValue}";
                                 }
                             default:
