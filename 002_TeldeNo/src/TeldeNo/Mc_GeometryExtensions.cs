@@ -71,7 +71,7 @@ namespace TeldeNo
 
         public static BoundingBoxXYZ GetBoundingBox(this USolid solid)
         {
-            var boxes = solid.Items.Where(s => s != null).Select(s => s.GetBoundingBox()).ToList();
+            var boxes = solid.Items.Where(s => s != null).Select(s => s.GetBoundingBox()).Select(b => new BoundingBoxXYZ { Min = b.Transform.OfPoint(b.Min), Max = b.Transform.OfPoint(b.Max) }).ToList();
             if (boxes.Count == 0) return new BoundingBoxXYZ();
             return new BoundingBoxXYZ
             {
