@@ -76,6 +76,11 @@ namespace TeldeNo.Tests
             Raise(form.richTextBox1, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.V));
             Assert.Equal("Length\nWidth\n", form.richTextBox1.Text);
             Assert.Equal("@Length\n@Width\n", form.richTextBox2.Text);
+            // Lines copied with CR+LF ends keep their match, and every value line gets its "@".
+            Clipboard.SetText("Mar\r\nWid");
+            Raise(form.richTextBox1, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.V));
+            Assert.Equal("Length\nWidth\nMark\nWidth", form.richTextBox1.Text);
+            Assert.Equal("@Length\n@Width\n@Mark\n@Width", form.richTextBox2.Text);
 
             // The test button evaluates the condition lines on the selected elements; no match is reported.
             host.Pick(new long[] { 20 });
@@ -100,11 +105,15 @@ namespace TeldeNo.Tests
             string output = Console(() => names.SelectedItem = "Comments");
             Assert.Contains("TaskDialog Quavevia: The formula gives a value of type autodesk.spec:spec.int64-2.0.0", output);
             Assert.Equal("proj.param.Comments", Get<RichTextBox>(form, "richTextBox1").Text);
+            Assert.Equal("Comments", form._Namepar); // the formula the pick writes keeps the pick
             Assert.Null(form._RESULT_FORMULA);
             form.Show();
             Console(() => Get<Button>(form, "button1").PerformClick());
             Assert.Equal("proj.param.Comments", form._RESULT_FORMULA);
             form.Close();
+
+            // An ordinary element, such as a wall, opens the form too.
+            Assert.Contains("Mark", new Form_CreateElement(host.Document.GetElement(new ElementId(20)), "Mark", null)._lst_params_inst);
         }
     
         [Fact]
@@ -191,12 +200,14 @@ namespace TeldeNo.Tests
             var menu = Get<ContextMenuStrip>(form, "contextMenuStrip6");
             Raise(menu, "OnItemClicked", new ToolStripItemClickedEventArgs(menu.Items[4]));
             Assert.Equal(new[] { "KeyA" }, Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>(SettingsStore.Registry.Value("Key_List", "")));
-            // The name dialog confirms on a key press; the new name is read after it is disposed.
+            // The name dialog confirms on Enter, not on a typed letter; the new name is read after it is disposed.
             var opened = Modal(() => Raise(menu, "OnItemClicked", new ToolStripItemClickedEventArgs(menu.Items[0])), f =>
             {
                 var name = (Mc_UApp_Name)f;
                 Get<TextBox>(name, "textBox1").Text = "KeyB";
                 Raise(Get<TextBox>(name, "textBox1"), "OnKeyPress", new KeyPressEventArgs('B'));
+                Assert.False(name.IsDisposed);
+                Raise(Get<TextBox>(name, "textBox1"), "OnKeyPress", new KeyPressEventArgs('\r'));
             });
             Assert.Single(opened);
             Assert.Equal("KeyB", group.Text);
@@ -224,6 +235,15 @@ namespace TeldeNo.Tests
             Get<Button>(input, "button1").PerformClick(); // delete
             Get<Button>(input, "button4").PerformClick(); // OK
             Assert.Equal(new[] { "a", "b" }, input._names);
+            // A row dropped below the last item moves to the end instead of being lost.
+            var dropped = new FormINPUT(new List<string>(), new List<string>());
+            dropped.Show();
+            foreach (string name in new[] { "a", "b", "c" })
+                dropped.fg_lv_modificators.Items.Add(name);
+            var drop = new DragEventArgs(new DataObject(StringCipher.Decode("ÚÔÏ×ÙÙÞÚÌÓ"), dropped.fg_lv_modificators.Items[0]), 0, -10000, -10000, DragDropEffects.Move, DragDropEffects.Move);
+            typeof(FormINPUT).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(object), typeof(DragEventArgs) }, null).Invoke(dropped, new object[] { null, drop });
+            Get<Button>(dropped, "button4").PerformClick(); // OK
+            Assert.Equal(new[] { "b", "c", "a" }, dropped._names);
 
             var tree = new TreeView { Enabled = false };
             var names = new FormFiltersRuleName(tree);

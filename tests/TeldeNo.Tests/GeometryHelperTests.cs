@@ -48,6 +48,10 @@ namespace TeldeNo.Tests
             var names = new List<string> { "b", "a", null, "b", "", "c" };
             Assert.Equal(new[] { "a", "b", "c" }, names.SortNoDuplicateAndNull());
             Assert.Equal(new[] { "b", "a", "", "c" }, names.NoDuplicateAndNull());
+            // A single entry stays; numbers sort before text; column 52 is "az".
+            Assert.Equal(new[] { "a" }, new List<string> { "a", null }.SortNoDuplicateAndNull());
+            Assert.Equal(new[] { "2", "10", "a" }, Mc_Math.SortAscii(new List<string> { "a", "10", "2" }));
+            Assert.Equal("az", Mc_Math.IntToChar(52));
         }
 
         [Fact]
@@ -138,6 +142,8 @@ namespace TeldeNo.Tests
             var rooms = new[] { 40, 41, 42 }.Select(id => new ElementLink(doc.GetElement(new ElementId(id)))).ToList();
             var sides = rooms.Where(r => door.IsSpatial(null, r)).Select(r => r.Element.Name).ToArray();
             Assert.Equal(new[] { "Office", "Hall" }, sides);
+            // A room's geometry holds no instance; its shell is searched in its own geometry.
+            Assert.Null(Quavevia.Revit.DB.RoomGeometry.GetSolidShell((SpatialElement)doc.GetElement(new ElementId(40)), null));
         }
 
         [Fact]
