@@ -7,7 +7,7 @@ using System.Reflection;
 using Autodesk.Revit.DB;
 using Mc_Util;
 using SpaceSegments;
-using TG1hT33gDkKnQqnvXP2;
+using ParameterHelpers;
 using Xunit;
 
 namespace TeldeNo.Tests

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Cjgca2mrBnrZ3lmkDx
+namespace ScriptPackages
 {
     class ScriptPackage
     {

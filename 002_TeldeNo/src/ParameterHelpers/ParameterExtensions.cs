@@ -3,7 +3,7 @@ using Autodesk.Revit.DB;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace TG1hT33gDkKnQqnvXP2
+namespace ParameterHelpers
 {
     /// <summary>
     /// Which parameters of an element ParameterHelper reads: those of its type, those of the

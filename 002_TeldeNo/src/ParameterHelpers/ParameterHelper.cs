@@ -6,7 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace TG1hT33gDkKnQqnvXP2
+namespace ParameterHelpers
 {
     /// <summary>
     /// Reads parameters from elements chosen by class and category, and looks up, creates and binds
