@@ -84,7 +84,7 @@ namespace ParameterHelpers
     /// <summary>
     /// Finds a shared parameter that is bound in one of the application's open documents.
     /// </summary>
-    internal static class McxGPXdIL1ZuwBQlRFop1
+    internal static class BoundSharedParameters
     {
         public static SharedParameterElement FindBoundSharedParameter(Application app, string name)
         {

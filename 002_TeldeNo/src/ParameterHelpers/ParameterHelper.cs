@@ -658,7 +658,7 @@ namespace ParameterHelpers
                 ((Document)app).Application));
 
             // A null name is passed on as null.
-            return McxGPXdIL1ZuwBQlRFop1.FindBoundSharedParameter(revitApp, name?.ToString());
+            return BoundSharedParameters.FindBoundSharedParameter(revitApp, name?.ToString());
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
