@@ -46,6 +46,7 @@ namespace Autodesk.Revit.Creation
     {
         public CategorySet NewCategorySet() => new CategorySet();
         public InstanceBinding NewInstanceBinding(CategorySet categories) => new InstanceBinding(categories);
+        public TypeBinding NewTypeBinding(CategorySet categories) => new TypeBinding(categories);
     }
 }
 

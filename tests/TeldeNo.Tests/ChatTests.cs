@@ -46,6 +46,8 @@ namespace TeldeNo.Tests
             Assert.Equal(new[] { "first", "second" }, McChatServer.GetJMessages("chat-1").Select(m => m.Message));
             Assert.Empty(McChatServer.GetJMessages("chat-2"));
             Assert.Single(McChatServer.GetFilesMessage());
+            // a file that is not a chat is skipped; the other chats are still read
+            File.WriteAllText(Path.Combine(shared, "Chats", "bad.mcchat"), "null");
             var chat = Assert.Single(McChatServer.GetFilesChatMessages(Path.Combine(shared, "Chats")));
             Assert.Equal("chat-1", chat.Guid);
             Assert.Equal(2, chat.Messages.Count);

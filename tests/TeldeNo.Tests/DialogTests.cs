@@ -170,6 +170,10 @@ namespace TeldeNo.Tests
             Get<Label>(create, "label2").Text = "a+b";
             Get<Button>(create, "buttonPrimary").PerformClick();
             Assert.Equal("a+b", Form_Create_UI._formula);
+            // an element with no parameter of that name opens with empty lists
+            var none = new Form_Create_UI(wall, "NoSuchParameter", "", "");
+            Raise(none, "OnLoad", EventArgs.Empty);
+            Assert.Equal("", Get<RichTextBox>(none, "richTextBox2").Text);
         }
 
         [Fact]
@@ -178,6 +182,7 @@ namespace TeldeNo.Tests
             var form = new UP_LanguageNames("n", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "");
             CheckBox spanish = Get<CheckBox>(form, "cb_Spanish");
             Assert.Same(Get<GroupBox>(form, "groupBoxLanguages"), spanish.Parent);
+            Assert.True(spanish.Parent.ClientRectangle.Contains(Get<Button>(form, "but_browse_Chinese_Traditional").Bounds));
             spanish.Checked = true;
             Assert.Equal("2", TeldeNo.Properties.Settings.Default.Language);
             Assert.Equal(Autodesk.Revit.ApplicationServices.LanguageType.Spanish, ClsParallel.ClsR_ProjSettings_Svc.LanguageKey);

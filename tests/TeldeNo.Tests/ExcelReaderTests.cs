@@ -39,7 +39,7 @@ namespace TeldeNo.Tests
         [Fact]
         public void LoaderReadsClassesWithTheirSubclasses()
         {
-            var classes = Table(new[] { "10", null, "Walls", "m2" }, new[] { "20", null, "Floors", "m2" });
+            var classes = Table(new[] { "10", null, "Walls", "m2" }, new[] { "20", null, "Floors", "m2" }, new[] { "40", null, "Roofs", null });
             var subclasses = Table(
                 new[] { "10", " 10.1 ", "Outer walls (padded)", "m2" },
                 new[] { "10", "10.1", "Outer walls", "m2" },
@@ -50,8 +50,8 @@ namespace TeldeNo.Tests
             var result = new ElementLoader().ReadElements(null, classes, subclasses, null);
 
             // Rows are read last to first; a padded code is trimmed and so is not added twice;
-            // a subclass whose class is missing is left out.
-            Assert.Equal("20:Floors:m2[20.1:Slabs:m3[]] 10:Walls:m2[10.2:Inner walls:m[] 10.1:Outer walls:m2[]]", Tree(result));
+            // a subclass whose class is missing is left out; an empty unit stays empty.
+            Assert.Equal("40:Roofs:[] 20:Floors:m2[20.1:Slabs:m3[]] 10:Walls:m2[10.2:Inner walls:m[] 10.1:Outer walls:m2[]]", Tree(result));
         }
 
         private static dynamic Record(int storage, string framenum, string note)

@@ -70,7 +70,7 @@ namespace TeldeNo.Tests
         }
 
         [Fact]
-        public void ParamUtilBindsTheInspectionCategoryToProjectInformationOnly()
+        public void ParamUtilBindsTheInspectionCategoryToProjectInformationOnlyAndATypeParameterByType()
         {
             var host = StorageTests.Open();
             SharedFile(host);
@@ -80,6 +80,11 @@ namespace TeldeNo.Tests
             var def = host.Application.OpenSharedParameterFile().Groups.get_Item("McGroup").Definitions.get_Item("McInspection");
             var binding = (InstanceBinding)host.Document.ParameterBindings.get_Item(def);
             Assert.Equal(new[] { "ProjectInformation" }, binding.Categories.Cast<Category>().Select(c => c.Name));
+
+            var typePar = new Mc_ParamUtil("McFireType", BuiltInCategory.OST_Walls, ParameterType.Text, false, BuiltInParameterGroup.PG_TEXT, true, "");
+            Mc_ParamUtil.Create(new List<Mc_ParamUtil> { typePar }, true);
+            def = host.Application.OpenSharedParameterFile().Groups.get_Item("McGroup").Definitions.get_Item("McFireType");
+            Assert.IsType<TypeBinding>(host.Document.ParameterBindings.get_Item(def));
         }
 
         [Fact]
@@ -96,16 +101,18 @@ namespace TeldeNo.Tests
             Assert.Equal(0, host.Document.ParameterBindings.Size);
         }
 
-        private static ViewSchedule WallSchedule(Host host, List<Mc_ParamUtil> pars)
+        private static ViewSchedule WallSchedule(Host host, List<Mc_ParamUtil> pars, params BuiltInParameter[] first)
         {
             var vs = ViewSchedule.CreateSchedule(host.Document, new ElementId(BuiltInCategory.OST_Walls));
+            foreach (var b in first)
+                vs.Definition.AddField(ScheduleFieldType.Instance, new ElementId(b));
             foreach (var p in pars)
                 vs.Definition.AddField(ScheduleFieldType.Instance, SharedParameterElement.Lookup(host.Document, p._Guid).Id);
             return vs;
         }
 
         [Fact]
-        public void ScheduleFiltersAddedRenameTheScheduleAfterTheThird()
+        public void ScheduleFiltersAddedRenameTheScheduleAfterTheThirdAndPassOverABuiltInField()
         {
             var host = StorageTests.Open();
             SharedFile(host);
@@ -123,6 +130,12 @@ namespace TeldeNo.Tests
                 Assert.Equal("2", vs.GetFilterByName("McCount").GetValueString());
                 Assert.Equal("A \"x\"", vs.GetFilterByName("Other").GetValueString());
                 Assert.Equal(new[] { "A \"x\"", "2", "1" }, vs.ScheduleGetRowText(0));
+
+                // a built-in parameter's field before the named one is passed over
+                var marked = WallSchedule(host, pars, BuiltInParameter.ALL_MODEL_MARK);
+                Assert.True(marked.AddFilter("McText", ScheduleFilterType.Equal, "A", false));
+                Assert.True(marked.AddFilter("McCount", ScheduleFilterType.Equal, 2, false));
+                Assert.True(marked.AddFilter("McLength", ScheduleFilterType.Equal, 1.0, false));
                 t.Commit();
             }
         }

@@ -86,6 +86,9 @@ namespace TeldeNo.Tests
             // a type prototype of the category narrows the class collector
             var byType = doc.FindParametersByType(typeof(WallType), BuiltInCategory.OST_Walls, ParType.Type, null);
             Assert.Equal(new[] { "Width" }, byType.Select(p => p.Definition.Name));
+            // a name picks the prototype type that has that parameter
+            byType = doc.FindParametersByType(typeof(WallType), BuiltInCategory.OST_Walls, ParType.Type, "Fire Rating");
+            Assert.Equal(new[] { "Fire Rating" }, byType.Select(p => p.Definition.Name));
         }
 
         [Fact]

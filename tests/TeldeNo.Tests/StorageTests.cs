@@ -64,6 +64,9 @@ namespace TeldeNo.Tests
                 t.Commit();
             }
             Assert.Equal(2, Filters.Get().Count);
+            // building the database schema again keeps what is stored under it
+            Filters.GetDataBase();
+            Assert.Equal(2, Filters.Get().Count);
         }
 
         [Fact]

@@ -28,9 +28,8 @@ namespace ElementImport
                 for (int i = 1; i <= rowCount; i++)
                 { worksheet.Cells[i, 3].RichText.Text = worksheet.Cells[i, 3].Text.Trim(' '); }
 
-                var rows = range
-                    .GroupBy(x => x.Start.Row)
-                    .Select(g => g.Select(x => x.RichText.Count() != 0 && x.RichText.First().Text.Contains(" ") ? x.Text : x.Value?.ToString()).ToList())
+                var rows = Enumerable.Range(1, rowCount)
+                    .Select(r => Enumerable.Range(2, 4).Select(c => worksheet.Cells[r, c]).Select(x => x.RichText.Count() != 0 && x.RichText.First().Text.Contains(" ") ? x.Text : x.Value?.ToString()).ToList())
                     .ToList();
 
                 // Rows are visited from last to first, so children end up in reverse sheet order.

@@ -35,9 +35,8 @@ namespace ListViewBehaviors2
             // The name is given as "DragSourceBrush" and the type as bool. XAML has to use that
             // name, not "SelectionEnabled".
             SelectionEnabledProperty = DependencyProperty.RegisterAttached("DragSourceBrush", typeof(bool), typeof(ListViewSelectionBehavior));
-            // The name is given as "DragHiliteBrush" and the type as Color. It has no default
-            // value, so a ListView that never sets it yields default(Color), transparent black.
-            SelectionColorProperty = DependencyProperty.RegisterAttached("DragHiliteBrush", typeof(Color), typeof(ListViewSelectionBehavior));
+            // A ListView sets the colour of dragged-over items in markup as SelectionColor.
+            SelectionColorProperty = DependencyProperty.RegisterAttached("SelectionColor", typeof(Color), typeof(ListViewSelectionBehavior));
             _selectedItems = new List<ListViewItem>();
         }
 
@@ -88,12 +87,12 @@ namespace ListViewBehaviors2
             a.SetValue(SelectionEnabledProperty, b);
         }
 
-        protected static Color GetSelectionColor(DependencyObject a)
+        public static Color GetSelectionColor(DependencyObject a)
         {
             return (Color)a.GetValue(SelectionColorProperty);
         }
 
-        protected static void SetSelectionColor(DependencyObject a, Color b)
+        public static void SetSelectionColor(DependencyObject a, Color b)
         {
             a.SetValue(SelectionColorProperty, b);
         }

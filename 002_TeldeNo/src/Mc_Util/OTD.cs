@@ -64,7 +64,7 @@ namespace Mc_Util
         public const string Pt_Rm_Group = OTD.Pt_Prefix + "(Rm)_Group";
         public const string Pt_Host_Group = OTD.Pt_Prefix + "(Host)_Group";
         public const string Pt_Rm_GroupBase = OTD.Pt_Prefix + "(Rm)_GroupBase";
-        public const string Pt_Host_GroupBase = OTD.Pt_Prefix + "(Rm)_GroupBase";
+        public const string Pt_Host_GroupBase = OTD.Pt_Prefix + "(Host)_GroupBase";
         public const string Pt_Host_Description = OTD.Pt_Prefix + "(Host)_Description";
         public const string Pt_Host_Assembly_Code = OTD.Pt_Prefix + "(Host)_Assembly_Code";
         public const string Pt_Host_WorkSet = OTD.Pt_Prefix + "(Host)_WorkSet";

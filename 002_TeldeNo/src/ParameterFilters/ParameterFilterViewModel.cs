@@ -28,10 +28,13 @@ internal class ParameterFilterViewModel : INotifyPropertyChanged
     private object viewState;
 
     /// <summary>
-    /// Parameters are read in the constructor, so commandData must hold ExternalCommandData before
-    /// construction or the cast fails.
+    /// Parameters of the command's selection are read in the constructor.
     /// </summary>
-    public ParameterFilterViewModel() => this.CollectXList = new ObservableCollection<TeldeNo.Forms.ParViewModel>(this.CollectParameters());
+    public ParameterFilterViewModel(ExternalCommandData commandData)
+    {
+        this.commandData = commandData;
+        this.CollectXList = new ObservableCollection<TeldeNo.Forms.ParViewModel>(this.CollectParameters());
+    }
 
     public ICollectionView GetView()
     {

@@ -270,9 +270,8 @@ namespace ParameterHelpers
             Element prototype = null;
             FilteredElementCollector col;
 
-            // A name is passed to the filter only when both a name and a real built-in parameter
-            // are given.
-            ParameterNameFilter filter = new ParameterNameFilter((onParameterName != null && bip != BuiltInParameter.INVALID ? onParameterName.ToString() : null));
+            // A given name keeps only the elements that have a parameter of that name.
+            ParameterNameFilter filter = new ParameterNameFilter((onParameterName != null ? onParameterName.ToString() : null));
             // With no category every element of the class is searched; with one, only element
             // types of that category.
             if (cat == null)

@@ -138,20 +138,24 @@ namespace TeldeNo
             {
                 ConcurrentBag<JMessagesByGuid> jsonMsgFiles = new ConcurrentBag<JMessagesByGuid>();
 
-                // One unreadable or malformed file anywhere in the folder sends the whole call to
-                // the catch, so every thread is lost, not just that one.
+                // An unreadable or malformed file, or one holding the JSON literal null, is
+                // skipped; the other threads are still read.
                 foreach (string msgFile in Directory.GetFiles(path))
                 {
-                    string cc = System.IO.File.ReadAllText(msgFile);
-                    // A file holding the JSON literal null deserializes to null, and the following
-                    // Where then throws into the catch below.
-                    var allCommend = Newtonsoft.Json.JsonConvert.DeserializeObject<List<JChatMessage>>(cc).Where(n => n.Deteted == false).OrderBy(n => n.Date).ToList();
-
-                    jsonMsgFiles.Add(new JMessagesByGuid()
+                    try
                     {
-                        Guid = System.IO.Path.GetFileNameWithoutExtension(msgFile), 
-                        Messages = allCommend
-                    });
+                        string cc = System.IO.File.ReadAllText(msgFile);
+                        var allCommend = Newtonsoft.Json.JsonConvert.DeserializeObject<List<JChatMessage>>(cc).Where(n => n.Deteted == false).OrderBy(n => n.Date).ToList();
+
+                        jsonMsgFiles.Add(new JMessagesByGuid()
+                        {
+                            Guid = System.IO.Path.GetFileNameWithoutExtension(msgFile), 
+                            Messages = allCommend
+                        });
+                    }
+                    catch
+                    {
+                    }
                 }
 
                 // ConcurrentBag does not keep insertion order, so callers must not rely on the

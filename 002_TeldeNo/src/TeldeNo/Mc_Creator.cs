@@ -120,9 +120,10 @@ namespace TeldeNo
                 for (int step = 1; step < loop.Count; ++step)
                     CreateModelLine(loop[step - 1], loop[step]);
 
-                // Closes the loop back to the first point, e.g. P2-P0. Every loop is treated as
-                // closed.
-                CreateModelLine(loop[loop.Count - 1], loop[0]);
+                // Closes the loop back to the first point, e.g. P2-P0, unless the last point already
+                // is the first (or the loop has one point).
+                if (!loop[loop.Count - 1].IsAlmostEqualTo(loop[0]))
+                    CreateModelLine(loop[loop.Count - 1], loop[0]);
             }
         }
 

@@ -47,9 +47,10 @@ namespace TeldeNo
         {
 
             bool issolid = false;
-            // Coarse detail keeps the geometry small; get_Geometry can return null for elements
-            // without geometry, which makes the loop throw.
+            // Coarse detail keeps the geometry small; get_Geometry returns null for elements
+            // without geometry, which have no solid.
             var geomElem = elem.get_Geometry(new Options() { DetailLevel = ViewDetailLevel.Coarse, ComputeReferences = true });
+            if (geomElem == null) return false;
             foreach (var geomObj in geomElem)
             {
                 if (geomObj is GeometryInstance)

@@ -177,7 +177,7 @@ namespace TeldeNo
                                 // Cats is never cleared, so a second Create with the same object
                                 // binds to the union of the old and new categories.
                                 par.Cats.Insert(par.Cat);
-                                var binding = app.Create.NewInstanceBinding(par.Cats);
+                                ElementBinding binding = par.isInstance ? app.Create.NewInstanceBinding(par.Cats) : app.Create.NewTypeBinding(par.Cats);
                                 transaction.Start();
                                 // The category with this name gets a binding to Project
                                 // Information only. Insert is used when that element has no
@@ -368,7 +368,7 @@ namespace TeldeNo
                                     Category category = cat;
                                     par.Cats.Insert(category);
                                 }
-                                var binding = app.Create.NewInstanceBinding(par.Cats);
+                                ElementBinding binding = par.isInstance ? app.Create.NewInstanceBinding(par.Cats) : app.Create.NewTypeBinding(par.Cats);
                                 transaction.Start();
                                 if (doc.HasParameter(par.Name))
                                 {

@@ -802,8 +802,8 @@ namespace TeldeNo
                         {
                             // Reached when the comparison above throws, for example on an empty
                             // parname. This path also accepts the schedulable field's own name.
-                            string ss1 = fieldInfo.GetParName();
-                            string ss2 = fieldInfo.GetTypeParName();
+                            string ss1 = fieldInfo?.GetParName();
+                            string ss2 = fieldInfo?.GetTypeParName();
 
                             if (fieldDefName == parname) { filteredField = field; break; }
                             else if (ss1 == parname) { filteredField = field; break; }
@@ -894,8 +894,7 @@ namespace TeldeNo
             #region Find Name
             ScheduleField filteredField = null;
 
-            // No try block here, so an exception from GetParName or GetTypeParName on an
-            // unresolved element propagates to the caller.
+            // A field whose parameter is no element (a built-in parameter) matches no name.
             for (int i = 0; i < viewSchedule.Definition.GetFieldCount(); i++)
             {
                 ScheduleField field = viewSchedule.Definition.GetField(i);
@@ -903,12 +902,12 @@ namespace TeldeNo
 
                 // Matches the parameter name or the type parameter name only, with none of the
                 // trimmed or schedulable-name variants of the string overload.
-                if (fieldInfo.GetParName() == parname)
+                if (fieldInfo?.GetParName() == parname)
                 {
                     filteredField = field;
                     break;
                 }
-                else if (fieldInfo.GetTypeParName() == parname)
+                else if (fieldInfo?.GetTypeParName() == parname)
                 {
                     filteredField = field;
                     break;
@@ -964,12 +963,12 @@ namespace TeldeNo
                 ScheduleField field = viewSchedule.Definition.GetField(i);
                 Element fieldInfo = viewSchedule.Document.GetElement(field.ParameterId);
 
-                if (fieldInfo.GetParName() == parname)
+                if (fieldInfo?.GetParName() == parname)
                 {
                     filteredField = field;
                     break;
                 }
-                else if (fieldInfo.GetTypeParName() == parname)
+                else if (fieldInfo?.GetTypeParName() == parname)
                 {
                     filteredField = field;
                     break;
@@ -1026,12 +1025,12 @@ namespace TeldeNo
                 ScheduleField field = viewSchedule.Definition.GetField(i);
                 Element fieldInfo = viewSchedule.Document.GetElement(field.ParameterId);
 
-                if (fieldInfo.GetParName() == parname)
+                if (fieldInfo?.GetParName() == parname)
                 {
                     filteredField = field;
                     break;
                 }
-                else if (fieldInfo.GetTypeParName() == parname)
+                else if (fieldInfo?.GetTypeParName() == parname)
                 {
                     filteredField = field;
                     break;

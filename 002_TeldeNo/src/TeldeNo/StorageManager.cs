@@ -49,8 +49,8 @@ namespace TeldeNo
         }
 
         /// <summary>
-        /// Rebuilds the Mc_Filter schema on every call: any schema already registered under this
-        /// GUID is deleted first, then the same fields are declared again. Both branches build the
+        /// Returns the Mc_Filter schema already registered under this GUID, with the entities stored
+        /// under it; only when there is none are its fields declared. Both branches build the
         /// same layout and differ only in whether the work runs inside an MxStaticTransaction.
         /// </summary>
         static Schema GetSchemaByDSSchema(DBSubType a)
@@ -65,7 +65,7 @@ namespace TeldeNo
                         using (new MxStaticTransaction("Get Schema " + a.ToString()))
                         {
                             // All elements of our Schema are marked by VendorId GUID and SchemaID GUID.  
-                            Schema.Lookup(new Guid("{30784118-3808-40DA-8DA2-0F6A4FE08B61}"))?.Delete();
+                            if (Schema.Lookup(new Guid("{30784118-3808-40DA-8DA2-0F6A4FE08B61}")) is Schema found) return found;
 
                             SchemaBuilder schemaBuilder = new SchemaBuilder(new Guid("{30784118-3808-40DA-8DA2-0F6A4FE08B61}"));
 
@@ -104,7 +104,7 @@ namespace TeldeNo
                     case DBSubType.Mc_Filter:
                     default:
                         // All elements of our Schema are marked by VendorId GUID and SchemaID GUID.  
-                        Schema.Lookup(new Guid("{30784118-3808-40DA-8DA2-0F6A4FE08B61}"))?.Delete();
+                        if (Schema.Lookup(new Guid("{30784118-3808-40DA-8DA2-0F6A4FE08B61}")) is Schema found) return found;
 
                         SchemaBuilder schemaBuilder = new SchemaBuilder(new Guid("{30784118-3808-40DA-8DA2-0F6A4FE08B61}"));
 

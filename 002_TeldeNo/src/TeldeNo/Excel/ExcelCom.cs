@@ -177,6 +177,7 @@ namespace TeldeNo.Excel
                     string mess = System.Windows.Forms.MessageBox.Show($"{ex.ToString()}", "Превышено время ожидания ответа от Excel", MessageBoxButtons.RetryCancel, MessageBoxIcon.Stop).ToString();
                     if ((DialogResult.Retry.ToString().Equals(mess)))
                     {
+                        new ExcelCom().DesposeWorkBookAndApp();
                         ExcelCom exel = new ExcelCom();
                         xlWorkBook = exel.OpenFile(filePath);
                         var workSheet = exel.GetSheet(xlWorkBook, sheetName);
@@ -185,6 +186,11 @@ namespace TeldeNo.Excel
                         ((Func_Class_WorkWithExcel)a).block = false;
                     }
                     else { ((Func_Class_WorkWithExcel)a).block = false; }
+                }
+                finally
+                {
+                    // Each run closes the workbook and quits the Excel it started.
+                    new ExcelCom().DesposeWorkBookAndApp();
                 } }
         }
         public string Selector(xl.Range cell)//ок

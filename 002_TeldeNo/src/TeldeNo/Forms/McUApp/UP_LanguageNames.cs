@@ -755,6 +755,8 @@ namespace TeldeNo.Forms.McUApp
             but_browse_English_GB.TabIndex = 31;
             but_browse_English_GB.Text = "Browse";
             but_browse_English_GB.UseVisualStyleBackColor = true;
+            groupBoxLanguages.Location = new Point(12, 12);
+            groupBoxLanguages.Size = new Size(498, 434);
             groupBoxLanguages.TabIndex = 32;
             groupBoxLanguages.TabStop = false;
             groupBoxLanguages.Text = "Language Configuration";

@@ -15,13 +15,9 @@ public partial class MailSetPassword : Window
 		InitializeComponent();
 	}
 
-	/// <summary>
-	/// Save sets DialogResult to false and Cancel sets it to true, so callers must read the result
-	/// with these meanings.
-	/// </summary>
 	private void SaveButton_Click(object sender, RoutedEventArgs e)
 	{
-		DialogResult = false;
+		DialogResult = true;
 		Close();
 	}
 
@@ -31,7 +27,7 @@ public partial class MailSetPassword : Window
 
 	private void CancelButton_Click(object sender, RoutedEventArgs e)
 	{
-		DialogResult = true;
+		DialogResult = false;
 		Close();
 	}
 }

@@ -20,10 +20,10 @@ namespace TeldeNo.Forms.FormParamFormula.CreateProjectElement
         private void Form_Create_UI_Load(object a, EventArgs b)
         {
             int num = 1;
-            this.richTextBoxValue.Text = Convert.ToString(this.element.GetParameters(Form_Create_UI.parameterName)[0].AsString());
             int count = this.element.GetParameters(Form_Create_UI.parameterName).Count;
             if (count > 0)
             {
+                this.richTextBoxValue.Text = Convert.ToString(this.element.GetParameters(Form_Create_UI.parameterName)[0].AsString());
                 // richTextBox2 lists the value of every parameter with this name, one per line.
                 // The first value is written here and the loop below appends the rest.
                 this.richTextBox2.Text = Convert.ToString(this.element.GetParameters(Form_Create_UI.parameterName)[0].AsString());

@@ -15,6 +15,10 @@ namespace TeldeNo.Forms.FormParamFormula.WPF
             // TextBlock_1 is created by InitializeComponent, so the default name can only be shown
             // after that call.
             this.TextBlock_1.Text = namedefault;
+            // The names are the choices; the chosen index is kept in _comboboxItem.
+            this.ComboBox_1.ItemsSource = names;
+            this.ComboBox_1.SelectedIndex = this._comboboxItem;
+            this.ComboBox_1.SelectionChanged += (s, e) => this._comboboxItem = this.ComboBox_1.SelectedIndex;
         }
 
         /// <summary>
