@@ -20,9 +20,7 @@ namespace ElementImport
 
                 
                 // Columns B to E map to row indexes 0 to 3 as class code, subclass code, name and
-                // unit; worksheet.Cells[i, 3] is column C, the subclass code (an indexer on range
-                // would move range itself to that one cell).
-                var range = worksheet.Cells["B:E"];
+                // unit; worksheet.Cells[i, 3] is column C, the subclass code.
                 // Trimming happens before the rows are read, so codes with padding spaces still
                 // compare equal to codes in the other table.
                 for (int i = 1; i <= rowCount; i++)

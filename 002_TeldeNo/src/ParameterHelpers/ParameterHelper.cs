@@ -145,7 +145,7 @@ namespace ParameterHelpers
             if (kind == ParType.Type || kind != ParType.All)
             {
                 if (isFilteringOnValue)
-                    prototype = FindPrototype(objTemplate, type, cat, BuiltInParameter.INVALID, onParameterName); // objTemplate 에 cat 종류의 type에 해당하는 요소를 찾아 prototype 에 넣겠다. (objTemplate에 해당 cat 종류에 해당하는 type이 없으면 prototype이 null로 들어가는거)
+                    prototype = FindPrototype(objTemplate, type, cat, onParameterName); // objTemplate 에 cat 종류의 type에 해당하는 요소를 찾아 prototype 에 넣겠다. (objTemplate에 해당 cat 종류에 해당하는 type이 없으면 prototype이 null로 들어가는거)
             }
 
             // if non null pass that to the the FilterElemsWithParameter method
@@ -253,7 +253,7 @@ namespace ParameterHelpers
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static Element FindPrototype(object objTemplate, System.Type type, BuiltInCategory? cat, BuiltInParameter bip, object onParameterName)
+        private static Element FindPrototype(object objTemplate, System.Type type, BuiltInCategory? cat, object onParameterName)
         {
             // Same document resolution as above; unsupported objects leave doc null.
             Document doc = null;
