@@ -270,6 +270,7 @@ namespace Autodesk.Revit.Creation
         public ModelCurve NewModelCurve(Curve curve, SketchPlane sketchPlane)
         {
             doc.EnsureModifiable();
+            if (sketchPlane == null) throw new Autodesk.Revit.Exceptions.ArgumentException("The curve is not in the plane.");
             var m = new ModelCurve { Location = new LocationCurve(curve), SketchPlane = sketchPlane, Category = Category.GetCategory(doc, BuiltInCategory.OST_Lines) };
             doc.AddElement(m);
             m.Name = "Model Lines";

@@ -89,6 +89,9 @@ namespace TeldeNo.Tests
             Assert.Empty(Modal(() => Get<Button>(form, "button3").PerformClick()));
             form.richTextBox1.Text = "Length > 10\nMark = 'W2'";
             Assert.Single(Modal(() => Get<Button>(form, "button3").PerformClick()), m => m.StartsWith("MessageBoxForm"));
+            // a condition whose value is text, not a number, ends quietly
+            form.richTextBox1.Text = "Mark";
+            Assert.Empty(Modal(() => Get<Button>(form, "button3").PerformClick()));
             form.Close();
         }
 
@@ -110,6 +113,9 @@ namespace TeldeNo.Tests
             form.Show();
             Console(() => Get<Button>(form, "button1").PerformClick());
             Assert.Equal("proj.param.Comments", form._RESULT_FORMULA);
+            // typing a formula of another type warns on no keystroke and keeps what is typed
+            Assert.DoesNotContain("TaskDialog", Console(() => Get<RichTextBox>(form, "richTextBox1").Text = "1"));
+            Assert.Equal("1", form._RESULT_FORMULA);
             form.Close();
 
             // An ordinary element, such as a wall, opens the form too.

@@ -159,9 +159,34 @@ namespace TeldeNo.Tests
             Assert.IsType<FamilyInstance>(row);
             Assert.Equal(40, row.GetTypeId().IntegerValue);
             Assert.NotNull(host.Document.GetElement(keyed.Id));
+
+            // a cell is written in the key's row and the named field's column
+            row.AddParameter("Mark", StorageType.String, "K3");
+            keyed.AddParameter("Mark", StorageType.String, "K2");
+            using (var t = new Transaction(host.Document, "cell"))
+            {
+                t.Start();
+                foreach (var b in new[] { BuiltInParameter.ALL_MODEL_MARK, BuiltInParameter.ALL_MODEL_INSTANCE_COMMENTS, BuiltInParameter.ALL_MODEL_TYPE_COMMENTS })
+                    vs.Definition.AddField(ScheduleFieldType.Instance, new ElementId(b));
+                vs.KeySetCell("K2", "ALL_MODEL_TYPE_COMMENTS", "v");
+                t.Commit();
+            }
+            Assert.Equal("v", vs.GetCellText(SectionType.Body, 2, 2));
+            Assert.Equal("ALL_MODEL_INSTANCE_COMMENTS", vs.GetCellText(SectionType.Body, 0, 1));
+
             vs.DeleteRow(row);
             vs.DeleteRows(new List<Element> { keyed });
             Assert.Empty(new FilteredElementCollector(host.Document).OfCategory(BuiltInCategory.OST_KeynoteTags).WhereElementIsNotElementType());
+
+            // with no keynote tag type to place, no row is made and the transaction still ends
+            using (var t = new Transaction(host.Document, "no tag type"))
+            {
+                t.Start();
+                host.Document.Delete(new ElementId(40));
+                t.Commit();
+            }
+            Assert.Null(vs.CreateRow("K4"));
+            Assert.False(host.Document.IsModifiable);
         }
 
         [Fact]

@@ -68,6 +68,8 @@ namespace TeldeNo.Tests
             // an unbound parameter is not reported as bound
             InTransaction(doc, () => doc.ParameterBindings.Remove(def));
             Assert.Equal(ParameterHelper.BindSharedParamResult.eFailed, ParameterHelper.BindSharedParameterTo(doc, shared));
+            Assert.Equal(ParameterHelper.BindSharedParamResult.eFailed, ParameterHelper.BindParameters(
+                new List<Quavevia.Revit.DB.McParameter> { new Quavevia.Revit.DB.McParameter("Length", BuiltInCategory.OST_Walls) { Parameter = shared } }));
             File.Delete(path);
         }
 

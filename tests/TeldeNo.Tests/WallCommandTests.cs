@@ -67,8 +67,10 @@ namespace TeldeNo.Tests
             Assert.Equal(0.5, wall.LookupParameter("Base Offset").AsDouble());
             Assert.Equal(2, wall.LookupParameter("Top Constraint").AsElementId().Value);
             Assert.Equal(10.0, wall.LookupParameter("Unconnected Height").AsDouble());
-            var line = new FilteredElementCollector(Doc).OfClass(typeof(ModelCurve)).Single();
+            // the plan has no sketch plane of its own, so the line gets one through it
+            var line = (ModelCurve)new FilteredElementCollector(Doc).OfClass(typeof(ModelCurve)).Single();
             Assert.True(CurveOf(line).GetEndPoint(0).IsAlmostEqualTo(new XYZ(0, d, 0)));
+            Assert.NotNull(line.SketchPlane);
         }
 
         [Fact]
@@ -168,6 +170,17 @@ namespace TeldeNo.Tests
             Assert.Equal(10, wall.GetTypeId().Value);
             Assert.True(CurveOf(wall).GetEndPoint(0).IsAlmostEqualTo(new XYZ(0, 10 - 1.524, 0)));
             Assert.Equal(4, new FilteredElementCollector(Doc).OfClass(typeof(Opening)).Count(o => o.HostId == wall.Id));
+        }
+
+        [Fact]
+        public void CreateExtrudeFormRaisesAnOutsideWallByItsBaseOffset()
+        {
+            SetText(40, "Curve Wall /รูปทรงกำแพง", "Outside wall /กำแพงนอก");
+            Doc.GetElement(new ElementId(40)).AddParameter("Base Offset", StorageType.Double, 0.5);
+
+            Assert.Equal(Result.Succeeded, Click("Create Extrude Form", 40).Result);
+            var wall = new FilteredElementCollector(Doc).OfClass(typeof(Wall)).Cast<Wall>().Single(w => w.Id.Value >= 1000000);
+            Assert.True(CurveOf(wall).GetEndPoint(0).IsAlmostEqualTo(new XYZ(0, 10 - 1.524, 0.5)));
         }
     }
 }

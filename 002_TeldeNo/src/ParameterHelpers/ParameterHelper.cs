@@ -617,11 +617,11 @@ namespace ParameterHelpers
             def = sharedParam.GetDefinition();
 
             // A non-null binding means the definition is already attached to categories in this
-            // document.
+            // document; nothing binds an unbound one here, so that is reported as eFailed.
             if (doc.ParameterBindings.get_Item(def) != null)
                 return ParameterHelper.BindSharedParamResult.eAlreadyBound;
 
-            return ParameterHelper.BindSharedParamResult.eSuccessfullyBound;
+            return ParameterHelper.BindSharedParamResult.eFailed;
         }
 
         // Looks up the id of the given shared parameter in the document

@@ -411,8 +411,8 @@ namespace TeldeNo
             }
             catch { }
 
-            // Set Key
-            elem.KeySetKeyValue(Key);
+            // Set Key; when placing failed, elem is null and the transaction still commits
+            elem?.KeySetKeyValue(Key);
 
             // Commit Transaction
             trans.Commit();
@@ -547,24 +547,15 @@ namespace TeldeNo
             // Get Body
             tableSectionData = table.GetSectionData(SectionType.Body);
 
-            // Get index
-            int r = 0;
+            // Get index: the body row whose first cell is keyName, and the column of the field
+            // named columnName
+            int r = Enumerable.Range(0, tableSectionData.NumberOfRows).Select(i => tableSectionData.GetCellText(i, 0)).ToList().IndexOf(keyName);
 
-            // Writes into body row 0. The column is 0 when the first field's name equals
-            // columnName, and 1 otherwise.
             int c = 0;
 
             try
             {
-                ScheduleField field = schedule.Definition.GetField(0);
-                if (field.GetName() == columnName)
-                {
-                    c = 0;
-                }
-                else
-                {
-                    c = 1;
-                }
+                c = schedule.GetFieldNames().IndexOf(columnName);
             }
             catch
             { }

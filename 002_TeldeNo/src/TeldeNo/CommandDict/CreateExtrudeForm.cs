@@ -120,7 +120,7 @@ namespace TeldeNo.CommandDict
                         var xxPt2 = item.First().GetEndPoint(1);
                         var ln = Line.CreateBound(xxPt, xxPt2);
                         var ptch = wallEdit.get_Parameter(BuiltInParameter.WALL_BASE_OFFSET).AsDouble();
-                        var func = ln.CreateOffset(ptch, XYZ.BasisZ);
+                        var func = ln.CreateTransformed(Transform.CreateTranslation(XYZ.BasisZ * ptch));
                         ((LocationCurve) createWall.Location).Curve = func;
                     }
                     else if (parameter["Curve Wall /รูปทรงกำแพง"] == "Inside wall with window /กำแพงใน มีหน้าต่าง")
@@ -147,7 +147,7 @@ namespace TeldeNo.CommandDict
                        var xxPt2 = item.First().GetEndPoint(1);
                        var ln = Line.CreateBound(xxPt, xxPt2);
                        var ptch = wallEdit.get_Parameter(BuiltInParameter.WALL_BASE_OFFSET).AsDouble();
-                       var func = ln.CreateOffset(ptch, XYZ.BasisZ);
+                       var func = ln.CreateTransformed(Transform.CreateTranslation(XYZ.BasisZ * ptch));
                        ((LocationCurve) createWall.Location).Curve = func;
                     }
                     else if (parameter["Curve Wall /รูปทรงกำแพง"] == "Outside wall with door /กำแพงนอก มีประตู")
@@ -172,7 +172,7 @@ namespace TeldeNo.CommandDict
                         var xxPt2 = item.First().GetEndPoint(1);
                         var ln = Line.CreateBound(xxPt, xxPt2);
                         var ptch = wallEdit.get_Parameter(BuiltInParameter.WALL_BASE_OFFSET).AsDouble();
-                        var func = ln.CreateOffset(ptch, XYZ.BasisZ);
+                        var func = ln.CreateTransformed(Transform.CreateTranslation(XYZ.BasisZ * ptch));
                         ((LocationCurve) createWall.Location).Curve = func;
                     }
                     else

@@ -97,9 +97,9 @@ namespace TeldeNo.CommandDict
 
                     foreach (var line in copyCurve)
                     {
-                        // The model line is placed on the active view's sketch plane, which throws
-                        // when the view has none.
-                        var createLine = doc.Create.NewModelCurve(line, doc.ActiveView.SketchPlane);
+                        // The model line is placed on the active view's sketch plane, or, when the
+                        // view has none (a 3D view), on a horizontal plane through the line.
+                        var createLine = doc.Create.NewModelCurve(line, doc.ActiveView.SketchPlane ?? SketchPlane.Create(doc, Plane.CreateByNormalAndOrigin(XYZ.BasisZ, line.GetEndPoint(0))));
                     }
 
                     var isinstance = new FilteredElementCollector(doc, doc.ActiveView.Id)
@@ -202,7 +202,7 @@ namespace TeldeNo.CommandDict
 
                     foreach (var line in copyCurve)
                     {
-                        var createLine = doc.Create.NewModelCurve(line, doc.ActiveView.SketchPlane);
+                        var createLine = doc.Create.NewModelCurve(line, doc.ActiveView.SketchPlane ?? SketchPlane.Create(doc, Plane.CreateByNormalAndOrigin(XYZ.BasisZ, line.GetEndPoint(0))));
 
                         createLine.LineStyle = ((CurveElement)pickObj).Document.GetElement(((CurveElement)pickObj).LineStyle.Id);
 

@@ -97,8 +97,9 @@ public partial class CreateFilterBy : Window
         using (Transaction transaction = new Transaction(activeUiDocument.Document))
         {
             transaction.Start("Change Instances");
-            // Writes the search box text, not the selected list item, as the filter name.
-            activeUiDocument.ActiveView.set_Parameter("Filter", TextBox_Search.Text);
+            // Writes the selected parameter's name as the filter name, or the search box text when
+            // none is selected.
+            activeUiDocument.ActiveView.set_Parameter("Filter", ((ParameterItem) lsNames.SelectedItem)?.Name ?? TextBox_Search.Text);
             activeUiDocument.ActiveView.set_Parameter("Filter Value", ValueTextBox.Text);
             transaction.Commit();
         }

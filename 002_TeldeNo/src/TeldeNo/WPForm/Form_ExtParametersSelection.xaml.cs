@@ -256,8 +256,7 @@ namespace TeldeNo.WPForm
                     }
                 }
                 // Documents whose title starts with the base file name contribute their global
-                // shared parameters. The loop stops at the first document that does not match, so
-                // the iteration order of the Documents collection matters.
+                // shared parameters; the others are passed over.
                 foreach (Document document in SessionData.document.Application.Documents)
                 {
                     if (document.Title != null && document.Title.StartsWith(SessionData.rvtfilename_base))
@@ -286,9 +285,7 @@ namespace TeldeNo.WPForm
                                 }
                             }
                         }
-                        continue;
                     }
-                    break;
                 }
                 // The result is passed back to the caller through SessionData.pg, not through a
                 // return value.

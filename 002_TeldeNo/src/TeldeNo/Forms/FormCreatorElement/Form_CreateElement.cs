@@ -500,7 +500,9 @@ public class Form_CreateElement : System.Windows.Forms.Form
 					comboBox1.SelectedIndex = -1;
 				}
 			}
-			_RESULT_FORMULA = FormulaGenerate(dialogOk: false);
+			// Typing keeps the formula without a warning, as OK does; the pick and leaving the
+			// name box still warn on a type mismatch.
+			_RESULT_FORMULA = FormulaGenerate(dialogOk: true);
 		}
 	}
 

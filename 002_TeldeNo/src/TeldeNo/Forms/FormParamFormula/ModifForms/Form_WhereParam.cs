@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using Autodesk.Revit.DB;
 using TeldeNo.CommandBool;
@@ -340,9 +341,10 @@ namespace TeldeNo.Forms.FormParamFormula.ModifForms
             string text2 = text;
             DataTable dataTable = new DataTable();
             dataTable.Columns.Add("Column1", typeof(float));
-            // Replacing '.' with ',' lets float.Parse read the result under a culture that uses a
-            // comma decimal separator. Under another culture it may parse differently or throw.
-            dataTable.Rows.Add(float.Parse(text2.Replace(".", ",")));
+            // The evaluator writes numbers in the invariant culture; a text result is no number
+            // and is not added.
+            if (float.TryParse(text2, NumberStyles.Float, CultureInfo.InvariantCulture, out float number))
+                dataTable.Rows.Add(number);
             DataRow row = dataTable.NewRow();
             row[0] = 1;
         }
