@@ -551,14 +551,7 @@ namespace TeldeNo
             // named columnName
             int r = Enumerable.Range(0, tableSectionData.NumberOfRows).Select(i => tableSectionData.GetCellText(i, 0)).ToList().IndexOf(keyName);
 
-            int c = 0;
-
-            try
-            {
-                c = schedule.GetFieldNames().IndexOf(columnName);
-            }
-            catch
-            { }
+            int c = schedule.GetFieldNames().IndexOf(columnName);
 
             // Set Value
             tableSectionData.SetCellText(r, c, value);
