@@ -128,11 +128,12 @@ namespace TeldeNo.Tests
                 Assert.True(vs.AddFilter("McLength", ScheduleFilterType.Equal, 1.0, false));
                 Assert.Equal("#A \"x\" #2 #1", vs.Name);
                 Assert.Equal("2", vs.GetFilterByName("McCount").GetValueString());
-                Assert.Equal("A \"x\"", vs.GetFilterByName("Other").GetValueString());
+                Assert.Null(vs.GetFilterByName("Other"));
                 Assert.Equal(new[] { "A \"x\"", "2", "1" }, vs.ScheduleGetRowText(0));
 
                 // a built-in parameter's field before the named one is passed over
                 var marked = WallSchedule(host, pars, BuiltInParameter.ALL_MODEL_MARK);
+                Assert.Null(marked.GetFilterByName("McText"));
                 Assert.True(marked.AddFilter("McText", ScheduleFilterType.Equal, "A", false));
                 Assert.True(marked.AddFilter("McCount", ScheduleFilterType.Equal, 2, false));
                 Assert.True(marked.AddFilter("McLength", ScheduleFilterType.Equal, 1.0, false));

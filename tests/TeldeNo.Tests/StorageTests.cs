@@ -67,6 +67,45 @@ namespace TeldeNo.Tests
             // building the database schema again keeps what is stored under it
             Filters.GetDataBase();
             Assert.Equal(2, Filters.Get().Count);
+
+            // storages that hold no link entry, this one or another, are passed over
+            using (var t = new Transaction(host.Document, "other storage"))
+            {
+                t.Start();
+                DataStorage.Create(host.Document);
+                t.Commit();
+            }
+            McRevitEnvironment.DocsModel = new[] { host.Document };
+            Assert.Null(Filters.GetLinkFilter("guid-1"));
+        }
+
+        [Fact]
+        public void FilterByExternalKeepsTheScheduleWithTheMostFilters()
+        {
+            var host = Open();
+            var doc = host.Document;
+            McRevitEnvironment.DocsModel = new[] { doc };
+            var filter = new StorageManager.Filter("", "Storage");
+            var schedules = new List<ScheduleInstance>();
+            using (var t = new Transaction(doc, "schedules"))
+            {
+                t.Start();
+                foreach (var count in new[] { 1, 0, 2, 3 })
+                {
+                    var s = (ScheduleInstance)doc.AddElement(new ScheduleInstance());
+                    s.Name = "True " + schedules.Count;
+                    var field = s.Definition.AddField(ScheduleFieldType.Instance, new ElementId(BuiltInParameter.ALL_MODEL_MARK));
+                    for (int i = 0; i < count; i++)
+                        s.Definition.AddFilter(new ScheduleFilter(field.FieldId, ScheduleFilterType.Equal, "W" + i));
+                    schedules.Add(s);
+                }
+                Answering(DialogResult.No, () => Filters.GetValuesByExternal(filter));
+                t.Commit();
+            }
+            Assert.Equal(schedules[3].UniqueId, filter.FilterExternal);
+            Assert.All(schedules.Take(3), s => Assert.Null(doc.GetElement(s.Id)));
+            // the storage model has no rooms
+            Assert.Null(Filters.GetBuiltUnCategoryByExternal(filter));
         }
 
         [Fact]

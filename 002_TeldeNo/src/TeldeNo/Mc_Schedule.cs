@@ -106,8 +106,8 @@ namespace TeldeNo
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static ScheduleFilter GetFilterByName(this ViewSchedule schedule, string name)
         {
-            // When no filter's field matches, the first filter is returned, not null.
-            ScheduleFilter res = schedule.Definition.GetFilter(0);
+            // When no filter's field matches, null is returned.
+            ScheduleFilter res = null;
 
             for (int i = 0; i < schedule.Definition.GetFilterCount(); i++)
             {

@@ -1088,9 +1088,9 @@ namespace TeldeNo
                                 .ToList();
 
                     // Among schedules whose name contains the filter title, the one with the most
-                    // filters is kept and all others are deleted. After the first item is
-                    // replaced, i resets so the new first item is compared again. On a tie, the
-                    // earlier schedule is kept.
+                    // filters is kept and all others are deleted and taken off the list, so the
+                    // first item is always compared with the next one. On a tie, the earlier
+                    // schedule is kept.
                     for (int i = 1; i < elements.Count(); i++)
                     {
                         if (elements.First().GetFilters().Count() < elements[i].GetFilters().Count())
@@ -1099,11 +1099,12 @@ namespace TeldeNo
 
                             elements.Remove(elements.First());
 
-                            i = 1;
+                            i = 0;
                         }
                         else
                         {
                             doc.Delete(elements[i].Id);
+                            elements.RemoveAt(i--);
                         }
                     }
 
@@ -1151,13 +1152,13 @@ namespace TeldeNo
                 Document doc;
                 McRevitEnvironment.DocsModel.Where(a => a.Title == filter.DocIdTitle).TryGetFirst(out doc);
                 // The category is taken from the first room in the document. A document without
-                // rooms has nothing to read here.
+                // rooms gives null.
                 var scheld = new FilteredElementCollector(doc)
                     .OfCategory(BuiltInCategory.OST_Rooms)
                     .WhereElementIsNotElementType()
                     .FirstOrDefault();
 
-                return scheld.Category.Id.IntegerValue.ToString();
+                return scheld?.Category.Id.IntegerValue.ToString();
             }
 
             public static bool InfoIsSaved()
@@ -1252,16 +1253,17 @@ namespace TeldeNo
             {
                 foreach (DataStorage dbdslocal in GetDataBaseFilters())
                 {
-                    var entityext = dbdslocal.GetEntity(Schema.Lookup(new Guid("{30784118-3808-40DA-8DA2-0F6A4FE08B61}")));
+                    var entityext = dbdslocal.GetEntity(GetDataBase());
+                    if (!entityext.IsValid()) continue;
                     var scheldext = entityext.Get<ElementLink>(entityext.Schema.GetField("ElementLink"));
                     var keysext = entityext.Get<string>(entityext.Schema.GetField("Keys")).Split(';');
 
-                    var doc = McRevitEnvironment.DocsModel.Where(a => a.Title == scheldext.DocId).FirstOrDefault();
+                    var doc = McRevitEnvironment.DocsModel.Where(a => a.Title == scheldext?.DocId).FirstOrDefault();
                     if (doc != null && doc.IsValidObject)
                     {
                         var el = doc.GetElement(scheldext.UniqueId);
-                        // Storage entries are skipped when their document is not open, the element
-                        // is gone, or fewer than two keys are stored.
+                        // Storage entries are skipped when they hold no link, their document is not
+                        // open, the element is gone, or fewer than two keys are stored.
                         if (el != null && el.IsValidObject && keysext.Length > 1)
                         {
                             var schedothergui = (el as ScheduleInstance).GetSheduleParameter().UniqueId;
